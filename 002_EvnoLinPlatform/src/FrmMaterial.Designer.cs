@@ -1,0 +1,174 @@
+namespace EvnoLin.Platform
+{
+    partial class frmMaterial
+    {
+        private EvnoLin.Control.ComboBoxEdit cmbAddress;
+        private EvnoLin.Control.TextEdit txtGoodsName;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMaterial));
+            this.cmbAddress = new EvnoLin.Control.ComboBoxEdit(this.components);
+            this.txtGoodsName = new EvnoLin.Control.TextEdit(this.components);
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.dockPanel1.SuspendLayout();
+            this.dockPanel1_Container.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbAddress.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtGoodsName.Properties)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // imageList1
+            // 
+            this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.SetKeyName(0, "add.ico");
+            this.imageList1.Images.SetKeyName(1, "adim.ico");
+            this.imageList1.Images.SetKeyName(2, "app.ico");
+            this.imageList1.Images.SetKeyName(3, "applications.ico");
+            this.imageList1.Images.SetKeyName(4, "apply.ico");
+            this.imageList1.Images.SetKeyName(5, "apps.ico");
+            this.imageList1.Images.SetKeyName(6, "calendar.ico");
+            this.imageList1.Images.SetKeyName(7, "cancel.ico");
+            this.imageList1.Images.SetKeyName(8, "chart.ico");
+            this.imageList1.Images.SetKeyName(9, "config.ico");
+            this.imageList1.Images.SetKeyName(10, "copy.ico");
+            this.imageList1.Images.SetKeyName(11, "cut.ico");
+            this.imageList1.Images.SetKeyName(12, "data.ico");
+            this.imageList1.Images.SetKeyName(13, "delete.ico");
+            this.imageList1.Images.SetKeyName(14, "down.ico");
+            this.imageList1.Images.SetKeyName(15, "export.ico");
+            this.imageList1.Images.SetKeyName(16, "file_cabcel.ico");
+            this.imageList1.Images.SetKeyName(17, "file_del.ico");
+            this.imageList1.Images.SetKeyName(18, "file_find.ico");
+            this.imageList1.Images.SetKeyName(19, "folder.ico");
+            this.imageList1.Images.SetKeyName(20, "folder_find.ico");
+            this.imageList1.Images.SetKeyName(21, "home.ico");
+            this.imageList1.Images.SetKeyName(22, "import.ico");
+            this.imageList1.Images.SetKeyName(23, "large icons.ico");
+            this.imageList1.Images.SetKeyName(24, "mail.ico");
+            this.imageList1.Images.SetKeyName(25, "money.ico");
+            this.imageList1.Images.SetKeyName(26, "move.ico");
+            this.imageList1.Images.SetKeyName(27, "new.ico");
+            this.imageList1.Images.SetKeyName(28, "notepad.ico");
+            this.imageList1.Images.SetKeyName(29, "open.ico");
+            this.imageList1.Images.SetKeyName(30, "preferences.ico");
+            this.imageList1.Images.SetKeyName(31, "print.ico");
+            this.imageList1.Images.SetKeyName(32, "refresh.ico");
+            this.imageList1.Images.SetKeyName(33, "rpt.ICO");
+            this.imageList1.Images.SetKeyName(34, "save.ico");
+            this.imageList1.Images.SetKeyName(35, "save_as2.ico");
+            this.imageList1.Images.SetKeyName(36, "search.ico");
+            this.imageList1.Images.SetKeyName(37, "shopping cart full.ico");
+            this.imageList1.Images.SetKeyName(38, "Summary.ico");
+            this.imageList1.Images.SetKeyName(39, "trash.ico");
+            this.imageList1.Images.SetKeyName(40, "undo.ico");
+            this.imageList1.Images.SetKeyName(41, "user.ico");
+            this.imageList1.Images.SetKeyName(42, "users.ico");
+            this.imageList1.Images.SetKeyName(43, "背景.gif");
+            this.imageList1.Images.SetKeyName(44, "打开.ico");
+            this.imageList1.Images.SetKeyName(45, "登录.gif");
+            this.imageList1.Images.SetKeyName(46, "登录背景.gif");
+            this.imageList1.Images.SetKeyName(47, "关闭.ico");
+            this.imageList1.Images.SetKeyName(48, "edit.ico");
+            this.imageList1.Images.SetKeyName(49, "flag.ico");
+            // 
+            // dockPanel1
+            // 
+            this.dockPanel1.Options.ShowCloseButton = false;
+            this.dockPanel1.Size = new System.Drawing.Size(885, 72);
+            // 
+            // dockPanel1_Container
+            // 
+            this.dockPanel1_Container.Controls.Add(this.cmbAddress);
+            this.dockPanel1_Container.Controls.Add(this.txtGoodsName);
+            this.dockPanel1_Container.Controls.Add(this.labelControl3);
+            this.dockPanel1_Container.Controls.Add(this.labelControl2);
+            this.dockPanel1_Container.Size = new System.Drawing.Size(879, 44);
+            // 
+            // panelControl1
+            // 
+            this.panelControl1.Location = new System.Drawing.Point(0, 106);
+            this.panelControl1.Size = new System.Drawing.Size(885, 337);
+            // 
+            // cmbAddress
+            // 
+            this.cmbAddress.EditValue = "全部";
+            this.cmbAddress.Location = new System.Drawing.Point(58, 12);
+            this.cmbAddress.MenuManager = this.barManager1;
+            this.cmbAddress.Name = "cmbAddress";
+            this.cmbAddress.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cmbAddress.Properties.Items.AddRange(new object[] {
+            "全部",
+            "现金",
+            "转账",
+            "记账"});
+            this.cmbAddress.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            this.cmbAddress.Size = new System.Drawing.Size(120, 21);
+            this.cmbAddress.TabIndex = 46;
+            // 
+            // txtGoodsName
+            // 
+            this.txtGoodsName.EnterMoveNextControl = true;
+            this.txtGoodsName.Location = new System.Drawing.Point(275, 12);
+            this.txtGoodsName.MenuManager = this.barManager1;
+            this.txtGoodsName.Name = "txtGoodsName";
+            this.txtGoodsName.Size = new System.Drawing.Size(120, 21);
+            this.txtGoodsName.TabIndex = 44;
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Location = new System.Drawing.Point(16, 15);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(36, 14);
+            this.labelControl3.TabIndex = 47;
+            this.labelControl3.Text = "地址：";
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Location = new System.Drawing.Point(209, 15);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(60, 14);
+            this.labelControl2.TabIndex = 45;
+            this.labelControl2.Text = "食材名称：";
+            // 
+            // frmMaterial
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(885, 443);
+            this.Name = "frmMaterial";
+            this.Text = "frmMaterial";
+            this.Load += new System.EventHandler(this.frmMaterial_Load);
+            this.dockPanel1.ResumeLayout(false);
+            this.dockPanel1_Container.ResumeLayout(false);
+            this.dockPanel1_Container.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cmbAddress.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtGoodsName.Properties)).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,324 @@
+namespace EvnoLin.Platform
+{
+    partial class frmMain_Old
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.btnReceipt = new DevExpress.XtraEditors.SimpleButton();
+            this.btnOptions = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDelivery = new DevExpress.XtraEditors.SimpleButton();
+            this.btnStock = new DevExpress.XtraEditors.SimpleButton();
+            this.btnTaiZhang = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDeliverySum = new DevExpress.XtraEditors.SimpleButton();
+            this.tbnMonthJCC = new DevExpress.XtraEditors.SimpleButton();
+            this.btnCustomerUser = new DevExpress.XtraEditors.SimpleButton();
+            this.btnSysLog = new DevExpress.XtraEditors.SimpleButton();
+            this.btnUnitConver = new DevExpress.XtraEditors.SimpleButton();
+            this.btnCustomeMenu = new DevExpress.XtraEditors.SimpleButton();
+            this.btnWeekMenu = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMenuBudget = new DevExpress.XtraEditors.SimpleButton();
+            this.btnPurchasePlan = new DevExpress.XtraEditors.SimpleButton();
+            this.btnExit = new DevExpress.XtraEditors.SimpleButton();
+            this.btnProductCheck = new DevExpress.XtraEditors.SimpleButton();
+            this.btnReceiptLog = new DevExpress.XtraEditors.SimpleButton();
+            this.btnLeadingGroup = new DevExpress.XtraEditors.SimpleButton();
+            this.SuspendLayout();
+            // 
+            // btnReceipt
+            // 
+            this.btnReceipt.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnReceipt.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnReceipt.Appearance.Options.UseFont = true;
+            this.btnReceipt.Appearance.Options.UseForeColor = true;
+            this.btnReceipt.Location = new System.Drawing.Point(137, 55);
+            this.btnReceipt.Name = "btnReceipt";
+            this.btnReceipt.Size = new System.Drawing.Size(150, 82);
+            this.btnReceipt.TabIndex = 0;
+            this.btnReceipt.Text = "采购入库";
+            this.btnReceipt.Click += new System.EventHandler(this.btnReceipt_Click);
+            // 
+            // btnOptions
+            // 
+            this.btnOptions.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnOptions.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnOptions.Appearance.Options.UseFont = true;
+            this.btnOptions.Appearance.Options.UseForeColor = true;
+            this.btnOptions.Location = new System.Drawing.Point(139, 364);
+            this.btnOptions.Name = "btnOptions";
+            this.btnOptions.Size = new System.Drawing.Size(150, 82);
+            this.btnOptions.TabIndex = 2;
+            this.btnOptions.Text = "系统选项";
+            this.btnOptions.Click += new System.EventHandler(this.btnExit_Click);
+            // 
+            // btnDelivery
+            // 
+            this.btnDelivery.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnDelivery.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnDelivery.Appearance.Options.UseFont = true;
+            this.btnDelivery.Appearance.Options.UseForeColor = true;
+            this.btnDelivery.Location = new System.Drawing.Point(311, 55);
+            this.btnDelivery.Name = "btnDelivery";
+            this.btnDelivery.Size = new System.Drawing.Size(150, 82);
+            this.btnDelivery.TabIndex = 3;
+            this.btnDelivery.Text = "出库单";
+            this.btnDelivery.Click += new System.EventHandler(this.btnDelivery_Click);
+            // 
+            // btnStock
+            // 
+            this.btnStock.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnStock.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnStock.Appearance.Options.UseFont = true;
+            this.btnStock.Appearance.Options.UseForeColor = true;
+            this.btnStock.Location = new System.Drawing.Point(486, 160);
+            this.btnStock.Name = "btnStock";
+            this.btnStock.Size = new System.Drawing.Size(150, 82);
+            this.btnStock.TabIndex = 4;
+            this.btnStock.Text = "库存报表";
+            this.btnStock.Click += new System.EventHandler(this.btnStock_Click);
+            // 
+            // btnTaiZhang
+            // 
+            this.btnTaiZhang.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnTaiZhang.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnTaiZhang.Appearance.Options.UseFont = true;
+            this.btnTaiZhang.Appearance.Options.UseForeColor = true;
+            this.btnTaiZhang.Location = new System.Drawing.Point(486, 55);
+            this.btnTaiZhang.Name = "btnTaiZhang";
+            this.btnTaiZhang.Size = new System.Drawing.Size(150, 82);
+            this.btnTaiZhang.TabIndex = 6;
+            this.btnTaiZhang.Text = "台账打印";
+            this.btnTaiZhang.Click += new System.EventHandler(this.btnTaiZhang_Click);
+            // 
+            // btnDeliverySum
+            // 
+            this.btnDeliverySum.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnDeliverySum.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnDeliverySum.Appearance.Options.UseFont = true;
+            this.btnDeliverySum.Appearance.Options.UseForeColor = true;
+            this.btnDeliverySum.Location = new System.Drawing.Point(658, 55);
+            this.btnDeliverySum.Name = "btnDeliverySum";
+            this.btnDeliverySum.Size = new System.Drawing.Size(166, 82);
+            this.btnDeliverySum.TabIndex = 7;
+            this.btnDeliverySum.Text = "材料出库统计";
+            this.btnDeliverySum.Click += new System.EventHandler(this.btnDeliverySum_Click);
+            // 
+            // tbnMonthJCC
+            // 
+            this.tbnMonthJCC.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.tbnMonthJCC.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.tbnMonthJCC.Appearance.Options.UseFont = true;
+            this.tbnMonthJCC.Appearance.Options.UseForeColor = true;
+            this.tbnMonthJCC.Location = new System.Drawing.Point(137, 160);
+            this.tbnMonthJCC.Name = "tbnMonthJCC";
+            this.tbnMonthJCC.Size = new System.Drawing.Size(150, 82);
+            this.tbnMonthJCC.TabIndex = 8;
+            this.tbnMonthJCC.Text = "每月进出存";
+            this.tbnMonthJCC.Click += new System.EventHandler(this.tbnMonthJCC_Click);
+            // 
+            // btnCustomerUser
+            // 
+            this.btnCustomerUser.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnCustomerUser.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnCustomerUser.Appearance.Options.UseFont = true;
+            this.btnCustomerUser.Appearance.Options.UseForeColor = true;
+            this.btnCustomerUser.Location = new System.Drawing.Point(311, 470);
+            this.btnCustomerUser.Name = "btnCustomerUser";
+            this.btnCustomerUser.Size = new System.Drawing.Size(150, 82);
+            this.btnCustomerUser.TabIndex = 9;
+            this.btnCustomerUser.Text = "子账号管理";
+            this.btnCustomerUser.Click += new System.EventHandler(this.btnCustomerUser_Click);
+            // 
+            // btnSysLog
+            // 
+            this.btnSysLog.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnSysLog.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnSysLog.Appearance.Options.UseFont = true;
+            this.btnSysLog.Appearance.Options.UseForeColor = true;
+            this.btnSysLog.Location = new System.Drawing.Point(139, 470);
+            this.btnSysLog.Name = "btnSysLog";
+            this.btnSysLog.Size = new System.Drawing.Size(148, 82);
+            this.btnSysLog.TabIndex = 10;
+            this.btnSysLog.Text = "系统日志";
+            this.btnSysLog.Click += new System.EventHandler(this.btnSysLog_Click);
+            // 
+            // btnUnitConver
+            // 
+            this.btnUnitConver.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnUnitConver.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnUnitConver.Appearance.Options.UseFont = true;
+            this.btnUnitConver.Appearance.Options.UseForeColor = true;
+            this.btnUnitConver.Location = new System.Drawing.Point(663, 160);
+            this.btnUnitConver.Name = "btnUnitConver";
+            this.btnUnitConver.Size = new System.Drawing.Size(161, 82);
+            this.btnUnitConver.TabIndex = 11;
+            this.btnUnitConver.Text = "单位转换";
+            this.btnUnitConver.Click += new System.EventHandler(this.btnUnitConver_Click);
+            // 
+            // btnCustomeMenu
+            // 
+            this.btnCustomeMenu.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnCustomeMenu.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnCustomeMenu.Appearance.Options.UseFont = true;
+            this.btnCustomeMenu.Appearance.Options.UseForeColor = true;
+            this.btnCustomeMenu.Location = new System.Drawing.Point(137, 263);
+            this.btnCustomeMenu.Name = "btnCustomeMenu";
+            this.btnCustomeMenu.Size = new System.Drawing.Size(150, 82);
+            this.btnCustomeMenu.TabIndex = 12;
+            this.btnCustomeMenu.Text = "菜单管理";
+            this.btnCustomeMenu.Click += new System.EventHandler(this.btnCustomeMenu_Click);
+            // 
+            // btnWeekMenu
+            // 
+            this.btnWeekMenu.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnWeekMenu.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnWeekMenu.Appearance.Options.UseFont = true;
+            this.btnWeekMenu.Appearance.Options.UseForeColor = true;
+            this.btnWeekMenu.Location = new System.Drawing.Point(311, 263);
+            this.btnWeekMenu.Name = "btnWeekMenu";
+            this.btnWeekMenu.Size = new System.Drawing.Size(150, 82);
+            this.btnWeekMenu.TabIndex = 13;
+            this.btnWeekMenu.Text = "食谱总表";
+            this.btnWeekMenu.Click += new System.EventHandler(this.btnWeekMenu_Click);
+            // 
+            // btnMenuBudget
+            // 
+            this.btnMenuBudget.Appearance.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
+            this.btnMenuBudget.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnMenuBudget.Appearance.Options.UseFont = true;
+            this.btnMenuBudget.Appearance.Options.UseForeColor = true;
+            this.btnMenuBudget.Location = new System.Drawing.Point(486, 263);
+            this.btnMenuBudget.Name = "btnMenuBudget";
+            this.btnMenuBudget.Size = new System.Drawing.Size(150, 82);
+            this.btnMenuBudget.TabIndex = 14;
+            this.btnMenuBudget.Text = "材料用量预算表";
+            this.btnMenuBudget.Click += new System.EventHandler(this.btnMenuBudget_Click);
+            // 
+            // btnPurchasePlan
+            // 
+            this.btnPurchasePlan.Appearance.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
+            this.btnPurchasePlan.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnPurchasePlan.Appearance.Options.UseFont = true;
+            this.btnPurchasePlan.Appearance.Options.UseForeColor = true;
+            this.btnPurchasePlan.Location = new System.Drawing.Point(663, 263);
+            this.btnPurchasePlan.Name = "btnPurchasePlan";
+            this.btnPurchasePlan.Size = new System.Drawing.Size(161, 82);
+            this.btnPurchasePlan.TabIndex = 15;
+            this.btnPurchasePlan.Text = "采购计划总表";
+            this.btnPurchasePlan.Click += new System.EventHandler(this.simpleButton1_Click);
+            // 
+            // btnExit
+            // 
+            this.btnExit.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnExit.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnExit.Appearance.Options.UseFont = true;
+            this.btnExit.Appearance.Options.UseForeColor = true;
+            this.btnExit.Location = new System.Drawing.Point(663, 364);
+            this.btnExit.Name = "btnExit";
+            this.btnExit.Size = new System.Drawing.Size(161, 82);
+            this.btnExit.TabIndex = 16;
+            this.btnExit.Text = "退出系统";
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click_1);
+            // 
+            // btnProductCheck
+            // 
+            this.btnProductCheck.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnProductCheck.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnProductCheck.Appearance.Options.UseFont = true;
+            this.btnProductCheck.Appearance.Options.UseForeColor = true;
+            this.btnProductCheck.Location = new System.Drawing.Point(311, 160);
+            this.btnProductCheck.Name = "btnProductCheck";
+            this.btnProductCheck.Size = new System.Drawing.Size(150, 82);
+            this.btnProductCheck.TabIndex = 17;
+            this.btnProductCheck.Text = "原材料对账";
+            this.btnProductCheck.Click += new System.EventHandler(this.btnProductCheck_Click);
+            // 
+            // btnReceiptLog
+            // 
+            this.btnReceiptLog.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnReceiptLog.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnReceiptLog.Appearance.Options.UseFont = true;
+            this.btnReceiptLog.Appearance.Options.UseForeColor = true;
+            this.btnReceiptLog.Location = new System.Drawing.Point(313, 364);
+            this.btnReceiptLog.Name = "btnReceiptLog";
+            this.btnReceiptLog.Size = new System.Drawing.Size(150, 82);
+            this.btnReceiptLog.TabIndex = 10;
+            this.btnReceiptLog.Text = "采购单日志";
+            this.btnReceiptLog.Click += new System.EventHandler(this.btnReceiptLog_Click);
+            // 
+            // btnLeadingGroup
+            // 
+            this.btnLeadingGroup.Appearance.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
+            this.btnLeadingGroup.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnLeadingGroup.Appearance.Options.UseFont = true;
+            this.btnLeadingGroup.Appearance.Options.UseForeColor = true;
+            this.btnLeadingGroup.Location = new System.Drawing.Point(486, 364);
+            this.btnLeadingGroup.Name = "btnLeadingGroup";
+            this.btnLeadingGroup.Size = new System.Drawing.Size(150, 82);
+            this.btnLeadingGroup.TabIndex = 18;
+            this.btnLeadingGroup.Text = "食堂领导小组";
+            this.btnLeadingGroup.Click += new System.EventHandler(this.btnLeadingGroup_Click);
+            // 
+            // frmMain_Old
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(1000, 577);
+            this.Controls.Add(this.btnLeadingGroup);
+            this.Controls.Add(this.btnProductCheck);
+            this.Controls.Add(this.btnExit);
+            this.Controls.Add(this.btnPurchasePlan);
+            this.Controls.Add(this.btnMenuBudget);
+            this.Controls.Add(this.btnWeekMenu);
+            this.Controls.Add(this.btnCustomeMenu);
+            this.Controls.Add(this.btnUnitConver);
+            this.Controls.Add(this.btnReceiptLog);
+            this.Controls.Add(this.btnSysLog);
+            this.Controls.Add(this.btnCustomerUser);
+            this.Controls.Add(this.tbnMonthJCC);
+            this.Controls.Add(this.btnDeliverySum);
+            this.Controls.Add(this.btnTaiZhang);
+            this.Controls.Add(this.btnStock);
+            this.Controls.Add(this.btnDelivery);
+            this.Controls.Add(this.btnOptions);
+            this.Controls.Add(this.btnReceipt);
+            this.MaximizeBox = false;
+            this.Name = "frmMain";
+            this.Text = "主菜单界面";
+            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
+            this.Load += new System.EventHandler(this.frmMain_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
+            this.ResumeLayout(false);
+
+        }
+
+        private DevExpress.XtraEditors.SimpleButton btnReceipt;
+        private DevExpress.XtraEditors.SimpleButton btnOptions;
+        private DevExpress.XtraEditors.SimpleButton btnDelivery;
+        private DevExpress.XtraEditors.SimpleButton btnStock;
+        private DevExpress.XtraEditors.SimpleButton btnTaiZhang;
+        private DevExpress.XtraEditors.SimpleButton btnDeliverySum;
+        private DevExpress.XtraEditors.SimpleButton tbnMonthJCC;
+        private DevExpress.XtraEditors.SimpleButton btnCustomerUser;
+        private DevExpress.XtraEditors.SimpleButton btnSysLog;
+        private DevExpress.XtraEditors.SimpleButton btnUnitConver;
+        private DevExpress.XtraEditors.SimpleButton btnCustomeMenu;
+        private DevExpress.XtraEditors.SimpleButton btnWeekMenu;
+        private DevExpress.XtraEditors.SimpleButton btnMenuBudget;
+        private DevExpress.XtraEditors.SimpleButton btnPurchasePlan;
+        private DevExpress.XtraEditors.SimpleButton btnExit;
+        private DevExpress.XtraEditors.SimpleButton btnProductCheck;
+        private DevExpress.XtraEditors.SimpleButton btnReceiptLog;
+        private DevExpress.XtraEditors.SimpleButton btnLeadingGroup;
+    }
+}
