@@ -66,11 +66,11 @@ namespace EvnoLin.Platform
             this.dtMain = api.BillPrintNum_Query(this.cmbBillType.Text, userid, this.cmbAddress.Text, "");
             this.gridControl1.DataSource = this.dtMain;
 
-            EvnoLin.Common.GridViewSet.DefaultAllowEdit(this.gridView1);
+            GridViewSet.DefaultAllowEdit(this.gridView1);
             // These captions are applied to the query's columns in order, so this list must follow
             // the column order BillPrintNum_Query returns.
             string[] FieldName ={ "选择", "Id", "客户编号", "客户名称", "食堂地址", "单据类型", "是否启用", "起止号", "截止号", "份数", "结存", "废票", "录入人", "录入日期" };
-            EvnoLin.Common.GridViewSet.SetColumnCaption(FieldName, this.gridView1);
+            GridViewSet.SetColumnCaption(FieldName, this.gridView1);
             // Id stays in the table though hidden: enable, disable and the detail forms read it.
             this.gridView1.Columns["Id"].Visible = false;
             this.gridView1.BestFitColumns();

@@ -8,7 +8,6 @@ using DevExpress.Utils.Controls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using EvnoLin.ExcelHelper;
-using EvnoLin.XtraReports;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
@@ -460,7 +459,7 @@ namespace EvnoLin.Platform
             ds.Tables[1].Columns["有效期(天)"].ColumnName = "有效期";
             ds.Tables[1].TableName = "tb";
             #endregion
-            ExcelHelper.TemplateExportExcel(Application.StartupPath + "\\每日出库报表.xls", ds,reportParameters,"每日出库报表");
+            ExcelHelper.ExcelHelper.TemplateExportExcel(Application.StartupPath + "\\每日出库报表.xls", ds,reportParameters,"每日出库报表");
             
 
         }

@@ -5,14 +5,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using EvnoLin.Model;
-using EvnoLin.BLL;
 using EvnoLin.ExcelHelper;
-using EvnoLin.SearchControl;
-using EvnoLin.BLL.Design;
 using EvnoLin.Common;
-using Base.Code;
-using Base.BLL;
 using EvnoLin.Control;
 using EvnoLin.Platform.打印模块;
 
@@ -415,7 +409,7 @@ namespace EvnoLin.Platform
             {
                 dictionary.Add("Year", "");
             }
-            ExcelHelper.TemplateExportExcel(System.Windows.Forms.Application.StartupPath + "\\原材料出库统计.xls", dataTable, dictionary, "原材料出库统计表");
+            ExcelHelper.ExcelHelper.TemplateExportExcel(System.Windows.Forms.Application.StartupPath + "\\原材料出库统计.xls", dataTable, dictionary, "原材料出库统计表");
         }
 
         private void frmDeliverySum_KeyDown(object sender, KeyEventArgs e)

@@ -237,7 +237,7 @@ namespace EvnoLin.Platform
                     sheet.Cells.DeleteRows(nrow, 1);
 
                     //选择保存路径
-                    string printInvoiceFile = ExcelHelper.SaveFileDialog("选择保存路径", "Excel文件|*.xls", "食材用量预算表");
+                    string printInvoiceFile = ExcelHelper.ExcelHelper.SaveFileDialog("选择保存路径", "Excel文件|*.xls", "食材用量预算表");
                     if (printInvoiceFile != "")
                     {
                         designer.Workbook.Save(printInvoiceFile, SaveFormat.Excel97To2003);

@@ -317,7 +317,7 @@ namespace EvnoLin.Platform
             // table name "Tb" is what the template's data markers refer to.
             dic.Add("Title", CustomerInfo.Rows[0]["CustomerName"].ToString() + " " + EDate.DateTime.ToString("yyyy年MM月") + "食品及原辅材料进出库结存及采购计划月报表");//增加Sheet变量
             dic.Add("Date", DateTime.Now.ToString("yyyy年MM月dd日"));//增加Sheet变量
-            ExcelHelper.TemplateExportExcel(Application.StartupPath + "\\学校食堂月报表.xls", dtTemp, dic, "采购计划月报表");
+            ExcelHelper.ExcelHelper.TemplateExportExcel(Application.StartupPath + "\\学校食堂月报表.xls", dtTemp, dic, "采购计划月报表");
         }
 
         private void frmMonthJCC_KeyDown(object sender, KeyEventArgs e)

@@ -7,9 +7,7 @@ namespace EvnoLin.Platform
     using EvnoLin.Common;
     using EvnoLin.Control;
     using EvnoLin.Control.Form;
-    using EvnoLin.Control.TreeView;
     using EvnoLin.ExcelHelper;
-    using EvnoLin.ModelView;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -299,7 +297,7 @@ namespace EvnoLin.Platform
             }
             // Called after the address list is filled, so the default is chosen from the loaded
             // addresses.
-            EvnoLin.Common.UsersRole.SetDefault(_dt, cmbAddress);
+            UsersRole.SetDefault(_dt, cmbAddress);
             // Dates start empty so the first query runs with no date bounds.
             BDate.Text = "";
             EDate.Text = "";

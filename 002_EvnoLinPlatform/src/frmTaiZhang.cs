@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using EvnoLin.Common;
 using EvnoLin.Control.Form;
-using EvnoLin.DBUtility;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 
@@ -107,7 +106,7 @@ namespace EvnoLin.Platform
             DataRow[] rows = dt.Select("选择=1");
             if (rows.Length == 0)
             {
-                Message.ShowMessage("请勾选记录进行操作!");
+                EvnoLin.Common.Message.ShowMessage("请勾选记录进行操作!");
                 return;
             }
             frmTaiZhangDetail Form;

@@ -5,10 +5,6 @@ namespace EvnoLin {
     using System.Xml.Serialization;
     using System.ComponentModel;
 
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="APIServiceSoap", Namespace="http://tempuri.org/")]
     public partial class APIService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         public event StockBalance_AddCompletedEventHandler StockBalance_AddCompleted;
         

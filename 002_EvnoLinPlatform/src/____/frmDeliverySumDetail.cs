@@ -63,8 +63,8 @@ namespace EvnoLin.Platform.打印模块
             // the query result; 17 captions are listed here.
             string[] ColCaptions = new string[] { "出库单号", "出库日期", "食堂地址", "制单人", "备注", "材料分类", "商品名称", "产地品牌生产商", "等级", "生产日期", 
                   "保质期", "单位", "数量", "价格", "金额", "商品备注", "采购单号"};
-            EvnoLin.Control.GridViewSet.SetColumnCaption(ColCaptions, this.gridView1);
-            EvnoLin.Control.GridViewSet.gridView_SummaryItem(this.gridView1);
+            GridViewSet.SetColumnCaption(ColCaptions, this.gridView1);
+            GridViewSet.gridView_SummaryItem(this.gridView1);
             // Widths are fitted after captions and summaries are set, so the fit takes the caption
             // text into account.
             this.gridView1.BestFitColumns();

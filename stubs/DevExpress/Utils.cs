@@ -1,0 +1,126 @@
+// Stand-in for the DevExpress WinForms suite (DevExpress.Utils, DevExpress.Data, DevExpress.LookAndFeel):
+// only the members the program calls, each on its System.Windows.Forms twin.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True, False, Default }
+    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+
+    /// <summary>A display format: FormatString applied to values of the given kind.</summary>
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; } = "";
+
+        public string Format(object value)
+        {
+            if (value == null || value == DBNull.Value) return "";
+            if (string.IsNullOrEmpty(FormatString) || !(value is IFormattable)) return value.ToString();
+            string f = FormatString.Contains("{") ? FormatString : "{0:" + FormatString + "}";
+            try { return string.Format(f, value); } catch (FormatException) { return value.ToString(); }
+        }
+    }
+
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseBorderColor { get; set; }
+    }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+    }
+
+    /// <summary>Styling values; kept as given (no renderer).</summary>
+    public class AppearanceObject
+    {
+        public Font Font { get; set; }
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color BorderColor { get; set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+        public TextOptions TextOptions { get; } = new TextOptions();
+    }
+
+    /// <summary>A small "please wait" window.</summary>
+    public class WaitDialogForm : Form
+    {
+        public WaitDialogForm() : this("", "") { }
+        public WaitDialogForm(string caption) : this(caption, "") { }
+        public WaitDialogForm(string caption, string title)
+        {
+            Text = title;
+            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            StartPosition = FormStartPosition.CenterScreen;
+            Size = new Size(260, 80);
+            Controls.Add(new Label { Text = caption, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter });
+            Show();
+            Application.DoEvents();
+        }
+        public void SetCaption(string caption) { Controls[0].Text = caption; Application.DoEvents(); }
+    }
+}
+
+namespace DevExpress.Utils.WXPaint
+{
+    public static class Painter
+    {
+        public static bool ThemesEnabled => Application.RenderWithVisualStyles;
+    }
+}
+
+namespace DevExpress.Utils.Menu { internal static class MenuNamespace { } }
+namespace DevExpress.Utils.Controls { internal static class ControlsNamespace { } }
+
+namespace DevExpress.Data
+{
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum ColumnSortOrder { None, Ascending, Descending }
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, Skin }
+    public enum ActiveLookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
+
+    /// <summary>The look and feel, kept as values: the stand-in draws every style alike.</summary>
+    public class UserLookAndFeel
+    {
+        public static readonly UserLookAndFeel Default = new UserLookAndFeel();
+        public static readonly string[] SkinNames = { "Caramel", "Money Twins", "Lilian", "The Asphalt World", "iMaginary", "Black", "Blue" };
+        LookAndFeelStyle style = LookAndFeelStyle.Skin;
+        string skinName = "Caramel";
+        bool useWindowsXPTheme;
+        public event EventHandler StyleChanged;
+
+        public LookAndFeelStyle Style { get => style; set { style = value; Changed(); } }
+        public string SkinName { get => skinName; set { skinName = value; Changed(); } }
+        public bool UseWindowsXPTheme { get => useWindowsXPTheme; set { useWindowsXPTheme = value; Changed(); } }
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+
+        public ActiveLookAndFeelStyle ActiveStyle
+        {
+            get
+            {
+                if (useWindowsXPTheme && Utils.WXPaint.Painter.ThemesEnabled) return ActiveLookAndFeelStyle.WindowsXP;
+                return (ActiveLookAndFeelStyle)Enum.Parse(typeof(ActiveLookAndFeelStyle), style.ToString());
+            }
+        }
+        public string ActiveSkinName => skinName;
+
+        public void SetSkinStyle(string name) { skinName = name; style = LookAndFeelStyle.Skin; useWindowsXPTheme = false; Changed(); }
+        void Changed() => StyleChanged?.Invoke(this, EventArgs.Empty);
+    }
+}

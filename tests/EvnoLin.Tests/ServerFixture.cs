@@ -1,0 +1,70 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using EvnoLin;
+using Xunit;
+
+namespace EvnoLin.Tests
+{
+    /// <summary>
+    /// Starts the built server stand-in on the port that the tests' App.config names, with a fresh
+    /// database made of the schema and the tests' own data (Data/seed.sql).
+    /// </summary>
+    public sealed class ServerFixture : IDisposable
+    {
+        readonly Process server;
+        public readonly string DataFolder;
+
+        public ServerFixture()
+        {
+            KeepAppConfig();
+            int port = new Uri(ConfigurationManager.AppSettings["ServiceURL"]).Port;
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "EvnoLin.sln"))) root = Path.GetDirectoryName(root);
+            string dll = Path.Combine(root, "stubs", "APIServer", "bin", "Debug", "net10.0", "APIServer.dll");
+            DataFolder = Path.Combine(Path.GetTempPath(), "evnolin-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(DataFolder);
+            string seed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "seed.sql");
+            var start = new ProcessStartInfo("dotnet",
+                $"\"{dll}\" --urls http://127.0.0.1:{port} --Database \"{Path.Combine(DataFolder, "test.db")}\" --Seed \"{seed}\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            server = Process.Start(start);
+            server.OutputDataReceived += (s, e) => { };
+            server.ErrorDataReceived += (s, e) => { };
+            server.BeginOutputReadLine();
+            server.BeginErrorReadLine();
+            for (int i = 0; i < 200; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            throw new InvalidOperationException("the server stand-in did not start");
+        }
+
+        /// <summary>
+        /// In a test AppDomain (not the default one, where the program runs) Mono's web services
+        /// put the ASP.NET configuration in place of the App.config at the first SOAP client, so
+        /// the client would find no ServiceURL. Let that happen once, then put the App.config back.
+        /// </summary>
+        static void KeepAppConfig()
+        {
+            var field = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            object appConfig = field.GetValue(null);
+            try { new APIService(); } catch (ArgumentNullException) { }
+            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new[] { appConfig });
+        }
+
+        public void Dispose()
+        {
+            try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
+            try { Directory.Delete(DataFolder, true); } catch (IOException) { }
+        }
+    }
+
+    [CollectionDefinition("server")]
+    public class ServerCollection : ICollectionFixture<ServerFixture> { }
+}

@@ -1,0 +1,71 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace EvnoLin.Tests
+{
+    /// <summary>
+    /// Drives forms the way a user does: reads private controls, presses buttons, and answers the
+    /// message boxes and dialogs that open meanwhile (found on a timer among Application.OpenForms).
+    /// </summary>
+    public static class Ui
+    {
+        /// <summary>The texts of the message boxes answered since the last call.</summary>
+        public static readonly List<string> Messages = new List<string>();
+
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static void Call(object owner, string method, params object[] args)
+        {
+            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            m.Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Runs an action while every message box that opens is answered with <paramref name="answer"/>,
+        /// and every other modal dialog is handed to <paramref name="dialog"/> (closed when it is null).
+        /// </summary>
+        public static void Run(Action action, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
+        {
+            Messages.Clear();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (seen.Contains(f) || !f.Visible || !f.Modal) continue;
+                    if (f.GetType().Name == "MessageBoxForm")
+                    {
+                        Messages.Add(Get<string>(f, "msgbox_text"));
+                        f.DialogResult = answer;
+                    }
+                    else
+                    {
+                        seen.Add(f);
+                        if (dialog != null) dialog(f); else f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>Lets pending window messages run (a shown form loads).</summary>
+        public static void Pump()
+        {
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+        }
+    }
+}
