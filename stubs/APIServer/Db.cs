@@ -65,8 +65,8 @@ public static class Db
         var types = new Type[reader.FieldCount];
         for (int i = 0; i < reader.FieldCount; i++)
         {
-            types[i] = ClrType(reader.GetDataTypeName(i));
             string name = reader.GetName(i);
+            types[i] = ClrType(reader.GetDataTypeName(i), name);
             while (dt.Columns.Contains(name)) name += "1";
             dt.Columns.Add(name, types[i]);
         }
@@ -123,9 +123,21 @@ public static class Db
         return set;
     }
 
-    static Type ClrType(string declared)
+    static readonly string[] StorageClasses = { "", "INTEGER", "REAL", "TEXT", "BLOB" };
+
+    /// <summary>
+    /// The declared type of a table column; for a computed column (which has none) the name says
+    /// it: 选择 and Is… are flags, amounts, quantities and prices decimal, …Date and …Time dates.
+    /// </summary>
+    static Type ClrType(string declared, string name)
     {
         string d = (declared ?? "").ToUpperInvariant();
+        if (StorageClasses.Contains(d))
+        {
+            if (name == "选择" || (name.StartsWith("Is") && name.Length > 2 && char.IsUpper(name[2]))) return typeof(bool);
+            if (name.EndsWith("Amount") || name.EndsWith("Quantity") || name.EndsWith("Price") || name == "Dosage" || name.EndsWith("金额") || name.EndsWith("数量")) return typeof(decimal);
+            if ((name.EndsWith("Date") || name.EndsWith("Time")) && d != "INTEGER") return typeof(DateTime);
+        }
         if (d.StartsWith("DECIMAL") || d.StartsWith("NUMERIC") || d.StartsWith("MONEY")) return typeof(decimal);
         if (d.StartsWith("DATETIME") || d == "DATE") return typeof(DateTime);
         if (d == "BIT" || d == "BOOLEAN") return typeof(bool);

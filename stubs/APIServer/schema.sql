@@ -94,7 +94,7 @@ CREATE TABLE CustomerMenu (
   Id INTEGER PRIMARY KEY AUTOINCREMENT, CustomerId TEXT, CustomerAddress TEXT, MenuName TEXT, Remark TEXT,
   InputTime DATETIME, UserName TEXT);
 CREATE TABLE CustomerMenuDetail (
-  Id INTEGER PRIMARY KEY AUTOINCREMENT, MenuId INT, Category TEXT, ProductName TEXT, Unit TEXT,
+  Id INTEGER PRIMARY KEY AUTOINCREMENT, MenuId INT, Category TEXT, ProductCode TEXT, ProductName TEXT, Unit TEXT,
   Quantity DECIMAL(18,4), UnitPrice DECIMAL(18,2), Amount DECIMAL(18,2));
 CREATE TABLE CustomerWeekMenu (
   WeekMenuId TEXT PRIMARY KEY, CustomerId TEXT, CustomerAddress TEXT, Year INT, Season TEXT, WeekNO INT,
@@ -103,9 +103,12 @@ CREATE TABLE CustomerWeekMenuDetail (
   Id INTEGER PRIMARY KEY AUTOINCREMENT, WeekMenuId TEXT, DayOfWeek TEXT, MenuDate DATETIME, Breakfast TEXT,
   Lunch TEXT, Dinner TEXT, AMPastry TEXT, PMPastry TEXT, Remark TEXT);
 CREATE TABLE PurchasePlan (
-  Id INTEGER PRIMARY KEY AUTOINCREMENT, WeekMenuId TEXT, CustomerId TEXT, CustomerAddress TEXT, Category TEXT,
-  ProductName TEXT, ProductDesc TEXT, Grade TEXT, Unit TEXT, Quantity DECIMAL(18,2), UnitPrice DECIMAL(18,2),
-  Amount DECIMAL(18,2), SupplyId TEXT, IsSubmit BIT DEFAULT 0, InputTime DATETIME, UserName TEXT);
+  WeekMenuId TEXT PRIMARY KEY, CustomerId TEXT, CustomerAddress TEXT, UserName TEXT, OrderState TEXT DEFAULT '未订货',
+  InputTime DATETIME);
+CREATE TABLE PurchasePlanDetail (
+  Id INTEGER PRIMARY KEY AUTOINCREMENT, WeekMenuId TEXT, ProductName TEXT, ProductDesc TEXT, Grade TEXT, Unit TEXT,
+  UnitPrice DECIMAL(18,2), Dosage DECIMAL(18,2), Days INT, BEDate TEXT, SupplyName TEXT, Remark TEXT,
+  Amount DECIMAL(18,2), SupplyId TEXT);
 
 CREATE VIEW V_CustomerSupply AS
   SELECT sc.CustomerId, s.SupplyId, s.SupplyName, s.Contact, s.Phone FROM SupplyCustomer sc JOIN Supply s ON s.SupplyId = sc.SupplyId;

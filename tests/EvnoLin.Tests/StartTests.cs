@@ -44,7 +44,7 @@ namespace EvnoLin.Tests
             frmMain_Old menu = OpenMenu();
             Assert.True(Ui.Get<SimpleButton>(menu, "btnCustomerUser").Visible);
             Assert.True(Ui.Get<SimpleButton>(menu, "btnSysLog").Visible);
-            menu.Close();
+            Ui.CloseMainMenu(menu);
         }
 
         [Fact]
@@ -61,7 +61,7 @@ namespace EvnoLin.Tests
             frmMain_Old menu = OpenMenu();
             Assert.False(Ui.Get<SimpleButton>(menu, "btnCustomerUser").Visible);
             Assert.False(Ui.Get<SimpleButton>(menu, "btnSysLog").Visible);
-            menu.Close();
+            Ui.CloseMainMenu(menu);
         }
 
         [Theory]
@@ -83,6 +83,7 @@ namespace EvnoLin.Tests
             Login("T001", "123456");
             frmMain_Old menu = OpenMenu();
             var buttons = menu.Controls.OfType<SimpleButton>().Where(b => b.Name != "btnExit").ToList();
+            Assert.Equal(17, buttons.Count);
             foreach (SimpleButton b in buttons)
             {
                 var before = Application.OpenForms.Cast<Form>().ToList();
@@ -90,9 +91,10 @@ namespace EvnoLin.Tests
                 Form opened = Application.OpenForms.Cast<Form>().Except(before).SingleOrDefault();
                 Assert.True(opened != null, b.Text + " opened no screen");
                 Assert.Empty(Ui.Messages);
+                Assert.Empty(Ui.Errors);
                 opened.Close();
             }
-            menu.Close();
+            Ui.CloseMainMenu(menu);
         }
 
         [Fact]
@@ -106,10 +108,7 @@ namespace EvnoLin.Tests
             Ui.Pump();
             Assert.True(menu.IsDisposed || !menu.Visible);
             Assert.True(other.IsDisposed || !other.Visible);
-
-            // Application.Exit also posts the quit message that ends the program's message loop;
-            // the tests go on in this process, so a short modal loop takes it.
-            Ui.Run(() => { using (var quit = new Form()) quit.ShowDialog(); });
+            Ui.CloseMainMenu(menu);
         }
     }
 }

@@ -15,6 +15,15 @@ namespace EvnoLin.Tests
         /// <summary>The texts of the message boxes answered since the last call.</summary>
         public static readonly List<string> Messages = new List<string>();
 
+        /// <summary>The errors that reached the program's error handler (as in a screen's Load) since the last call.</summary>
+        public static readonly List<Exception> Errors = new List<Exception>();
+
+        static Ui()
+        {
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (s, e) => Errors.Add(e.Exception);
+        }
+
         public static T Get<T>(object owner, string name)
         {
             for (Type t = owner.GetType(); t != null; t = t.BaseType)
@@ -38,6 +47,7 @@ namespace EvnoLin.Tests
         public static void Run(Action action, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
         {
             Messages.Clear();
+            Errors.Clear();
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -60,6 +70,16 @@ namespace EvnoLin.Tests
             timer.Start();
             try { action(); }
             finally { timer.Stop(); timer.Dispose(); }
+        }
+
+        /// <summary>
+        /// Closes the main menu: the program ends (Application.Exit), which posts the quit message
+        /// that ends a message loop; the tests go on in this process, so a short modal loop takes it.
+        /// </summary>
+        public static void CloseMainMenu(Form menu)
+        {
+            menu.Close();
+            Run(() => { using (var quit = new Form()) quit.ShowDialog(); });
         }
 
         /// <summary>Lets pending window messages run (a shown form loads).</summary>
