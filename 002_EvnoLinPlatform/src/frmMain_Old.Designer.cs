@@ -33,6 +33,14 @@ namespace EvnoLin.Platform
             this.btnProductCheck = new DevExpress.XtraEditors.SimpleButton();
             this.btnReceiptLog = new DevExpress.XtraEditors.SimpleButton();
             this.btnLeadingGroup = new DevExpress.XtraEditors.SimpleButton();
+            this.btnChangePwd = new DevExpress.XtraEditors.SimpleButton();
+            this.btnCustomerCategory = new DevExpress.XtraEditors.SimpleButton();
+            this.components = new System.ComponentModel.Container();
+            this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
+            this.bar1 = new DevExpress.XtraBars.Bar();
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.barLookAndFeel = new DevExpress.XtraBars.BarSubItem();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).BeginInit();
             this.SuspendLayout();
             // 
             // btnReceipt
@@ -269,11 +277,75 @@ namespace EvnoLin.Platform
             this.btnLeadingGroup.Text = "食堂领导小组";
             this.btnLeadingGroup.Click += new System.EventHandler(this.btnLeadingGroup_Click);
             // 
+            // btnChangePwd
+            // 
+            this.btnChangePwd.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnChangePwd.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnChangePwd.Appearance.Options.UseFont = true;
+            this.btnChangePwd.Appearance.Options.UseForeColor = true;
+            this.btnChangePwd.Location = new System.Drawing.Point(486, 470);
+            this.btnChangePwd.Name = "btnChangePwd";
+            this.btnChangePwd.Size = new System.Drawing.Size(150, 82);
+            this.btnChangePwd.TabIndex = 19;
+            this.btnChangePwd.Text = "修改密码";
+            this.btnChangePwd.Click += new System.EventHandler(this.btnChangePwd_Click);
+            // 
+            // btnCustomerCategory
+            // 
+            this.btnCustomerCategory.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnCustomerCategory.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnCustomerCategory.Appearance.Options.UseFont = true;
+            this.btnCustomerCategory.Appearance.Options.UseForeColor = true;
+            this.btnCustomerCategory.Location = new System.Drawing.Point(663, 470);
+            this.btnCustomerCategory.Name = "btnCustomerCategory";
+            this.btnCustomerCategory.Size = new System.Drawing.Size(150, 82);
+            this.btnCustomerCategory.TabIndex = 20;
+            this.btnCustomerCategory.Text = "客户分类";
+            this.btnCustomerCategory.Click += new System.EventHandler(this.btnCustomerCategory_Click);
+            // 
+            // barManager1
+            // 
+            this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
+            this.bar1});
+            this.barManager1.DockControls.Add(this.barDockControlTop);
+            this.barManager1.Form = this;
+            this.barManager1.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.barLookAndFeel});
+            this.barManager1.MainMenu = this.bar1;
+            this.barManager1.MaxItemId = 1;
+            // 
+            // bar1
+            // 
+            this.bar1.BarName = "Main menu";
+            this.bar1.DockCol = 0;
+            this.bar1.DockRow = 0;
+            this.bar1.DockStyle = DevExpress.XtraBars.BarDockStyle.Top;
+            this.bar1.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barLookAndFeel)});
+            this.bar1.OptionsBar.MultiLine = true;
+            this.bar1.OptionsBar.UseWholeRow = true;
+            this.bar1.Text = "Main menu";
+            // 
+            // barDockControlTop
+            // 
+            this.barDockControlTop.CausesValidation = false;
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(0, 0);
+            this.barDockControlTop.Size = new System.Drawing.Size(1000, 24);
+            // 
+            // barLookAndFeel
+            // 
+            this.barLookAndFeel.Caption = "界面风格";
+            this.barLookAndFeel.Id = 0;
+            this.barLookAndFeel.Name = "barLookAndFeel";
+            // 
             // frmMain_Old
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 577);
+            this.Controls.Add(this.btnCustomerCategory);
+            this.Controls.Add(this.btnChangePwd);
             this.Controls.Add(this.btnLeadingGroup);
             this.Controls.Add(this.btnProductCheck);
             this.Controls.Add(this.btnExit);
@@ -292,12 +364,14 @@ namespace EvnoLin.Platform
             this.Controls.Add(this.btnDelivery);
             this.Controls.Add(this.btnOptions);
             this.Controls.Add(this.btnReceipt);
+            this.Controls.Add(this.barDockControlTop);
             this.MaximizeBox = false;
             this.Name = "frmMain";
             this.Text = "主菜单界面";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.frmMain_Load);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
+            ((System.ComponentModel.ISupportInitialize)(this.barManager1)).EndInit();
             this.ResumeLayout(false);
 
         }
@@ -320,5 +394,11 @@ namespace EvnoLin.Platform
         private DevExpress.XtraEditors.SimpleButton btnProductCheck;
         private DevExpress.XtraEditors.SimpleButton btnReceiptLog;
         private DevExpress.XtraEditors.SimpleButton btnLeadingGroup;
+        private DevExpress.XtraEditors.SimpleButton btnChangePwd;
+        private DevExpress.XtraEditors.SimpleButton btnCustomerCategory;
+        private DevExpress.XtraBars.BarManager barManager1;
+        private DevExpress.XtraBars.Bar bar1;
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+        private DevExpress.XtraBars.BarSubItem barLookAndFeel;
     }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using DevExpress.LookAndFeel;
+using DevExpress.Skins;
+using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using EvnoLin.Common;
 
@@ -11,6 +14,40 @@ namespace EvnoLin.Platform
         public frmMain_Old()
         {
             InitializeComponent();
+            InitLookAndFeelMenu();
+        }
+
+        //界面风格：每种风格、XP 主题和每个皮肤一项，勾选当前的风格
+        private void InitLookAndFeelMenu()
+        {
+            foreach (LookAndFeelStyle style in Enum.GetValues(typeof(LookAndFeelStyle)))
+            {
+                if (style == LookAndFeelStyle.Skin) continue;
+                ActiveLookAndFeelStyle active = (ActiveLookAndFeelStyle)Enum.Parse(typeof(ActiveLookAndFeelStyle), style.ToString());
+                AddLookAndFeelItem(new BarLookAndFeelStyleItem(barManager1, true, active, style), style.ToString());
+            }
+            AddLookAndFeelItem(new BarLookAndFeelUseWindowsXPThemeItem(barManager1, true), "Windows XP");
+            foreach (SkinContainer skin in SkinManager.Default.Skins)
+            {
+                AddLookAndFeelItem(new BarLookAndFeelSkinNameItem(barManager1, true, skin.SkinName), skin.SkinName);
+            }
+        }
+
+        private void AddLookAndFeelItem(BarLookAndFeelItem item, string caption)
+        {
+            item.Caption = caption;
+            item.ItemClick += new ItemClickEventHandler(LookAndFeelItem_ItemClick);
+            barLookAndFeel.AddItem(item);
+            item.UpdateState(UserLookAndFeel.Default);
+        }
+
+        private void LookAndFeelItem_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            ((BarLookAndFeelItem)e.Item).ApplyChanges(UserLookAndFeel.Default);
+            foreach (LinkPersistInfo link in barLookAndFeel.LinksPersistInfo)
+            {
+                ((BarLookAndFeelItem)link.Item).UpdateState(UserLookAndFeel.Default);
+            }
         }
 
         //系统选项
@@ -247,6 +284,15 @@ namespace EvnoLin.Platform
         {
             frmReceiptLog frm = new frmReceiptLog();
             frm.Text = "采购单日志";
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        //客户分类
+        private void btnCustomerCategory_Click(object sender, EventArgs e)
+        {
+            frmCustomerCategory frm = new frmCustomerCategory();
+            frm.Text = "客户分类";
             frm.WindowState = FormWindowState.Maximized;
             frm.Show();
         }

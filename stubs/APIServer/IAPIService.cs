@@ -47,6 +47,70 @@ public interface IAPIService
     [OperationContract(Action = "http://tempuri.org/UnitConver_Query")]
     DataTable UnitConver_Query(string productName, string customerId, string customerAddress);
 
+    [OperationContract(Action = "http://tempuri.org/UpdateCustomerPwd")]
+    string UpdateCustomerPwd(string userNo, string oldPwd, string newPwd, bool isMain);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerUser_QueryById")]
+    [return: XmlElement("CustomerUser_QueryByIdResult")]
+    DataSet CustomerUser_QueryById(string customerUserId);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerUser_Add")]
+    string CustomerUser_Add(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerUser_Update")]
+    string CustomerUser_Update(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerUser_Delete")]
+    void CustomerUser_Delete(string customerUserId);
+
+    [OperationContract(Action = "http://tempuri.org/SysLog_Add")]
+    void SysLog_Add(DataTable dt);
+
+    [OperationContract(Action = "http://tempuri.org/SysLog_Query")]
+    DataTable SysLog_Query(string customerId, string bDate, string eDate, string moduleName, string operation);
+
+    [OperationContract(Action = "http://tempuri.org/AddOptions")]
+    void AddOptions(string customerId, string customerAddress, DataTable dt);
+
+    [OperationContract(Action = "http://tempuri.org/UnitConver_Save")]
+    void UnitConver_Save(DataTable dt, string customerId, string customerAddress, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/UnitConver_Add")]
+    string UnitConver_Add(DataTable dt);
+
+    [OperationContract(Action = "http://tempuri.org/UnitConver_Delete")]
+    void UnitConver_Delete(DataTable dt, string customerId, string customerAddress);
+
+    [OperationContract(Action = "http://tempuri.org/DelUnitConver_Query")]
+    DataTable DelUnitConver_Query(string customerId, string customerAddress);
+
+    [OperationContract(Action = "http://tempuri.org/DelUnitConver_Delete")]
+    void DelUnitConver_Delete(DataTable dt, string customerId, string customerAddress);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerCategory_Query")]
+    DataTable CustomerCategory_Query(string customerId, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerCategory_GetCategory")]
+    DataTable CustomerCategory_GetCategory(string customerId);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerCategory_Update")]
+    void CustomerCategory_Update(string customerId, string productName, string category, string userName);
+
+    [OperationContract(Action = "http://tempuri.org/LeadingGroup_Query")]
+    DataTable LeadingGroup_Query(string customerId, string customerAddress);
+
+    [OperationContract(Action = "http://tempuri.org/LeadingGroup_QueryById")]
+    DataTable LeadingGroup_QueryById(string id);
+
+    [OperationContract(Action = "http://tempuri.org/LeadingGroup_Add")]
+    void LeadingGroup_Add(DataTable dt);
+
+    [OperationContract(Action = "http://tempuri.org/LeadingGroup_Update")]
+    void LeadingGroup_Update(DataTable dt);
+
+    [OperationContract(Action = "http://tempuri.org/LeadingGroup_Delete")]
+    void LeadingGroup_Delete(string id);
+
     // Purchase receipts
     [OperationContract(Action = "http://tempuri.org/Receipt_Query")]
     [return: XmlElement("Receipt_QueryResult")]

@@ -83,11 +83,14 @@ CREATE TABLE BillPrintNumDetail (
 CREATE TABLE UnitConver (
   Id INTEGER PRIMARY KEY AUTOINCREMENT, CustomerId TEXT, CustomerAddress TEXT, ProductName TEXT, Grade TEXT,
   PurchaseUnit TEXT, Unit TEXT, Rate DECIMAL(18,4));
+-- Products of an address that need no unit conversion (taken off the 未转换商品 list).
+CREATE TABLE DelUnitConver (
+  Id INTEGER PRIMARY KEY AUTOINCREMENT, CustomerId TEXT, CustomerAddress TEXT, ProductName TEXT, Grade TEXT);
 CREATE TABLE CustomerCategory (
   Id INTEGER PRIMARY KEY AUTOINCREMENT, CustomerId TEXT, ProductName TEXT, Category TEXT, UpdateUser TEXT,
   UpdateTime DATETIME);
 CREATE TABLE LeadingGroup (
-  Id INTEGER PRIMARY KEY AUTOINCREMENT, CustomerId TEXT, CustomerAddress TEXT, Name TEXT, Duty TEXT, Phone TEXT,
+  Id INTEGER PRIMARY KEY AUTOINCREMENT, CustomerId TEXT, CustomerAddress TEXT, Name TEXT, Post TEXT, Phone TEXT,
   Remark TEXT);
 
 CREATE TABLE CustomerMenu (

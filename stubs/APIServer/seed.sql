@@ -17,3 +17,17 @@ INSERT INTO Options (CustomerId, CustomerAddress, Name, Data) VALUES
   ('C001', '第一食堂', 'txtLunchAmount', '8.00'), ('C001', '第一食堂', 'txtDinnerAmount', '6.00'),
   ('C001', '第一食堂', 'txtAMPastryAmount', '0.00'), ('C001', '第一食堂', 'txtPMPastryAmount', '0.00'),
   ('C001', '第一食堂', 'cmbCategorySplit', '否'), ('C001', '第一食堂', 'txtBDate', ''), ('C001', '第一食堂', 'txtEDate', '');
+-- A confirmed receipt of 第一食堂 (its lines are in stock) and the supplier's change notice of it.
+INSERT INTO Receipt (ReceiptId, PurchaseId, ReceiptDate, Type, CustomerId, CustomerAddress, SupplyId, SupplyName, Contact, Phone,
+    IsCompleted, CompletedTime, IsPrint, PaymentName, UserNo, UserName, InputTime)
+  VALUES ('P202612010001', 'N000001', '2026-12-01 00:00:00', '定点采购', 'C001', '第一食堂', 'S001', '绿源蔬菜配送', '张三', '13900000001',
+    1, '2026-12-01 10:00:00', 1, '转账', 'C001', '第一中学', '2026-12-01 09:00:00');
+INSERT INTO ReceiptDetail (ReceiptId, Category, ProductName, ProductDesc, Grade, ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount, CheckInfo)
+  VALUES ('P202612010001', '蔬菜类', '青菜', '本地', '一级', '2026-12-01 00:00:00', '3', '斤', 2.5, 40, 100, '合格'),
+         ('P202612010001', '粮油类', '大米', '五常', '一级', '2026-11-20 00:00:00', '365', '袋', 120, 5, 600, '合格'),
+         ('P202612010001', '肉类', '猪肉', '本地', '一级', '2026-12-01 00:00:00', '2', '斤', 15, 20, 300, '合格');
+INSERT INTO Stock (BillId, BillType, BillDate, ReceiptId, PurchaseId, CustomerId, CustomerAddress, Category, ProductName, ProductDesc, Grade, ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount)
+  SELECT d.ReceiptId, '仓库入库', r.ReceiptDate, d.ReceiptId, r.PurchaseId, r.CustomerId, r.CustomerAddress, d.Category, d.ProductName, d.ProductDesc, d.Grade,
+         d.ProductionDate, d.ShelfLife, d.Unit, d.UnitPrice, d.Quantity, d.Amount FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId;
+INSERT INTO ReceiptLog (ReceiptId, PurchaseId, SupplyId, CustomerId, CustomerAddress, UserNo, UserName, InputTime, SupplyIsRead, CustomerIsRead, LogDesc)
+  VALUES ('P202612010001', 'N000001', 'S001', 'C001', '第一食堂', 'S001', '张三', '2026-12-02 08:30:00', 1, 0, '青菜数量由 35 改为 40');

@@ -99,7 +99,6 @@ namespace DevExpress.LookAndFeel
     public class UserLookAndFeel
     {
         public static readonly UserLookAndFeel Default = new UserLookAndFeel();
-        public static readonly string[] SkinNames = { "Caramel", "Money Twins", "Lilian", "The Asphalt World", "iMaginary", "Black", "Blue" };
         LookAndFeelStyle style = LookAndFeelStyle.Skin;
         string skinName = "Caramel";
         bool useWindowsXPTheme;
@@ -122,5 +121,25 @@ namespace DevExpress.LookAndFeel
 
         public void SetSkinStyle(string name) { skinName = name; style = LookAndFeelStyle.Skin; useWindowsXPTheme = false; Changed(); }
         void Changed() => StyleChanged?.Invoke(this, EventArgs.Empty);
+    }
+}
+
+namespace DevExpress.Skins
+{
+    public class SkinContainer
+    {
+        internal SkinContainer(string name) { SkinName = name; }
+        public string SkinName { get; }
+    }
+
+    /// <summary>The skins on offer (names only: the stand-in draws every skin alike).</summary>
+    public class SkinManager
+    {
+        public static readonly SkinManager Default = new SkinManager();
+        public System.Collections.Generic.List<SkinContainer> Skins { get; } = new System.Collections.Generic.List<SkinContainer>
+        {
+            new SkinContainer("Caramel"), new SkinContainer("Money Twins"), new SkinContainer("Lilian"),
+            new SkinContainer("The Asphalt World"), new SkinContainer("iMaginary"), new SkinContainer("Black"), new SkinContainer("Blue")
+        };
     }
 }

@@ -63,6 +63,7 @@ namespace DevExpress.XtraBars
             v.Enabled = enabled;
             v.Visible = visibility == BarItemVisibility.Always || visibility == BarItemVisibility.OnlyInRuntime;
             v.ImageIndex = imageIndex;
+            v.AutoToolTip = false;
             v.ToolTipText = Hint;
         }
 

@@ -25,7 +25,7 @@ namespace DevExpress.XtraGrid
         {
             Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
             SelectionMode = DataGridViewSelectionMode.CellSelect, MultiSelect = false, RowHeadersWidth = 30,
-            BackgroundColor = SystemColors.Window, EditMode = DataGridViewEditMode.EditOnEnter
+            BackgroundColor = SystemColors.Window, EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2
         };
         internal readonly Label Footer = new Label { Dock = DockStyle.Bottom, Height = 20, Visible = false, BorderStyle = BorderStyle.FixedSingle, TextAlign = ContentAlignment.MiddleLeft };
 

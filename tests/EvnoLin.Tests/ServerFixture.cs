@@ -39,6 +39,7 @@ namespace EvnoLin.Tests
             server.BeginErrorReadLine();
             for (int i = 0; i < 200; i++)
             {
+                if (server.HasExited) throw new InvalidOperationException("the server stand-in stopped (is port " + port + " taken?)");
                 try { using (new TcpClient("127.0.0.1", port)) return; }
                 catch (SocketException) { Thread.Sleep(100); }
             }

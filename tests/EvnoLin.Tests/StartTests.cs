@@ -23,11 +23,20 @@ namespace EvnoLin.Tests
             return login;
         }
 
-        static frmMain_Old OpenMenu()
+        /// <summary>Shows the main menu, answering No to the notices of changed receipts.</summary>
+        public static frmMain_Old OpenMenu(DialogResult notices = DialogResult.No)
         {
             var menu = new frmMain_Old();
-            Ui.Run(() => { menu.Show(); Ui.Pump(); }, DialogResult.No);
+            Ui.Run(() => { menu.Show(); Ui.Pump(); }, notices);
             return menu;
+        }
+
+        /// <summary>Presses a main-menu button and returns the screen it opened.</summary>
+        public static T Open<T>(frmMain_Old menu, string button) where T : Form
+        {
+            Ui.Run(() => { Ui.Get<SimpleButton>(menu, button).PerformClick(); Ui.Pump(); });
+            Assert.Empty(Ui.Errors);
+            return Application.OpenForms.OfType<T>().Last();
         }
 
         [Fact]
@@ -83,7 +92,7 @@ namespace EvnoLin.Tests
             Login("T001", "123456");
             frmMain_Old menu = OpenMenu();
             var buttons = menu.Controls.OfType<SimpleButton>().Where(b => b.Name != "btnExit").ToList();
-            Assert.Equal(17, buttons.Count);
+            Assert.Equal(19, buttons.Count);
             foreach (SimpleButton b in buttons)
             {
                 var before = Application.OpenForms.Cast<Form>().ToList();

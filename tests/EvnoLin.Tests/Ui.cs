@@ -60,10 +60,17 @@ namespace EvnoLin.Tests
                         Messages.Add(Get<string>(f, "msgbox_text"));
                         f.DialogResult = answer;
                     }
-                    else
+                    else if (Loaded(f))
                     {
+                        // Handed on from the message loop, not from this tick, so that the message
+                        // boxes the dialog opens are answered by the next ticks.
                         seen.Add(f);
-                        if (dialog != null) dialog(f); else f.Close();
+                        f.BeginInvoke(new Action(() =>
+                        {
+                            try { if (dialog != null) dialog(f); }
+                            catch (Exception error) { Errors.Add(error); }
+                            if (f.Visible) f.Close();
+                        }));
                     }
                 }
             };
@@ -80,6 +87,13 @@ namespace EvnoLin.Tests
         {
             menu.Close();
             Run(() => { using (var quit = new Form()) quit.ShowDialog(); });
+        }
+
+        /// <summary>Mono shows a modal form before its Load has run; a dialog is handled once it has.</summary>
+        static bool Loaded(Form f)
+        {
+            FieldInfo loaded = typeof(Form).GetField("is_loaded", BindingFlags.Instance | BindingFlags.NonPublic);
+            return loaded == null || (bool)loaded.GetValue(f);
         }
 
         /// <summary>Lets pending window messages run (a shown form loads).</summary>

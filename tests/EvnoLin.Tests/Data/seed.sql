@@ -8,3 +8,20 @@ INSERT INTO CustomerUser (CustomerId, AddressUserNo, Phone, UserName, Password, 
 INSERT INTO CustomerUserAddress (CustomerUserId, Address) VALUES (1, '一号食堂');
 INSERT INTO Supply (SupplyId, SupplyName, Contact, Phone) VALUES ('TS01', '测试供应商', '钱五', '13600000000');
 INSERT INTO SupplyCustomer (SupplyId, CustomerId) VALUES ('TS01', 'T001');
+
+-- A second account whose password the password test changes.
+INSERT INTO Customer (CustomerId, CustomerName, CompanyName, Password, IsAdmin) VALUES ('T002', '测试小学', '测试小学', 'f7d97ba99b35988780f646c56bd1a08e', 1);
+INSERT INTO CustomerAddress (CustomerId, Address, MaxNum) VALUES ('T002', '三号食堂', 100);
+-- Receipts of 一号食堂: 土豆 filed under two categories, 鸡蛋 bought by the box.
+INSERT INTO Receipt (ReceiptId, PurchaseId, ReceiptDate, Type, CustomerId, CustomerAddress, SupplyId, SupplyName, IsCompleted, IsPrint, InputTime)
+  VALUES ('P202611010001', 'N100001', '2026-11-01 00:00:00', '定点采购', 'T001', '一号食堂', 'TS01', '测试供应商', 1, 1, '2026-11-01 09:00:00'),
+         ('P202611020001', 'N100002', '2026-11-02 00:00:00', '定点采购', 'T001', '一号食堂', 'TS01', '测试供应商', 1, 1, '2026-11-02 09:00:00');
+INSERT INTO ReceiptDetail (ReceiptId, Category, ProductName, ProductDesc, Grade, ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount)
+  VALUES ('P202611010001', '蔬菜类', '土豆', '本地', '一级', '2026-11-01 00:00:00', '30', '斤', 1.5, 100, 150),
+         ('P202611010001', '禽蛋类', '鸡蛋', '本地', '一级', '2026-11-01 00:00:00', '20', '箱', 90, 2, 180),
+         ('P202611020001', '根茎类', '土豆', '本地', '一级', '2026-11-02 00:00:00', '30', '斤', 1.6, 50, 80);
+-- Two unread change notices of 一号食堂 and one already read.
+INSERT INTO ReceiptLog (ReceiptId, PurchaseId, SupplyId, CustomerId, CustomerAddress, UserNo, UserName, InputTime, SupplyIsRead, CustomerIsRead, LogDesc)
+  VALUES ('P202611010001', 'N100001', 'TS01', 'T001', '一号食堂', 'TS01', '钱五', '2026-11-03 08:00:00', 1, 0, '土豆数量由 90 改为 100'),
+         ('P202611020001', 'N100002', 'TS01', 'T001', '一号食堂', 'TS01', '钱五', '2026-11-03 09:00:00', 1, 0, '土豆价格由 1.5 改为 1.6'),
+         ('P202611020001', 'N100002', 'TS01', 'T001', '一号食堂', 'TS01', '钱五', '2026-11-02 10:00:00', 1, 1, '新增备注');
