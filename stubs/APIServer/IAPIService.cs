@@ -116,6 +116,73 @@ public interface IAPIService
     [return: XmlElement("Receipt_QueryResult")]
     DataSet Receipt_Query(string purchaseId, string bDate, string eDate, string customerId, string customerAddress, string supplyId, string status, string isPrint, string wholesalerId, bool isCustomer);
 
+    [OperationContract(Action = "http://tempuri.org/Receipt_QueryByPurchaseId")]
+    [return: XmlElement("Receipt_QueryByPurchaseIdResult")]
+    DataSet Receipt_QueryByPurchaseId(string receiptId);
+
+    [OperationContract(Action = "http://tempuri.org/GetBillMaxId")]
+    string GetBillMaxId(string tbName, string fieldName, string prefix);
+
+    [OperationContract(Action = "http://tempuri.org/GetCustomerById")]
+    DataTable GetCustomerById(string customerId);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_Add")]
+    string Receipt_Add(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_Update")]
+    void Receipt_Update(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_Delete")]
+    void Receipt_Delete(string receiptId);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_Check")]
+    void Receipt_Check(string receiptId);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_UpdatePrint")]
+    void Receipt_UpdatePrint(string receiptId);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_UpdatePurchaseId")]
+    void Receipt_UpdatePurchaseId(string receiptId, string purchaseId);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_CheckPrintId")]
+    int Receipt_CheckPrintId(string customerId, string receiptId, string purchaseId);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_ApplyInvoice")]
+    DataTable Receipt_ApplyInvoice(DataTable dt, string addressUserNo);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_GetDelivery")]
+    DataTable Receipt_GetDelivery(string receiptId);
+
+    [OperationContract(Action = "http://tempuri.org/GetReceiptBaseData")]
+    [return: XmlElement("GetReceiptBaseDataResult")]
+    DataSet GetReceiptBaseData(string customerId, string customerAddress);
+
+    [OperationContract(Action = "http://tempuri.org/GetReceiptBaseDataBySupply")]
+    [return: XmlElement("GetReceiptBaseDataBySupplyResult")]
+    DataSet GetReceiptBaseDataBySupply(string supplyId, string customerId);
+
+    [OperationContract(Action = "http://tempuri.org/GetReceiptBaseDataByProduct")]
+    [return: XmlElement("GetReceiptBaseDataByProductResult")]
+    DataSet GetReceiptBaseDataByProduct(string supplyId, string customerId, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_GetLastRecord")]
+    DataTable Receipt_GetLastRecord(string customerId, string supplyId, string customerAddress, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/Receipt_GetLastProduct")]
+    DataTable Receipt_GetLastProduct(string customerId, string customerAddress, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/ReceiptLog_Add")]
+    void ReceiptLog_Add(DataTable dt);
+
+    [OperationContract(Action = "http://tempuri.org/ApplyModify_Add")]
+    void ApplyModify_Add(DataTable dt);
+
+    [OperationContract(Action = "http://tempuri.org/SupplyChecked_GetSupplyInfo")]
+    DataTable SupplyChecked_GetSupplyInfo(string certificateNo);
+
+    [OperationContract(Action = "http://tempuri.org/SupplyChecked_Add")]
+    void SupplyChecked_Add(DataTable dt);
+
     // Issue notes
     [OperationContract(Action = "http://tempuri.org/Delivery_Query")]
     [return: XmlElement("Delivery_QueryResult")]

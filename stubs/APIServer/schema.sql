@@ -13,6 +13,13 @@ CREATE TABLE CustomerUserAddress (
   Id INTEGER PRIMARY KEY AUTOINCREMENT, CustomerUserId INT, Address TEXT);
 CREATE TABLE Supply (
   SupplyId TEXT PRIMARY KEY, SupplyName TEXT, Contact TEXT, Phone TEXT, CertificateNo TEXT, Password TEXT);
+-- What a supplier offers: the product lists of the receipt form (定点采购) and a new line's defaults.
+CREATE TABLE SupplyProduct (
+  Id INTEGER PRIMARY KEY AUTOINCREMENT, SupplyId TEXT, Category TEXT, ProductName TEXT, ProductDesc TEXT, Grade TEXT,
+  ShelfLife TEXT, Unit TEXT, UnitPrice DECIMAL(18,2), CheckInfo TEXT, Warehouse TEXT);
+-- Receipts whose reconciliation (对账) was asked for.
+CREATE TABLE InvoiceApply (
+  Id INTEGER PRIMARY KEY AUTOINCREMENT, ReceiptId TEXT, Amount DECIMAL(18,2), AddressUserNo TEXT, ApplyTime DATETIME);
 CREATE TABLE SupplyCustomer (
   Id INTEGER PRIMARY KEY AUTOINCREMENT, SupplyId TEXT, CustomerId TEXT);
 CREATE TABLE SupplyChecked (

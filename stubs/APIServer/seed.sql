@@ -10,6 +10,11 @@ INSERT INTO Supply (SupplyId, SupplyName, Contact, Phone, CertificateNo)
   VALUES ('S001', '绿源蔬菜配送', '张三', '13900000001', '91330000000000001A'),
          ('S002', '鲜丰肉类供应', '赵四', '13900000002', '91330000000000002B');
 INSERT INTO SupplyCustomer (SupplyId, CustomerId) VALUES ('S001', 'C001'), ('S002', 'C001');
+INSERT INTO SupplyProduct (SupplyId, Category, ProductName, ProductDesc, Grade, ShelfLife, Unit, UnitPrice, CheckInfo, Warehouse) VALUES
+  ('S001', '蔬菜类', '青菜', '本地', '一级', '3', '斤', 2.5, '合格', '蔬菜库'), ('S001', '蔬菜类', '土豆', '本地', '一级', '30', '斤', 1.5, '合格', '蔬菜库'),
+  ('S001', '蔬菜类', '西红柿', '本地', '一级', '7', '斤', 4, '合格', '蔬菜库'), ('S001', '粮油类', '大米', '五常', '一级', '365', '袋', 120, '合格', '干货库'),
+  ('S002', '肉类', '猪肉', '本地', '一级', '2', '斤', 15, '合格', '冷库'), ('S002', '肉类', '牛肉', '内蒙', '一级', '3', '斤', 38, '合格', '冷库'),
+  ('S002', '禽蛋类', '鸡蛋', '本地', '一级', '20', '箱', 90, '合格', '冷库');
 INSERT INTO Options (CustomerId, CustomerAddress, Name, Data) VALUES
   ('C001', '第一食堂', 'txtBreakfastNum', '300'), ('C001', '第一食堂', 'txtLunchNum', '800'),
   ('C001', '第一食堂', 'txtDinnerNum', '300'), ('C001', '第一食堂', 'txtAMPastryNum', '0'),

@@ -1789,6 +1789,23 @@ namespace EvnoLin {
             this.Invoke("LeadingGroup_Delete", new object[] {
                         id});
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("ApiSoapHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/Receipt_CheckPrintId", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int Receipt_CheckPrintId(string customerId, string receiptId, string purchaseId) {
+            object[] results = this.Invoke("Receipt_CheckPrintId", new object[] {
+                        customerId, receiptId, purchaseId});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("ApiSoapHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/ApplyModify_Add", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void ApplyModify_Add(System.Data.DataTable dt) {
+            this.Invoke("ApplyModify_Add", new object[] {
+                        dt});
+        }
     }
 }
 
