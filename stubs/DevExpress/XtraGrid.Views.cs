@@ -97,7 +97,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public abstract class ColumnView : BaseView
     {
         int lastFocused = -1;
-        bool binding;
+        bool binding, inCellChange;
         DataGridView hooked;
 
         protected ColumnView()
@@ -174,6 +174,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     c.Apply();
                 }
                 g.DataSource = dv;
+                g.AllowUserToAddRows = false;
                 ApplyEditable();
                 UpdateFooter();
             }
@@ -191,7 +192,9 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 if (binding || e.RowIndex < 0 || e.ColumnIndex < 0) return;
                 GridColumn c = Columns[g.Columns[e.ColumnIndex].Name];
-                CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, c, g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
+                inCellChange = true;
+                try { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, c, g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)); }
+                finally { inCellChange = false; }
                 UpdateFooter();
             };
             g.CurrentCellDirtyStateChanged += (s, e) =>
@@ -254,11 +257,20 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (GridColumn c in Columns) c.Apply();
         }
 
-        public int RowCount => Grid?.Rows.Count ?? 0;
+        public int RowCount => Grid == null ? 0 : Grid.Rows.Count - (Grid.AllowUserToAddRows ? 1 : 0);
+
+        /// <summary>The handle of the row where a new row is typed (not a data row).</summary>
+        public const int NewItemRowHandle = int.MinValue + 1;
 
         public int FocusedRowHandle
         {
-            get { DataGridView g = Grid; return g?.CurrentCell == null ? (g != null && g.Rows.Count > 0 && g.CurrentRow != null ? g.CurrentRow.Index : -1) : g.CurrentCell.RowIndex; }
+            get
+            {
+                DataGridView g = Grid;
+                DataGridViewRow row = g?.CurrentCell?.OwningRow ?? g?.CurrentRow;
+                if (row == null) return -1;
+                return row.IsNewRow ? NewItemRowHandle : row.Index;
+            }
             set
             {
                 DataGridView g = Grid;
@@ -277,6 +289,8 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 DataGridView g = Grid;
                 if (g == null || value?.Column == null || !value.Column.Visible) return;
+                // The grid cannot move its current cell while it commits a value: move it afterwards.
+                if (inCellChange && g.IsHandleCreated) { g.BeginInvoke(new Action(() => FocusedColumn = value)); return; }
                 int row = g.CurrentCell?.RowIndex ?? (g.Rows.Count > 0 ? 0 : -1);
                 if (row >= 0) g.CurrentCell = g.Rows[row].Cells[value.Column.Index];
             }
@@ -308,8 +322,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataView dv = DataView;
             if (dv == null) return;
             CloseEditor();
-            DataRowView r = dv.AddNew();
-            r.EndEdit();
+            dv.Table.Rows.Add(dv.Table.NewRow());
             FocusedRowHandle = RowCount - 1;
             UpdateFooter();
         }

@@ -241,11 +241,14 @@ namespace EvnoLin.Tests
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnUnConver"), dialog: f =>
             {
                 DataTable list = Ui.Get<GridView>(f, "gridView1").DataView.Table;
-                Assert.Equal(new[] { "土豆", "鸡蛋" }, list.Rows.Cast<DataRow>().Select(r => r["ProductName"]).Distinct().OrderBy(n => n));
+                Assert.Contains("土豆", list.Rows.Cast<DataRow>().Select(r => r["ProductName"]));
+                Assert.Contains("鸡蛋", list.Rows.Cast<DataRow>().Select(r => r["ProductName"]));
                 foreach (DataRow r in list.Select("ProductName='土豆'")) r["选择"] = true;
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
-            Assert.Equal(new[] { "鸡蛋" }, new APIService().DelUnitConver_Query("T001", "一号食堂").Rows.Cast<DataRow>().Select(r => r["ProductName"]));
+            var unconverted = new APIService().DelUnitConver_Query("T001", "一号食堂").Rows.Cast<DataRow>().Select(r => r["ProductName"]).ToList();
+            Assert.DoesNotContain("土豆", unconverted);
+            Assert.Contains("鸡蛋", unconverted);
             frm.Close();
             Ui.CloseMainMenu(menu);
         }

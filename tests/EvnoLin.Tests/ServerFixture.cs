@@ -32,6 +32,7 @@ namespace EvnoLin.Tests
             var start = new ProcessStartInfo("dotnet",
                 $"\"{dll}\" --urls http://127.0.0.1:{port} --Database \"{Path.Combine(DataFolder, "test.db")}\" --Seed \"{seed}\"")
             { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            if (Answers(port)) throw new InvalidOperationException("port " + port + " is taken (a server stand-in left running?)");
             server = Process.Start(start);
             server.OutputDataReceived += (s, e) => { };
             server.ErrorDataReceived += (s, e) => { };
@@ -39,11 +40,17 @@ namespace EvnoLin.Tests
             server.BeginErrorReadLine();
             for (int i = 0; i < 200; i++)
             {
-                if (server.HasExited) throw new InvalidOperationException("the server stand-in stopped (is port " + port + " taken?)");
-                try { using (new TcpClient("127.0.0.1", port)) return; }
-                catch (SocketException) { Thread.Sleep(100); }
+                if (server.HasExited) throw new InvalidOperationException("the server stand-in stopped");
+                if (Answers(port)) return;
+                Thread.Sleep(100);
             }
             throw new InvalidOperationException("the server stand-in did not start");
+        }
+
+        static bool Answers(int port)
+        {
+            try { using (new TcpClient("127.0.0.1", port)) return true; }
+            catch (SocketException) { return false; }
         }
 
         /// <summary>

@@ -96,6 +96,16 @@ namespace EvnoLin.Tests
             return loaded == null || (bool)loaded.GetValue(f);
         }
 
+        /// <summary>Types a value into a grid cell as a user does: the cell's editor opens, takes the text and closes.</summary>
+        public static void EditCell(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string field, string text)
+        {
+            DataGridView grid = view.GridControl.DataGrid;
+            grid.CurrentCell = grid.Rows[row].Cells[field];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         /// <summary>Lets pending window messages run (a shown form loads).</summary>
         public static void Pump()
         {

@@ -25,3 +25,7 @@ INSERT INTO ReceiptLog (ReceiptId, PurchaseId, SupplyId, CustomerId, CustomerAdd
   VALUES ('P202611010001', 'N100001', 'TS01', 'T001', '一号食堂', 'TS01', '钱五', '2026-11-03 08:00:00', 1, 0, '土豆数量由 90 改为 100'),
          ('P202611020001', 'N100002', 'TS01', 'T001', '一号食堂', 'TS01', '钱五', '2026-11-03 09:00:00', 1, 0, '土豆价格由 1.5 改为 1.6'),
          ('P202611020001', 'N100002', 'TS01', 'T001', '一号食堂', 'TS01', '钱五', '2026-11-02 10:00:00', 1, 1, '新增备注');
+-- What the test supplier offers, for new receipts.
+INSERT INTO SupplyProduct (SupplyId, Category, ProductName, ProductDesc, Grade, ShelfLife, Unit, UnitPrice, CheckInfo, Warehouse)
+  VALUES ('TS01', '蔬菜类', '冬瓜', '本地', '一级', '15', '斤', 1.2, '合格', '蔬菜库'),
+         ('TS01', '肉类', '羊肉', '内蒙', '一级', '3', '斤', 40, '合格', '冷库');

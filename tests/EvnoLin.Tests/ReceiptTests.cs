@@ -1,0 +1,145 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using EvnoLin.Platform;
+using Xunit;
+
+namespace EvnoLin.Tests
+{
+    /// <summary>Jobs 13-18 and 21: the receipt list, new receipt, delete, confirm, purchase number, reconciliation, supplier request.</summary>
+    [Collection("server")]
+    public class ReceiptTests
+    {
+        static DataTable Grid(Form form, string view = "gridView1") => Ui.Get<GridView>(form, view).DataView.Table;
+
+        static void Press(Form form, string item, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
+        {
+            Ui.Run(() => Ui.Get<BarButtonItem>(form, item).PerformClick(), answer, dialog);
+        }
+
+        /// <summary>Fills the new-receipt form as a user does: the supplier from the pick list, lines typed into the grid.</summary>
+        static Action<Form> NewReceipt(params (string product, string quantity)[] lines)
+        {
+            return f =>
+            {
+                if (f is frmSelectData pick)
+                {
+                    GridView list = Ui.Get<GridView>(pick, "gridView1");
+                    list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => (string)list.GetDataRow(i)["SupplyId"] == "TS01");
+                    Ui.Get<SimpleButton>(pick, "btnOK").PerformClick();
+                    return;
+                }
+                Ui.Get<ButtonEdit>(f, "SelSupply").PerformClick(new DevExpress.XtraEditors.Controls.EditorButton());
+                GridView view = Ui.Get<GridView>(f, "gridView1");
+                for (int i = 0; i < lines.Length; i++)
+                {
+                    while (view.RowCount <= i) view.AddNewRow();
+                    Ui.EditCell(view, i, "ProductName", lines[i].product);
+                    Ui.EditCell(view, i, "Quantity", lines[i].quantity);
+                }
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
+            };
+        }
+
+        static frmReceipt OpenReceipts(out frmMain_Old menu)
+        {
+            StartTests.Login("T001", "123456");
+            menu = StartTests.OpenMenu();
+            return StartTests.Open<frmReceipt>(menu, "btnReceipt");
+        }
+
+        static void Tick(Form form, string receiptId)
+        {
+            foreach (DataRow r in Grid(form).Rows) r["选择"] = (string)r["ReceiptId"] == receiptId;
+        }
+
+        [Fact]
+        public void ANewReceiptGetsItsNumberIsConfirmedIntoStockAndSentForReconciliation()
+        {
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "10"), ("羊肉", "2.5")));
+            Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
+            Assert.Equal(new[] { "是否打印单据？" }, Ui.Messages);
+            // The lines go to two warehouses (蔬菜库, 冷库), so the receipt is saved as two, _1 and _2.
+            DataRow[] saved = Grid(frm).Select("SupplyId='TS01' AND (ReceiptId LIKE '%_1' OR ReceiptId LIKE '%_2')", "ReceiptId DESC");
+            string stem = ((string)saved[0]["ReceiptId"]).Split('_')[0];
+            Assert.StartsWith("P" + DateTime.Now.ToString("yyyyMMdd"), stem);
+            DataRow receipt = Grid(frm).Select("ReceiptId='" + stem + "_2'").Single();
+            string id = (string)receipt["ReceiptId"];
+            Assert.Equal(100m, receipt["Amount"]);
+            Assert.Equal("冷库", receipt["Warehouse"]);
+            Assert.Equal(new[] { "冬瓜" }, Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_1'").Select(r => r["ProductName"]));
+            Assert.Equal("肉类", Grid(frm, "gridView2").Select("ReceiptId='" + id + "'").Single()["Category"]);
+
+            Tick(frm, id);
+            Press(frm, "btnModifyPrintId", dialog: f =>
+            {
+                Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N100001";
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
+            });
+            Assert.Contains("单号N100001已存在!", Ui.Messages);
+            Tick(frm, id);
+            Press(frm, "btnModifyPrintId", dialog: f =>
+            {
+                Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N200001";
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
+            });
+            Assert.Equal("N200001", new APIService().Receipt_QueryByPurchaseId(id).Tables[0].Rows[0]["PurchaseId"]);
+
+            Press(frm, "btnSearch");
+            Tick(frm, id);
+            Press(frm, "btnCheck", DialogResult.Yes);
+            Assert.Equal("操作成功!", Ui.Messages.Last());
+            Assert.Equal(new[] { "羊肉" }, new APIService().RptStockQuery("T001", "一号食堂", "羊肉").Rows.Cast<DataRow>().Select(r => r["ProductName"]));
+
+            ((EvnoLin.Control.ComboBoxEdit)Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus")).Text = "已确认";
+            Press(frm, "btnSearch");
+            Tick(frm, id);
+            Press(frm, "btnDuiZhang", DialogResult.Yes);
+            Assert.Equal("操作成功!", Ui.Messages.Last());
+            Tick(frm, id);
+            Press(frm, "btnDuiZhang", DialogResult.Yes, dialog: f =>
+                Assert.Equal(new[] { id + " 已入库确认" }, Ui.Get<GridView>(f, "gridView1").DataView.Table.Rows.Cast<DataRow>().Select(r => r["StockState"])));
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
+        public void AnUnconfirmedReceiptIsDeletedWithALogRow()
+        {
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "1")));
+            string id = (string)Grid(frm).Select("SupplyId='TS01' AND IsCompleted=0 AND Amount=1.2").Last()["ReceiptId"];
+            Tick(frm, id);
+            Press(frm, "btnDelete", DialogResult.Yes);
+            Assert.Empty(Grid(frm).Select("ReceiptId='" + id + "'"));
+            Assert.Contains(new APIService().SysLog_Query("T001", "", "", "采购入库单", "删除").Rows.Cast<DataRow>(), r => ((string)r["Remark"]).Contains(id));
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Theory]
+        [InlineData("", "", "定点采购供应商不能为空!")]
+        [InlineData("TS01", "", "明细不能为空!")]
+        public void SavingARefusedReceiptKeepsTheForm(string supplier, string product, string message)
+        {
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            Press(frm, "btnAddNew", DialogResult.No, f =>
+            {
+                if (f is frmSelectData pick) { Ui.Get<SimpleButton>(pick, "btnOK").PerformClick(); return; }
+                if (supplier != "") Ui.Get<ButtonEdit>(f, "SelSupply").PerformClick(new DevExpress.XtraEditors.Controls.EditorButton());
+                GridView view = Ui.Get<GridView>(f, "gridView1");
+                foreach (DataRow r in view.DataView.Table.Rows.Cast<DataRow>().ToList()) r.Delete();
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
+                Assert.True(f.Visible);
+            });
+            Assert.Contains(message, Ui.Messages);
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+    }
+}
