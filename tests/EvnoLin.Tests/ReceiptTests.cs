@@ -118,14 +118,23 @@ namespace EvnoLin.Tests
             Press(frm, "btnDelete", DialogResult.Yes);
             Assert.Empty(Grid(frm).Select("ReceiptId='" + id + "'"));
             Assert.Contains(new APIService().SysLog_Query("T001", "", "", "采购入库单", "删除").Rows.Cast<DataRow>(), r => ((string)r["Remark"]).Contains(id));
+
+            Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus").Text = "已确认";
+            Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
+            Press(frm, "btnSearch");
+            Tick(frm, "P202611010001");
+            Press(frm, "btnDelete", DialogResult.Yes);
+            Assert.Contains("单据P202611010001为已确认状态不能删除!", Ui.Messages.Last());
+            Assert.Single(Grid(frm).Select("ReceiptId='P202611010001'"));
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
 
         [Theory]
-        [InlineData("", "", "定点采购供应商不能为空!")]
-        [InlineData("TS01", "", "明细不能为空!")]
-        public void SavingARefusedReceiptKeepsTheForm(string supplier, string product, string message)
+        [InlineData("", "", "", "定点采购供应商不能为空!")]
+        [InlineData("TS01", "", "", "明细不能为空!")]
+        [InlineData("TS01", "冬瓜", "0.333", "冬瓜 金额不允许小数后三位，请修改数量!")]
+        public void SavingARefusedReceiptKeepsTheForm(string supplier, string product, string quantity, string message)
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
             Press(frm, "btnAddNew", DialogResult.No, f =>
@@ -133,11 +142,79 @@ namespace EvnoLin.Tests
                 if (f is frmSelectData pick) { Ui.Get<SimpleButton>(pick, "btnOK").PerformClick(); return; }
                 if (supplier != "") Ui.Get<ButtonEdit>(f, "SelSupply").PerformClick(new DevExpress.XtraEditors.Controls.EditorButton());
                 GridView view = Ui.Get<GridView>(f, "gridView1");
-                foreach (DataRow r in view.DataView.Table.Rows.Cast<DataRow>().ToList()) r.Delete();
+                if (product == "")
+                    foreach (DataRow r in view.DataView.Table.Rows.Cast<DataRow>().ToList()) r.Delete();
+                else
+                {
+                    Ui.EditCell(view, 0, "ProductName", product);
+                    Ui.EditCell(view, 0, "Quantity", quantity);
+                }
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
                 Assert.True(f.Visible);
             });
             Assert.Contains(message, Ui.Messages);
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
+        public void MoreThanEightLinesAreSavedAsPagesOfEight()
+        {
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            var lines = Enumerable.Range(1, 9).Select(i => ("冬瓜", i.ToString())).ToArray();
+            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(lines));
+            string stem = ((string)Grid(frm).Select("SupplyId='TS01' AND Amount=10.8", "ReceiptId DESC").First()["ReceiptId"]).Split('_')[0];
+            Assert.Equal(8, Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_1'").Length);
+            Assert.Equal(new object[] { 9m }, Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_2'").Select(r => r["Quantity"]).ToArray());
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
+        public void ASupplierCheckRequestIsSentFromTheSupplierPickList()
+        {
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            Press(frm, "btnAddNew", DialogResult.No, f =>
+            {
+                if (f is frmAddSupply add)
+                {
+                    Ui.Get<EvnoLin.Control.TextEdit>(add, "txtCertificateNo").Text = "91TEST0000000002";
+                    Assert.Equal("新鲜水产", Ui.Get<EvnoLin.Control.TextEdit>(add, "txtSupplyName").Text);
+                    Ui.Get<Button>(add, "btnOK").PerformClick();
+                    return;
+                }
+                if (f is frmSelectData pick)
+                {
+                    Assert.True(Ui.Get<SimpleButton>(pick, "btnAddSupply").Visible);
+                    Ui.Get<SimpleButton>(pick, "btnAddSupply").PerformClick();
+                    return;
+                }
+                Ui.Get<ButtonEdit>(f, "SelSupply").PerformClick(new DevExpress.XtraEditors.Controls.EditorButton());
+            });
+            Assert.Contains(Ui.Messages, m => m.StartsWith("提交成功"));
+            Assert.Equal(new[] { "新鲜水产" }, new APIService().SelectData_Query("SupplyChecked", "SupplyName", " AND CustomerId='T001'").Rows.Cast<DataRow>().Select(r => r["SupplyName"]));
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
+        public void AConfirmedReceiptCanOnlyBeAskedBack()
+        {
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus").Text = "已确认";
+            Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
+            Press(frm, "btnSearch");
+            Tick(frm, "P202611020001");
+            Press(frm, "btnModify", dialog: f =>
+            {
+                Assert.False(Ui.Get<SimpleButton>(f, "btnOK").Enabled);
+                Ui.Get<SimpleButton>(f, "btnApplyModify").PerformClick();
+                frmApplyModify apply = Application.OpenForms.OfType<frmApplyModify>().Single();
+                Ui.Get<EvnoLin.Control.MemoEdit>(apply, "txtReason").Text = "数量有误";
+                Ui.Get<SimpleButton>(apply, "btnOK").PerformClick();
+            });
+            Assert.Equal(new[] { "申请已提交!" }, Ui.Messages);
+            Assert.Equal(1, new APIService().Receipt_QueryByPurchaseId("P202611020001").Tables[0].Rows[0]["ApplyCount"]);
             frm.Close();
             Ui.CloseMainMenu(menu);
         }

@@ -29,3 +29,5 @@ INSERT INTO ReceiptLog (ReceiptId, PurchaseId, SupplyId, CustomerId, CustomerAdd
 INSERT INTO SupplyProduct (SupplyId, Category, ProductName, ProductDesc, Grade, ShelfLife, Unit, UnitPrice, CheckInfo, Warehouse)
   VALUES ('TS01', '蔬菜类', '冬瓜', '本地', '一级', '15', '斤', 1.2, '合格', '蔬菜库'),
          ('TS01', '肉类', '羊肉', '内蒙', '一级', '3', '斤', 40, '合格', '冷库');
+-- A known supplier that does not supply the test canteen yet (for the supplier check request).
+INSERT INTO Supply (SupplyId, SupplyName, Contact, Phone, CertificateNo) VALUES ('TS02', '新鲜水产', '孙六', '13600000001', '91TEST0000000002');
