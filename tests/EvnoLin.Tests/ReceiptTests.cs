@@ -158,6 +158,28 @@ namespace EvnoLin.Tests
         }
 
         [Fact]
+        public void EditingAPrintedReceiptLogsTheChangeForTheSupplier()
+        {
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "3")));
+            string id = (string)Grid(frm).Select("SupplyId='TS01' AND Amount=3.6", "ReceiptId DESC").First()["ReceiptId"];
+            new APIService().Receipt_UpdatePrint(id);
+            Press(frm, "btnSearch");
+            Tick(frm, id);
+            Press(frm, "btnModify", dialog: f =>
+            {
+                Ui.EditCell(Ui.Get<GridView>(f, "gridView1"), 0, "Quantity", "4");
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
+            });
+            Assert.Equal(4.8m, Grid(frm).Select("ReceiptId='" + id + "'").Single()["Amount"]);
+            DataRow log = new APIService().ReceiptLog_Query(id, "T001", "", -1, -1, "", "", "").Rows[0];
+            Assert.Equal("原单据信息 单据数量:3,单据金额:3.6。现单据信息 单据数量:4,单据金额:4.8", log["LogDesc"]);
+            Assert.Contains(new APIService().SysLog_Query("T001", "", "", "采购入库单", "编辑").Rows.Cast<DataRow>(), r => ((string)r["Remark"]).Contains(id));
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
         public void MoreThanEightLinesAreSavedAsPagesOfEight()
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
