@@ -139,6 +139,25 @@ public partial class APIService
         return refused;
     }
 
+    /// <summary>
+    /// The lines of the documents whose ids are sent (table TbId, column Id) for Excel, one row a line; column
+    /// names are plain words, as the client sums the number columns by name in a DataTable expression.
+    /// </summary>
+    public DataTable GetExportData(string exportName, DataTable dt)
+    {
+        var ids = dt.Rows.Cast<DataRow>().Select(r => r["Id"].ToString()).ToList();
+        string sql = exportName switch
+        {
+            "Receipt" => @"SELECT r.ReceiptId AS 系统编号, r.PurchaseId AS 采购单号, r.ReceiptDate AS 采购日期, r.Type AS 采购类型, r.CustomerAddress AS 食堂地址,
+                    r.SupplyName AS 供应商名称, d.Category AS 分类, d.ProductName AS 商品名称, d.ProductDesc AS 产地品牌生产商, d.Grade AS 等级规格,
+                    d.ProductionDate AS 生产日期, d.ShelfLife AS 保质期, d.Unit AS 单位, d.UnitPrice AS 价格, d.Quantity AS 数量, d.Amount AS 金额, d.Remark AS 备注
+                FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId WHERE r.ReceiptId IN ({0}) ORDER BY r.ReceiptDate, r.ReceiptId, d.Id",
+            _ => throw new ArgumentException("没有这种导出: " + exportName)
+        };
+        string list = string.Join(",", ids.Select((id, i) => "@p" + i));
+        return Db.Query(string.Format(sql, ids.Count == 0 ? "NULL" : list), ids.Cast<object>().ToArray()).Named(exportName);
+    }
+
     /// <summary>Issue-note lines that took this receipt's goods, their quantities negative (taken out).</summary>
     public DataTable Receipt_GetDelivery(string receiptId)
     {

@@ -150,6 +150,9 @@ public interface IAPIService
     [OperationContract(Action = "http://tempuri.org/Receipt_ApplyInvoice")]
     DataTable Receipt_ApplyInvoice(DataTable dt, string addressUserNo);
 
+    [OperationContract(Action = "http://tempuri.org/GetExportData")]
+    DataTable GetExportData(string exportName, DataTable dt);
+
     [OperationContract(Action = "http://tempuri.org/Receipt_GetDelivery")]
     DataTable Receipt_GetDelivery(string receiptId);
 

@@ -180,6 +180,28 @@ namespace EvnoLin.Tests
         }
 
         [Fact]
+        public void TickedReceiptsAreExportedWithNumbersAsNumbersAndATotalRow()
+        {
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus").Text = "全部";
+            Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
+            Press(frm, "btnSearch");
+            Tick(frm, "P202611010001");
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "receipts-" + Guid.NewGuid().ToString("N") + ".xls");
+            Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
+            Assert.Equal(new[] { "导出成功!" }, Ui.Messages);
+            Aspose.Cells.Cells cells = new Aspose.Cells.Workbook(path).Worksheets[0].Cells;
+            Assert.Equal("采购入库单", cells[0, 0].StringValue);
+            Assert.Equal("商品名称", cells[1, 7].StringValue);
+            Assert.Equal("土豆", cells[2, 7].StringValue);
+            Assert.Equal(150.0, cells[2, 15].Value);
+            Assert.Equal(330.0, cells[4, 15].Value);
+            System.IO.File.Delete(path);
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
         public void MoreThanEightLinesAreSavedAsPagesOfEight()
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);

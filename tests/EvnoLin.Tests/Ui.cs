@@ -106,6 +106,19 @@ namespace EvnoLin.Tests
             grid.EndEdit();
         }
 
+        /// <summary>Answers a save-file dialog: types the path into its file name box and presses Save.</summary>
+        public static void SaveAs(Form dialog, string path)
+        {
+            List<System.Windows.Forms.Control> all = new List<System.Windows.Forms.Control>();
+            Action<System.Windows.Forms.Control> walk = null;
+            walk = c => { foreach (System.Windows.Forms.Control x in c.Controls) { all.Add(x); walk(x); } };
+            walk(dialog);
+            // Mono's dialog holds the file type box, then the file name box.
+            ComboBox name = all.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).Last();
+            name.Text = path;
+            all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+        }
+
         /// <summary>Lets pending window messages run (a shown form loads).</summary>
         public static void Pump()
         {
