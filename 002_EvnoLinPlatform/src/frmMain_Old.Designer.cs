@@ -35,6 +35,7 @@ namespace EvnoLin.Platform
             this.btnLeadingGroup = new DevExpress.XtraEditors.SimpleButton();
             this.btnChangePwd = new DevExpress.XtraEditors.SimpleButton();
             this.btnCustomerCategory = new DevExpress.XtraEditors.SimpleButton();
+            this.btnBillPrintNum = new DevExpress.XtraEditors.SimpleButton();
             this.components = new System.ComponentModel.Container();
             this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.bar1 = new DevExpress.XtraBars.Bar();
@@ -303,6 +304,19 @@ namespace EvnoLin.Platform
             this.btnCustomerCategory.Text = "客户分类";
             this.btnCustomerCategory.Click += new System.EventHandler(this.btnCustomerCategory_Click);
             // 
+            // btnBillPrintNum
+            // 
+            this.btnBillPrintNum.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnBillPrintNum.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnBillPrintNum.Appearance.Options.UseFont = true;
+            this.btnBillPrintNum.Appearance.Options.UseForeColor = true;
+            this.btnBillPrintNum.Location = new System.Drawing.Point(139, 575);
+            this.btnBillPrintNum.Name = "btnBillPrintNum";
+            this.btnBillPrintNum.Size = new System.Drawing.Size(148, 82);
+            this.btnBillPrintNum.TabIndex = 21;
+            this.btnBillPrintNum.Text = "票据管理";
+            this.btnBillPrintNum.Click += new System.EventHandler(this.btnBillPrintNum_Click);
+            // 
             // barManager1
             // 
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
@@ -343,7 +357,8 @@ namespace EvnoLin.Platform
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1000, 577);
+            this.ClientSize = new System.Drawing.Size(1000, 680);
+            this.Controls.Add(this.btnBillPrintNum);
             this.Controls.Add(this.btnCustomerCategory);
             this.Controls.Add(this.btnChangePwd);
             this.Controls.Add(this.btnLeadingGroup);
@@ -396,6 +411,7 @@ namespace EvnoLin.Platform
         private DevExpress.XtraEditors.SimpleButton btnLeadingGroup;
         private DevExpress.XtraEditors.SimpleButton btnChangePwd;
         private DevExpress.XtraEditors.SimpleButton btnCustomerCategory;
+        private DevExpress.XtraEditors.SimpleButton btnBillPrintNum;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.Bar bar1;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;

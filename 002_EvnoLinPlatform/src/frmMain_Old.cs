@@ -297,6 +297,15 @@ namespace EvnoLin.Platform
             frm.Show();
         }
 
+        //票据管理
+        private void btnBillPrintNum_Click(object sender, EventArgs e)
+        {
+            frmBillPrintNum frm = new frmBillPrintNum();
+            frm.Text = "票据管理";
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
         //领导小组
         private void btnLeadingGroup_Click(object sender, EventArgs e)
         {

@@ -215,4 +215,32 @@ public interface IAPIService
     [OperationContract(Action = "http://tempuri.org/PurchasePlan_Query")]
     [return: XmlElement("PurchasePlan_QueryResult")]
     DataSet PurchasePlan_Query(string customerId, string customerAddress, string weekNo);
+
+    // Bill number ranges
+    [OperationContract(Action = "http://tempuri.org/BillPrintNum_Query")]
+    DataTable BillPrintNum_Query(string billType, string customerId, string customerAddress, string supplyId);
+
+    [OperationContract(Action = "http://tempuri.org/BillPrintNum_Add")]
+    void BillPrintNum_Add(DataTable dt);
+
+    [OperationContract(Action = "http://tempuri.org/BillPrintNum_CheckDouble")]
+    int BillPrintNum_CheckDouble(string customerId, string customerAddress, string billType, int startNum, int endNum);
+
+    [OperationContract(Action = "http://tempuri.org/BillPrintNum_GetNum")]
+    int BillPrintNum_GetNum(string customerId, string customerAddress, string billType);
+
+    [OperationContract(Action = "http://tempuri.org/BillPrintNum_GetUseNum")]
+    DataTable BillPrintNum_GetUseNum(string customerId, string customerAddress, string billType);
+
+    [OperationContract(Action = "http://tempuri.org/BillPrintNum_GetDetail")]
+    DataTable BillPrintNum_GetDetail(string id, string type);
+
+    [OperationContract(Action = "http://tempuri.org/BillPrintNum_SetIsEnable")]
+    void BillPrintNum_SetIsEnable(string id, int isEnable);
+
+    [OperationContract(Action = "http://tempuri.org/BillPrintNum_PrevPrintCheck")]
+    int BillPrintNum_PrevPrintCheck(string customerId, string customerAddress, string billType);
+
+    [OperationContract(Action = "http://tempuri.org/BillPrintNum_PrintUpdate")]
+    void BillPrintNum_PrintUpdate(string id, string billId);
 }

@@ -1806,6 +1806,50 @@ namespace EvnoLin {
             this.Invoke("ApplyModify_Add", new object[] {
                         dt});
         }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("ApiSoapHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BillPrintNum_Add", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public void BillPrintNum_Add(System.Data.DataTable dt) {
+            this.Invoke("BillPrintNum_Add", new object[] {
+                        dt});
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("ApiSoapHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BillPrintNum_CheckDouble", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int BillPrintNum_CheckDouble(string customerId, string customerAddress, string billType, int startNum, int endNum) {
+            object[] results = this.Invoke("BillPrintNum_CheckDouble", new object[] {
+                        customerId, customerAddress, billType, startNum, endNum});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("ApiSoapHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BillPrintNum_GetNum", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int BillPrintNum_GetNum(string customerId, string customerAddress, string billType) {
+            object[] results = this.Invoke("BillPrintNum_GetNum", new object[] {
+                        customerId, customerAddress, billType});
+            return ((int)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("ApiSoapHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BillPrintNum_GetUseNum", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable BillPrintNum_GetUseNum(string customerId, string customerAddress, string billType) {
+            object[] results = this.Invoke("BillPrintNum_GetUseNum", new object[] {
+                        customerId, customerAddress, billType});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapHeaderAttribute("ApiSoapHeaderValue")]
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/BillPrintNum_GetDetail", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable BillPrintNum_GetDetail(string id, string type) {
+            object[] results = this.Invoke("BillPrintNum_GetDetail", new object[] {
+                        id, type});
+            return ((System.Data.DataTable)(results[0]));
+        }
     }
 }
 
