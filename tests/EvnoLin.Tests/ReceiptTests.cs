@@ -202,6 +202,37 @@ namespace EvnoLin.Tests
         }
 
         [Fact]
+        public void APrintedReceiptTakesTheNextBillNumberAndPrintsItsLinesAndTotal()
+        {
+            var api = new APIService();
+            DataTable range = api.GetEmptyTable("BillPrintNum");
+            range.Rows.Add(null, "T001", "一号食堂", "定点采购单", 1, 10, 0, true, "测试中学", DateTime.Now);
+            api.BillPrintNum_Add(range);
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "2")));
+            string id = (string)Grid(frm).Select("SupplyId='TS01' AND Amount=2.4", "ReceiptId DESC").First()["ReceiptId"];
+            Tick(frm, id);
+            var before = System.IO.Directory.Exists(DevExpress.XtraReports.UI.XtraReport.PrintFolder) ? System.IO.Directory.GetFiles(DevExpress.XtraReports.UI.XtraReport.PrintFolder) : new string[0];
+            Press(frm, "btnPrint", dialog: f =>
+            {
+                Assert.Equal("0000001", Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text);
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
+            });
+            Assert.Empty(Ui.Messages);
+            string printed = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(DevExpress.XtraReports.UI.XtraReport.PrintFolder).Except(before).Single());
+            Assert.Contains("定点采购入库单", printed);
+            Assert.Contains("采购单号：0000001", printed);
+            Assert.Contains("1 | 蔬菜类 | 冬瓜 | 本地 | 一级", printed);
+            Assert.Contains("合计金额：2.4    大写：贰元肆角", printed);
+            DataRow saved = api.Receipt_QueryByPurchaseId(id).Tables[0].Rows[0];
+            Assert.Equal("0000001", saved["PurchaseId"]);
+            Assert.True((bool)saved["IsPrint"]);
+            Assert.Equal("0000002", api.BillPrintNum_GetUseNum("T001", "一号食堂", "定点采购单").Rows[0]["Num"].ToString().PadLeft(7, '0'));
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
         public void MoreThanEightLinesAreSavedAsPagesOfEight()
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);

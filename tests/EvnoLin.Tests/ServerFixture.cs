@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -17,11 +18,13 @@ namespace EvnoLin.Tests
     public sealed class ServerFixture : IDisposable
     {
         readonly Process server;
+        readonly System.Collections.Generic.List<string> placed = new System.Collections.Generic.List<string>();
         public readonly string DataFolder;
 
         public ServerFixture()
         {
             KeepAppConfig();
+            PlaceProgramFiles();
             int port = new Uri(ConfigurationManager.AppSettings["ServiceURL"]).Port;
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "EvnoLin.sln"))) root = Path.GetDirectoryName(root);
@@ -47,6 +50,24 @@ namespace EvnoLin.Tests
             throw new InvalidOperationException("the server stand-in did not start");
         }
 
+        /// <summary>
+        /// The program opens its layouts and templates below Application.StartupPath, which in the tests is
+        /// the test host's folder (Mono takes it from the command line): put copies there for the run.
+        /// </summary>
+        void PlaceProgramFiles()
+        {
+            string from = AppDomain.CurrentDomain.BaseDirectory, to = System.Windows.Forms.Application.StartupPath;
+            if (Path.GetFullPath(from).TrimEnd('/') == Path.GetFullPath(to).TrimEnd('/')) return;
+            foreach (string file in Directory.GetFiles(from, "*.repx").Concat(Directory.GetFiles(from, "*.xls"))
+                .Concat(Directory.Exists(Path.Combine(from, "Print")) ? Directory.GetFiles(Path.Combine(from, "Print")) : new string[0]))
+            {
+                string target = Path.Combine(to, file.Substring(from.TrimEnd('/').Length + 1));
+                if (!File.Exists(target)) placed.Add(target);
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target, true);
+            }
+        }
+
         static bool Answers(int port)
         {
             try { using (new TcpClient("127.0.0.1", port)) return true; }
@@ -70,6 +91,7 @@ namespace EvnoLin.Tests
         {
             try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
             try { Directory.Delete(DataFolder, true); } catch (IOException) { }
+            foreach (string file in placed) File.Delete(file);
         }
     }
 

@@ -7,7 +7,8 @@ namespace EvnoLin.Platform.CommForm
 {
     /// <summary>
     /// 单号：输入单据的打印单号。IsUpdateId 时修改单据 BillId 的单号并保存（Type "Receipt" 为采购单，
-    /// "Delivery" 为出库单）；否则只取得单号，由调用者打印后保存。
+    /// "Delivery" 为出库单）；否则取得打印用的单号：有可用票据号段时给出下一个号码（BillPrintId 为号段），
+    /// 由调用者打印后保存。
     /// </summary>
     public partial class frmPurchaseId : XtraForm
     {
@@ -20,9 +21,25 @@ namespace EvnoLin.Platform.CommForm
         public string PurchaseId;
         public int BillPrintId;
 
+        private string offered;
+
         public frmPurchaseId()
         {
             InitializeComponent();
+            this.Load += new EventHandler(frmPurchaseId_Load);
+        }
+
+        private void frmPurchaseId_Load(object sender, EventArgs e)
+        {
+            if (IsUpdateId) return;
+            string billType = Type == "Receipt" ? strType + "单" : "出库单";
+            System.Data.DataTable next = new APIService().BillPrintNum_GetUseNum(CustomerId, CustomerAddress, billType);
+            if (next.Rows.Count > 0)
+            {
+                BillPrintId = Convert.ToInt32(next.Rows[0]["Id"]);
+                offered = Convert.ToInt32(next.Rows[0]["Num"]).ToString("0000000");
+                this.txtPurchaseId.Text = offered;
+            }
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -47,7 +64,8 @@ namespace EvnoLin.Platform.CommForm
                 else svc.Delivery_UpdatePrintId(BillId, number);
             }
             PurchaseId = number;
-            BillPrintId = 0;
+            // 只有用号段给出的号码才记为该号段已使用
+            if (number != offered) BillPrintId = 0;
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
