@@ -233,6 +233,29 @@ namespace EvnoLin.Tests
         }
 
         [Fact]
+        public void CtrlSShowsTheLayoutDesignerWhichSavesTheLayoutBack()
+        {
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            BarButtonItem design = Ui.Get<BarButtonItem>(frm, "btnPost");
+            Assert.Equal(BarItemVisibility.Never, design.Visibility);
+            Ui.Call(frm, "frmReceipt_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
+            Assert.Equal(BarItemVisibility.Always, design.Visibility);
+
+            string layout = System.IO.Path.Combine(Application.StartupPath, "Print", "Receipt.repx");
+            System.IO.File.SetLastWriteTime(layout, new DateTime(2020, 1, 1));
+            Press(frm, "btnPost", dialog: f =>
+            {
+                Assert.IsAssignableFrom<DevExpress.XtraReports.UserDesigner.XRDesignFormExBase>(f);
+                Ui.Get<TreeView>(f, "Tree");
+                ((Button)f.Controls.Cast<System.Windows.Forms.Control>().Single(c => c is Button && c.Text == "保存")).PerformClick();
+            });
+            Assert.True(System.IO.File.GetLastWriteTime(layout) > new DateTime(2020, 1, 1));
+            Assert.NotNull(DevExpress.XtraReports.UI.XtraReport.FromFile(layout, true).FindControl("tblDetail", false));
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
         public void MoreThanEightLinesAreSavedAsPagesOfEight()
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);

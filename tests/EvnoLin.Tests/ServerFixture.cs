@@ -92,6 +92,8 @@ namespace EvnoLin.Tests
             try { server.Kill(); server.WaitForExit(5000); } catch (InvalidOperationException) { }
             try { Directory.Delete(DataFolder, true); } catch (IOException) { }
             foreach (string file in placed) File.Delete(file);
+            string print = Path.Combine(System.Windows.Forms.Application.StartupPath, "Print");
+            if (placed.Count > 0 && Directory.Exists(print) && Directory.GetFileSystemEntries(print).Length == 0) Directory.Delete(print);
         }
     }
 
