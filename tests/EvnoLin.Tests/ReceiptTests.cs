@@ -256,6 +256,34 @@ namespace EvnoLin.Tests
         }
 
         [Fact]
+        public void ANumberedBillPrintsInPagesOfEightPaddedWithBlankLines()
+        {
+            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(Enumerable.Range(1, 9).Select(i => ("羊肉", "0.5")).ToArray()));
+            string stem = ((string)Grid(frm).Select("SupplyId='TS01' AND Amount=160", "ReceiptId DESC").First()["ReceiptId"]).Split('_')[0];
+            Tick(frm, stem + "_2");
+            foreach (DataRow r in Grid(frm).Select("ReceiptId='" + stem + "_1'")) r["选择"] = true;
+            var before = System.IO.Directory.Exists(DevExpress.XtraReports.UI.XtraReport.PrintFolder) ? System.IO.Directory.GetFiles(DevExpress.XtraReports.UI.XtraReport.PrintFolder) : new string[0];
+            int bill = 0;
+            Press(frm, "btnPrint", dialog: f =>
+            {
+                Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N90000" + (++bill);
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
+            });
+            var pages = System.IO.Directory.GetFiles(DevExpress.XtraReports.UI.XtraReport.PrintFolder).Except(before).OrderBy(p => p).Select(System.IO.File.ReadAllLines).ToList();
+            Assert.Equal(2, pages.Count);
+            foreach (string[] page in pages)
+            {
+                Assert.Equal("定点采购入库单（编号票据）", page[0]);
+                Assert.Equal(8, page.Count(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^(\d+)? \| ")));
+            }
+            Assert.Equal(8, pages[0].Count(l => l.Contains("| 羊肉 |")));
+            Assert.Equal(1, pages[1].Count(l => l.Contains("| 羊肉 |")));
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
         public void MoreThanEightLinesAreSavedAsPagesOfEight()
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);

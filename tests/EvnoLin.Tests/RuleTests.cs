@@ -56,6 +56,26 @@ namespace EvnoLin.Tests
             Assert.Equal("二号食堂", combo.Text);
         }
 
+        [Theory]
+        [InlineData("1203.5", "壹仟贰佰零叁元伍角")]
+        [InlineData("100", "壹佰元整")]
+        [InlineData("10010", "壹万零壹拾元整")]
+        [InlineData("0.05", "伍分")]
+        [InlineData("2.40", "贰元肆角")]
+        public void AmountsInCapitals(string amount, string capitals)
+        {
+            Assert.Equal(capitals, EvnoLin.Common.NumToChinese.ChangeChinese(amount));
+        }
+
+        [Fact]
+        public void BillAmountsFillEightDigitBoxes()
+        {
+            Assert.Equal("  123456", EvnoLin.ExcelHelper.PrintComm.FormatAmount(1234.56m));
+            Assert.Equal(new[] { " ", " ", " ", " ", " ", "2", "4", "0" }, EvnoLin.Control.PrintComm.FormatAmount(2.4m));
+            Assert.Equal("贰", EvnoLin.Common.NumToChinese.ChangeChineseSingle("2"));
+            Assert.Equal("", EvnoLin.Common.NumToChinese.ChangeChineseSingle(" "));
+        }
+
         static GridView Bound(DataTable dt, Form host)
         {
             var view = new GridView();
