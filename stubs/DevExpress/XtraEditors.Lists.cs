@@ -19,6 +19,8 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit()
         {
             DropDownStyle = ComboBoxStyle.DropDown;
+            // Mono draws the drop-down list only in the combo's own font, with no fallback for Chinese.
+            Font = new System.Drawing.Font("Noto Sans CJK SC", 9F);
             Properties.Owner = this;
             Properties.Items.Changed += (s, e) => SyncItems();
         }
