@@ -5,6 +5,20 @@ namespace APIServer;
 /// <summary>Issue notes.</summary>
 public partial class APIService
 {
+    const string DeliveryLineColumns = @"l.Id, l.DeliveryId, l.Category, l.ProductName, l.ProductDesc, l.Grade, l.ProductionDate, l.ShelfLife, l.Unit,
+        l.UnitPrice, l.Quantity, l.Amount, l.CheckInfo, l.Remark, l.ReceiptId, l.PurchaseId";
+
+    /// <summary>The stock rows (s) of the same lot as the line (l): same receipt, product, description, grade, production date, unit and price.</summary>
+    const string SameLot = @"s.ReceiptId IS l.ReceiptId AND s.ProductName IS l.ProductName AND IFNULL(s.ProductDesc, '') = IFNULL(l.ProductDesc, '')
+        AND IFNULL(s.Grade, '') = IFNULL(l.Grade, '') AND date(s.ProductionDate) IS date(l.ProductionDate) AND IFNULL(s.Unit, '') = IFNULL(l.Unit, '')
+        AND IFNULL(s.UnitPrice, 0) = IFNULL(l.UnitPrice, 0)";
+
+    /// <summary>Stock lots of the canteen still on hand: the stock rows added up per lot.</summary>
+    const string StockLots = @"SELECT 0 AS 选择, Category, ProductName, ProductDesc, Grade, ProductionDate, ShelfLife, Unit, UnitPrice, SUM(Quantity) AS Quantity,
+            ReceiptId, PurchaseId, MIN(BillDate) AS InDate
+        FROM Stock WHERE CustomerId = @p0 AND CustomerAddress = @p1
+        GROUP BY ReceiptId, ProductName, ProductDesc, Grade, date(ProductionDate), Unit, UnitPrice HAVING SUM(Quantity) > 0";
+
     /// <summary>Notes of the customer: the number matches the note or printed number (part of it), print state 未打印/已打印 or 全部.</summary>
     public DataSet Delivery_Query(string deliveryId, string bDate, string eDate, string customerId, string customerAddress, string isPrint)
     {
@@ -17,9 +31,140 @@ public partial class APIService
             (SELECT IFNULL(SUM(l.Amount), 0) FROM DeliveryDetail l WHERE l.DeliveryId = d.DeliveryId) AS Amount, d.UserName, d.InputTime, d.Remark,
             d.UpdateUserName, d.UpdateTime FROM Delivery d LEFT JOIN Customer c ON c.CustomerId = d.CustomerId WHERE {where}
             ORDER BY d.DeliveryDate DESC, d.DeliveryId", args);
-        var lines = Db.Query($@"SELECT l.Id, l.DeliveryId, l.Category, l.ProductName, l.ProductDesc, l.Grade, l.ProductionDate, l.ShelfLife, l.Unit,
-            l.UnitPrice, l.Quantity, l.Amount, l.CheckInfo, l.Remark FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId
+        var lines = Db.Query($@"SELECT {DeliveryLineColumns} FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId
             WHERE {where} ORDER BY l.Id", args);
         return Db.Set(notes.Named("Delivery"), lines.Named("DeliveryDetail"));
+    }
+
+    /// <summary>
+    /// One note with its lines; StockQuantity is what the line may take: the lot's stock plus the line's own
+    /// quantity, which the stock already lacks.
+    /// </summary>
+    public DataSet Delivery_QueryByDeliveryId(string deliveryId)
+    {
+        return Db.Set(Db.Query("SELECT d.*, c.CustomerName FROM Delivery d LEFT JOIN Customer c ON c.CustomerId = d.CustomerId WHERE d.DeliveryId = @p0", deliveryId).Named("Delivery"),
+            Db.Query($@"SELECT {DeliveryLineColumns}, l.Quantity + IFNULL((SELECT SUM(s.Quantity) FROM Stock s WHERE s.CustomerId = d.CustomerId
+                    AND s.CustomerAddress = d.CustomerAddress AND {SameLot}), 0) AS StockQuantity
+                FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId WHERE l.DeliveryId = @p0 ORDER BY l.Id", deliveryId).Named("DeliveryDetail"));
+    }
+
+    /// <summary>Saves a new note (tables Delivery and DeliveryDetail), its lines taken out of stock; returns its system number.</summary>
+    public string Delivery_Add(XmlDataSet ds)
+    {
+        SaveDelivery(ds.Set, false);
+        return ds.Set.Tables["Delivery"].Rows[0]["DeliveryId"].ToString();
+    }
+
+    /// <summary>Saves an edited note: its lines replaced (the sent ones are all of them), its print number kept.</summary>
+    public void Delivery_Update(XmlDataSet ds) => SaveDelivery(ds.Set, true);
+
+    static void SaveDelivery(DataSet ds, bool update)
+    {
+        DataTable header = ds.Tables["Delivery"];
+        string id = header.Rows[0]["DeliveryId"].ToString();
+        using var con = Db.Open();
+        using var tx = con.BeginTransaction();
+        if (update)
+        {
+            object printId = Db.Query(con, tx, "SELECT PrintDeliveryId FROM Delivery WHERE DeliveryId = @p0", id).Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault();
+            if (header.Columns.Contains("PrintDeliveryId") && header.Rows[0]["PrintDeliveryId"] == DBNull.Value && printId != null) header.Rows[0]["PrintDeliveryId"] = printId;
+            DeleteDelivery(con, tx, id);
+        }
+        Db.Insert(con, tx, "Delivery", header);
+        foreach (DataRow line in ds.Tables["DeliveryDetail"].Rows)
+            if (line.RowState != DataRowState.Deleted) line["DeliveryId"] = id;
+        Db.Insert(con, tx, "DeliveryDetail", ds.Tables["DeliveryDetail"], "Id");
+        Db.Execute(con, tx, @"INSERT INTO Stock (BillId, BillType, BillDate, ReceiptId, PurchaseId, CustomerId, CustomerAddress, Category, ProductName, ProductDesc, Grade,
+                ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount)
+            SELECT d.DeliveryId, '仓库出库', d.DeliveryDate, l.ReceiptId, l.PurchaseId, d.CustomerId, d.CustomerAddress, l.Category, l.ProductName, l.ProductDesc, l.Grade,
+                l.ProductionDate, l.ShelfLife, l.Unit, l.UnitPrice, -l.Quantity, -l.Amount FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId WHERE d.DeliveryId = @p0", id);
+        tx.Commit();
+    }
+
+    static void DeleteDelivery(Microsoft.Data.Sqlite.SqliteConnection con, Microsoft.Data.Sqlite.SqliteTransaction tx, string id)
+    {
+        Db.Execute(con, tx, "DELETE FROM Stock WHERE BillId = @p0 AND BillType = '仓库出库'", id);
+        Db.Execute(con, tx, "DELETE FROM DeliveryDetail WHERE DeliveryId = @p0", id);
+        Db.Execute(con, tx, "DELETE FROM Delivery WHERE DeliveryId = @p0", id);
+    }
+
+    /// <summary>Deletes a note; what it took goes back into stock.</summary>
+    public void Delivery_Delete(string deliveryId)
+    {
+        using var con = Db.Open();
+        using var tx = con.BeginTransaction();
+        DeleteDelivery(con, tx, deliveryId);
+        tx.Commit();
+    }
+
+    public void Delivery_UpdatePrint(string deliveryId) => Db.Execute("UPDATE Delivery SET IsPrint = 1 WHERE DeliveryId = @p0", deliveryId);
+
+    public void Delivery_UpdatePrintId(string deliveryId, string printDeliveryId) => Db.Execute("UPDATE Delivery SET PrintDeliveryId = @p1 WHERE DeliveryId = @p0", deliveryId, printDeliveryId);
+
+    /// <summary>Stock lots of the canteen on hand and received by the date (yyyy-MM-dd), to be picked for a note.</summary>
+    public DataTable SelProduct(string customerId, string customerAddress, string billDate)
+    {
+        return Db.Query($"SELECT * FROM ({StockLots}) WHERE date(InDate) <= date(@p2) ORDER BY Category, ProductName, ProductionDate", customerId, customerAddress, billDate).Named("Stock");
+    }
+
+    /// <summary>
+    /// The products of the lines (a note's grid) whose lots hold less than the lines take together; the stock
+    /// counts what the note being edited (billId) took already.
+    /// </summary>
+    public DataTable CheckGoodsStock(string customerId, string customerAddress, DataTable dt, string billDate, string billId)
+    {
+        var shortage = new DataTable("Shortage");
+        shortage.Columns.Add("ProductName");
+        var wanted = dt.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && r["ProductName"].ToString() != "")
+            .GroupBy(r => string.Join("|", new[] { "ReceiptId", "ProductName", "ProductDesc", "Grade", "Unit", "UnitPrice" }.Select(c => r[c].ToString()))
+                + "|" + (r["ProductionDate"] == DBNull.Value ? "" : Convert.ToDateTime(r["ProductionDate"]).ToString("yyyy-MM-dd")));
+        foreach (var lot in wanted)
+        {
+            DataRow l = lot.First();
+            object date = l["ProductionDate"] == DBNull.Value ? null : Convert.ToDateTime(l["ProductionDate"]).ToString("yyyy-MM-dd");
+            decimal stock = Convert.ToDecimal(Db.Scalar(@"SELECT IFNULL(SUM(Quantity), 0) FROM Stock WHERE CustomerId = @p0 AND CustomerAddress = @p1
+                    AND IFNULL(BillId, '') <> @p2 AND ReceiptId IS @p3 AND ProductName = @p4 AND IFNULL(ProductDesc, '') = @p5 AND IFNULL(Grade, '') = @p6
+                    AND IFNULL(Unit, '') = @p7 AND IFNULL(UnitPrice, 0) = @p8 AND date(ProductionDate) IS @p9",
+                customerId, customerAddress, billId ?? "", l["ReceiptId"] == DBNull.Value ? null : l["ReceiptId"], l["ProductName"], l["ProductDesc"].ToString(),
+                l["Grade"].ToString(), l["Unit"].ToString(), l["UnitPrice"] == DBNull.Value ? 0d : Convert.ToDouble(l["UnitPrice"]), date));
+            if (lot.Sum(r => r["Quantity"] == DBNull.Value ? 0m : Convert.ToDecimal(r["Quantity"])) > stock) shortage.Rows.Add(l["ProductName"]);
+        }
+        return shortage;
+    }
+
+    /// <summary>The meals of the canteen's weekly menus on the date, to take a note's lines from.</summary>
+    public DataTable SelCustomerWeekMenu(string customerId, string customerAddress, string menuDate)
+    {
+        return Db.Query($@"SELECT 0 AS 选择, w.WeekMenuId, w.CustomerId, c.CustomerName, w.CustomerAddress, w.Year, w.Season, w.WeekNO, m.DayOfWeek, m.AMeal, m.MenuDate
+            FROM ({Meals}) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId LEFT JOIN Customer c ON c.CustomerId = w.CustomerId
+            WHERE w.CustomerId = @p0 AND w.CustomerAddress = @p1 AND date(m.MenuDate) = date(@p2) ORDER BY m.MealNo", customerId, customerAddress, menuDate).Named("WeekMenu");
+    }
+
+    /// <summary>
+    /// The ingredients of a meal's dish taken from the stock lots of the canteen, oldest lot first: one row a lot,
+    /// Quantity its stock and DeliveryQty what the dish takes from it.
+    /// </summary>
+    public DataTable GetWeekMenuProductQuantity(string weekMenuId, string dayOfWeek, string aMeal, string menuDate)
+    {
+        var result = Db.Query($"SELECT * FROM ({StockLots}) WHERE 0", "", "");
+        result.Columns.Add("DeliveryQty", typeof(decimal));
+        var menu = Db.Query($@"SELECT w.CustomerId, w.CustomerAddress, md.ProductName, md.Quantity FROM ({Meals}) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId
+            JOIN CustomerMenu dm ON dm.CustomerId = w.CustomerId AND dm.CustomerAddress = w.CustomerAddress AND dm.MenuName = m.MenuName
+            JOIN CustomerMenuDetail md ON md.MenuId = dm.Id WHERE m.WeekMenuId = @p0 AND m.DayOfWeek = @p1 AND m.AMeal = @p2 ORDER BY md.Id", weekMenuId, dayOfWeek, aMeal);
+        foreach (DataRow need in menu.Rows)
+        {
+            decimal left = need["Quantity"] == DBNull.Value ? 0m : Convert.ToDecimal(need["Quantity"]);
+            var lots = Db.Query($"SELECT * FROM ({StockLots}) WHERE ProductName = @p2 AND date(InDate) <= date(@p3) ORDER BY ProductionDate, InDate",
+                need["CustomerId"], need["CustomerAddress"], need["ProductName"], menuDate);
+            foreach (DataRow lot in lots.Rows)
+            {
+                if (left <= 0) break;
+                decimal take = Math.Min(left, Convert.ToDecimal(lot["Quantity"]));
+                left -= take;
+                result.ImportRow(lot);
+                result.Rows[result.Rows.Count - 1]["DeliveryQty"] = take;
+            }
+        }
+        return result.Named("WeekMenuProduct");
     }
 }

@@ -52,13 +52,15 @@ public partial class APIService
         return Db.Set(plans.Named("CustomerWeekMenu"), days.Named("CustomerWeekMenuDetail"));
     }
 
+    /// <summary>The meals of the weekly menus' days, one row a meal that has a dish (its name in MenuName).</summary>
+    static readonly string Meals = string.Join(" UNION ALL ", new[] { ("Breakfast", "早餐"), ("Lunch", "午餐"), ("Dinner", "晚餐"), ("AMPastry", "上午点心"), ("PMPastry", "下午点心") }
+        .Select((m, i) => $"SELECT WeekMenuId, DayOfWeek, MenuDate, '{m.Item2}' AS AMeal, {i} AS MealNo, {m.Item1} AS MenuName FROM CustomerWeekMenuDetail WHERE IFNULL({m.Item1}, '') <> ''"));
+
     /// <summary>One row per weekly menu, weekday and meal that has a dish ("全部" for any week or weekday).</summary>
     public DataSet MenuBudget_Query(string customerId, string customerAddress, string weekNo, string dayOfWeek)
     {
-        string meals = string.Join(" UNION ALL ", new[] { ("Breakfast", "早餐"), ("Lunch", "午餐"), ("Dinner", "晚餐"), ("AMPastry", "上午点心"), ("PMPastry", "下午点心") }
-            .Select(m => $"SELECT WeekMenuId, DayOfWeek, MenuDate, '{m.Item2}' AS AMeal, {Array.IndexOf(new[] { "早餐", "午餐", "晚餐", "上午点心", "下午点心" }, m.Item2)} AS MealNo FROM CustomerWeekMenuDetail WHERE IFNULL({m.Item1}, '') <> ''"));
         return Db.Set(Db.Query($@"SELECT DISTINCT 0 AS 选择, w.WeekMenuId, w.CustomerId, c.CustomerName, w.CustomerAddress, w.Year, w.Season, w.WeekNO,
-                m.DayOfWeek, m.AMeal FROM ({meals}) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId LEFT JOIN Customer c ON c.CustomerId = w.CustomerId
+                m.DayOfWeek, m.AMeal FROM ({Meals}) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId LEFT JOIN Customer c ON c.CustomerId = w.CustomerId
             WHERE w.CustomerId = @p0 AND (@p1 = '' OR w.CustomerAddress = @p1) AND (@p2 = '' OR w.WeekNO = @p2) AND (@p3 = '' OR m.DayOfWeek = @p3)
             ORDER BY w.Year, w.WeekNO, m.MenuDate, m.MealNo",
             customerId, All(customerAddress), All(weekNo), All(dayOfWeek)).Named("MenuBudget"));

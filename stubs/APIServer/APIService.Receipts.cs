@@ -152,6 +152,10 @@ public partial class APIService
                     r.SupplyName AS 供应商名称, d.Category AS 分类, d.ProductName AS 商品名称, d.ProductDesc AS 产地品牌生产商, d.Grade AS 等级规格,
                     d.ProductionDate AS 生产日期, d.ShelfLife AS 保质期, d.Unit AS 单位, d.UnitPrice AS 价格, d.Quantity AS 数量, d.Amount AS 金额, d.Remark AS 备注
                 FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId WHERE r.ReceiptId IN ({0}) ORDER BY r.ReceiptDate, r.ReceiptId, d.Id",
+            "Delivery" => @"SELECT d.DeliveryId AS 系统编号, d.PrintDeliveryId AS 出库单号, d.DeliveryDate AS 出库日期, d.CustomerAddress AS 食堂地址,
+                    l.Category AS 分类, l.ProductName AS 商品名称, l.ProductDesc AS 产地品牌生产商, l.Grade AS 等级规格, l.ProductionDate AS 生产日期,
+                    l.ShelfLife AS 保质期, l.Unit AS 单位, l.UnitPrice AS 价格, l.Quantity AS 数量, l.Amount AS 金额, l.PurchaseId AS 采购单号, l.Remark AS 备注
+                FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId WHERE d.DeliveryId IN ({0}) ORDER BY d.DeliveryDate, d.DeliveryId, l.Id",
             _ => throw new ArgumentException("没有这种导出: " + exportName)
         };
         string list = string.Join(",", ids.Select((id, i) => "@p" + i));

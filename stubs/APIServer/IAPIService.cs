@@ -191,6 +191,37 @@ public interface IAPIService
     [return: XmlElement("Delivery_QueryResult")]
     DataSet Delivery_Query(string deliveryId, string bDate, string eDate, string customerId, string customerAddress, string isPrint);
 
+    [OperationContract(Action = "http://tempuri.org/Delivery_QueryByDeliveryId")]
+    [return: XmlElement("Delivery_QueryByDeliveryIdResult")]
+    DataSet Delivery_QueryByDeliveryId(string deliveryId);
+
+    [OperationContract(Action = "http://tempuri.org/Delivery_Add")]
+    string Delivery_Add(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/Delivery_Update")]
+    void Delivery_Update(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/Delivery_Delete")]
+    void Delivery_Delete(string deliveryId);
+
+    [OperationContract(Action = "http://tempuri.org/Delivery_UpdatePrint")]
+    void Delivery_UpdatePrint(string deliveryId);
+
+    [OperationContract(Action = "http://tempuri.org/Delivery_UpdatePrintId")]
+    void Delivery_UpdatePrintId(string deliveryId, string printDeliveryId);
+
+    [OperationContract(Action = "http://tempuri.org/SelProduct")]
+    DataTable SelProduct(string customerId, string customerAddress, string billDate);
+
+    [OperationContract(Action = "http://tempuri.org/CheckGoodsStock")]
+    DataTable CheckGoodsStock(string customerId, string customerAddress, DataTable dt, string billDate, string billId);
+
+    [OperationContract(Action = "http://tempuri.org/SelCustomerWeekMenu")]
+    DataTable SelCustomerWeekMenu(string customerId, string customerAddress, string menuDate);
+
+    [OperationContract(Action = "http://tempuri.org/GetWeekMenuProductQuantity")]
+    DataTable GetWeekMenuProductQuantity(string weekMenuId, string dayOfWeek, string aMeal, string menuDate);
+
     // Stock
     [OperationContract(Action = "http://tempuri.org/RptStockQuery")]
     DataTable RptStockQuery(string customerId, string customerAddress, string productName);

@@ -20,6 +20,10 @@ INSERT INTO ReceiptDetail (ReceiptId, Category, ProductName, ProductDesc, Grade,
   VALUES ('P202611010001', '蔬菜类', '土豆', '本地', '一级', '2026-11-01 00:00:00', '30', '斤', 1.5, 100, 150),
          ('P202611010001', '禽蛋类', '鸡蛋', '本地', '一级', '2026-11-01 00:00:00', '20', '箱', 90, 2, 180),
          ('P202611020001', '根茎类', '土豆', '本地', '一级', '2026-11-02 00:00:00', '30', '斤', 1.6, 50, 80);
+-- The confirmed receipts' lines are in stock, as 入库确认 puts them.
+INSERT INTO Stock (BillId, BillType, BillDate, ReceiptId, PurchaseId, CustomerId, CustomerAddress, Category, ProductName, ProductDesc, Grade, ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount)
+  SELECT r.ReceiptId, '仓库入库', r.ReceiptDate, r.ReceiptId, r.PurchaseId, r.CustomerId, r.CustomerAddress, d.Category, d.ProductName, d.ProductDesc, d.Grade,
+    d.ProductionDate, d.ShelfLife, d.Unit, d.UnitPrice, d.Quantity, d.Amount FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId;
 -- Two unread change notices of 一号食堂 and one already read.
 INSERT INTO ReceiptLog (ReceiptId, PurchaseId, SupplyId, CustomerId, CustomerAddress, UserNo, UserName, InputTime, SupplyIsRead, CustomerIsRead, LogDesc)
   VALUES ('P202611010001', 'N100001', 'TS01', 'T001', '一号食堂', 'TS01', '钱五', '2026-11-03 08:00:00', 1, 0, '土豆数量由 90 改为 100'),
