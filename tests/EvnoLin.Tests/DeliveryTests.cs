@@ -40,19 +40,47 @@ namespace EvnoLin.Tests
             };
         }
 
+        static frmDelivery OpenNotes(out frmMain_Old menu)
+        {
+            StartTests.Login("T001", "123456");
+            menu = StartTests.OpenMenu();
+            return StartTests.Open<frmDelivery>(menu, "btnDelivery");
+        }
+
+        static void Press(Form form, string item, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
+        {
+            Ui.Run(() => Ui.Get<BarButtonItem>(form, item).PerformClick(), answer, dialog);
+        }
+
+        /// <summary>Makes a one-line note of eggs through the program and ticks it; returns its system number.</summary>
+        static string TickedEggNote(frmDelivery frm, string quantity)
+        {
+            Press(frm, "btnAddNew", DialogResult.No, NewNote(("鸡蛋", "禽蛋类", quantity)));
+            string id = (string)Grid(frm).Select("Amount=" + (90 * decimal.Parse(quantity)), "DeliveryId DESC").First()["DeliveryId"];
+            foreach (DataRow r in Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            return id;
+        }
+
+        static string[] Printed(Action print)
+        {
+            string folder = DevExpress.XtraReports.UI.XtraReport.PrintFolder;
+            var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder) : new string[0];
+            print();
+            return System.IO.Directory.GetFiles(folder).Except(before).OrderBy(p => p).Select(System.IO.File.ReadAllText).ToArray();
+        }
+
         [Fact]
         public void ANewNoteTakesItsLinesOutOfStockSplitByCategoryAndItsDeletionPutsThemBack()
         {
-            StartTests.Login("T001", "123456");
-            frmMain_Old menu = StartTests.OpenMenu();
-            frmDelivery frm = StartTests.Open<frmDelivery>(menu, "btnDelivery");
+            frmDelivery frm = OpenNotes(out frmMain_Old menu);
             decimal potatoes = Stock("土豆"), eggs = Stock("鸡蛋");
+            var before = Grid(frm).Rows.Cast<DataRow>().Select(r => (string)r["DeliveryId"]).ToList();
 
             // 120 斤 is more than the lot holds: the quantity is capped to its 100 and the amount follows.
             Ui.Run(() => Ui.Get<BarButtonItem>(frm, "btnAddNew").PerformClick(), DialogResult.No, NewNote(("土豆", "蔬菜类", "120"), ("鸡蛋", "禽蛋类", "1")));
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
             Assert.Equal(new[] { "当前库存100数量不足，请重新输入！", "是否打印单据？" }, Ui.Messages);
-            DataRow[] notes = Grid(frm).Select("DeliveryDate >= #" + DateTime.Today.ToString("MM/dd/yyyy") + "#", "DeliveryId");
+            DataRow[] notes = Grid(frm).Select("", "DeliveryId").Where(r => !before.Contains((string)r["DeliveryId"])).ToArray();
             Assert.Equal(2, notes.Length);
             Assert.EndsWith("_1", (string)notes[0]["DeliveryId"]);
             Assert.StartsWith("D" + DateTime.Today.ToString("yyyyMMdd"), (string)notes[0]["DeliveryId"]);
@@ -63,10 +91,108 @@ namespace EvnoLin.Tests
             foreach (DataRow r in Grid(frm).Rows) r["选择"] = notes.Any(n => n["DeliveryId"].Equals(r["DeliveryId"]));
             Ui.Run(() => Ui.Get<BarButtonItem>(frm, "btnDelete").PerformClick(), DialogResult.Yes);
             Assert.Equal(new[] { "是否删除选中记录?", "操作成功!" }, Ui.Messages);
-            Assert.Empty(Grid(frm).Select("DeliveryDate >= #" + DateTime.Today.ToString("MM/dd/yyyy") + "#"));
+            Assert.Equal(before.Count, Grid(frm).Rows.Count);
             Assert.Equal(potatoes, Stock("土豆"));
-            Assert.Equal(notes.Select(n => "删除单据系统编号：" + n["DeliveryId"] + ",出库单号：").OrderBy(t => t),
-                new APIService().SysLog_Query("T001", "", "", "出库单", "删除").Rows.Cast<DataRow>().Select(r => (string)r["Remark"]).OrderBy(t => t));
+            var log = new APIService().SysLog_Query("T001", "", "", "出库单", "删除").Rows.Cast<DataRow>().Select(r => (string)r["Remark"]).ToList();
+            Assert.All(notes, n => Assert.Contains("删除单据系统编号：" + n["DeliveryId"] + ",出库单号：", log));
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
+        public void APrintedNoteTakesTheNextBillNumberWhichCanBeChangedAfterwards()
+        {
+            var api = new APIService();
+            DataTable range = api.GetEmptyTable("BillPrintNum");
+            range.Rows.Add(null, "T001", "一号食堂", "出库单", 1, 10, 0, true, "测试中学", DateTime.Now);
+            api.BillPrintNum_Add(range);
+            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            string id = TickedEggNote(frm, "1");
+            string[] pages = Printed(() => Press(frm, "btnPrint", dialog: f =>
+            {
+                Assert.Equal("0000001", Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text);
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
+            }));
+            Assert.Empty(Ui.Messages);
+            string page = Assert.Single(pages);
+            Assert.Contains("学校出库单", page);
+            Assert.Contains("出库单号：0000001    出库日期：" + DateTime.Today.ToString("yyyy-MM-dd") + "    食堂地址：一号食堂", page);
+            Assert.Contains("1 | 禽蛋类 | 鸡蛋 | 本地 | 一级", page);
+            Assert.Contains("合计 |   |   |   |   | 9 | 0 | 0 | 0", page);
+            Assert.Contains("玖拾零元零角零分    玖拾元整", page);
+            DataRow saved = api.Delivery_QueryByDeliveryId(id).Tables[0].Rows[0];
+            Assert.Equal("0000001", saved["PrintDeliveryId"]);
+            Assert.True((bool)saved["IsPrint"]);
+            Assert.Equal("0000002", api.BillPrintNum_GetUseNum("T001", "一号食堂", "出库单").Rows[0]["Num"].ToString().PadLeft(7, '0'));
+
+            foreach (DataRow r in Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            Press(frm, "btnModifyDeliveryPrintId", dialog: f =>
+            {
+                Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N700001";
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
+            });
+            Assert.Equal("N700001", api.Delivery_QueryByDeliveryId(id).Tables[0].Rows[0]["PrintDeliveryId"]);
+            // A note numbered N… is printed again on the numbered layout, padded to eight lines, with no number asked.
+            foreach (DataRow r in Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            page = Assert.Single(Printed(() => Press(frm, "btnPrint", dialog: f => throw new Exception("asked for a number: " + f.Text))));
+            Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
+            Assert.StartsWith("学校出库单（编号票据）", page);
+            Assert.Equal(8, page.Split('\n').Count(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^(\d+)? \| ")));
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
+        public void AnEditedNoteIsSavedAgainWithinTheStockItHoldsAndExported()
+        {
+            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            decimal eggs = Stock("鸡蛋");
+            string id = TickedEggNote(frm, "1");
+            // The note holds 1 box: it may take the stock left plus that box, and no more.
+            Press(frm, "btnModify", DialogResult.No, f =>
+            {
+                Ui.EditCell(Ui.Get<GridView>(f, "gridView1"), 0, "Quantity", (eggs + 1).ToString());
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
+            });
+            Assert.Equal(new[] { "当前库存" + eggs + "数量不足，请重新输入！" }, Ui.Messages);
+            Assert.Equal(eggs * 90, Grid(frm).Select("DeliveryId='" + id + "'").Single()["Amount"]);
+            Assert.Equal(0m, Stock("鸡蛋"));
+
+            foreach (DataRow r in Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "notes-" + Guid.NewGuid().ToString("N") + ".xls");
+            Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
+            Assert.Equal(new[] { "导出成功!" }, Ui.Messages);
+            Aspose.Cells.Cells cells = new Aspose.Cells.Workbook(path).Worksheets[0].Cells;
+            Assert.Equal("商品名称", cells[1, 5].StringValue);
+            Assert.Equal("鸡蛋", cells[2, 5].StringValue);
+            Assert.Equal((double)(eggs * 90), cells[2, 13].Value);
+            System.IO.File.Delete(path);
+            Press(frm, "btnDelete", DialogResult.Yes);
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
+        public void TwoMealsOfAWeeklyMenuAddUpIntoOneLineOfTheOldestLot()
+        {
+            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            DataTable lines = null;
+            Press(frm, "btnAddNew", DialogResult.No, f =>
+            {
+                if (f is frmSelectData1 pick)
+                {
+                    Assert.Equal(new[] { "午餐", "晚餐" }, pick.dt.Rows.Cast<DataRow>().Select(r => r["AMeal"]));
+                    foreach (DataRow r in pick.dt.Rows) r["选择"] = true;
+                    Ui.Get<SimpleButton>(pick, "btnOK").PerformClick();
+                    return;
+                }
+                Ui.Get<EvnoLin.Control.DateEdit>(f, "txtDeliveryDate").DateTime = new DateTime(2026, 11, 5);
+                Ui.Get<SimpleButton>(f, "btnSelMenu").PerformClick();
+                lines = Ui.Get<GridView>(f, "gridView1").DataView.Table.Copy();
+            });
+            Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
+            DataRow line = Assert.Single(lines.Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "土豆", "P202611010001", 60m, 90m }, new[] { line["ProductName"], line["ReceiptId"], line["Quantity"], line["Amount"] });
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
