@@ -173,26 +173,53 @@ namespace EvnoLin.Tests
         }
 
         [Fact]
-        public void TwoMealsOfAWeeklyMenuAddUpIntoOneLineOfTheOldestLot()
+        public void NineLinesAreSavedAsNotesOfEightAndOne()
+        {
+            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            var before = Grid(frm).Rows.Cast<DataRow>().Select(r => (string)r["DeliveryId"]).ToList();
+            // Saved past the repeated-name question; printing is asked too and each number dialog is closed.
+            Press(frm, "btnAddNew", DialogResult.Yes, f => { if (!(f is EvnoLin.Platform.CommForm.frmPurchaseId)) NewNote(("白菜", "蔬菜类", "5"))(f); });
+            Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
+            Assert.Equal(new[] { "白菜 商品有重复，是否继续保存？", "是否打印单据？" }, Ui.Messages);
+            DataRow[] notes = Grid(frm).Select("", "DeliveryId").Where(r => !before.Contains((string)r["DeliveryId"])).ToArray();
+            Assert.Equal(new[] { 40m, 5m }, notes.Select(r => (decimal)r["Amount"]));
+            Assert.Equal(new[] { "_1", "_2" }, notes.Select(r => ((string)r["DeliveryId"]).Substring(13)));
+            foreach (DataRow r in Grid(frm).Rows) r["选择"] = notes.Any(n => n["DeliveryId"].Equals(r["DeliveryId"]));
+            Press(frm, "btnDelete", DialogResult.Yes);
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
+        public void MenuMealsMergeIntoThePickedLotAndTheServerRefusesMoreThanTheLotHolds()
         {
             frmDelivery frm = OpenNotes(out frmMain_Old menu);
             DataTable lines = null;
             Press(frm, "btnAddNew", DialogResult.No, f =>
             {
-                if (f is frmSelectData1 pick)
+                if (f is frmSelectData1 meals)
                 {
-                    Assert.Equal(new[] { "午餐", "晚餐" }, pick.dt.Rows.Cast<DataRow>().Select(r => r["AMeal"]));
-                    foreach (DataRow r in pick.dt.Rows) r["选择"] = true;
-                    Ui.Get<SimpleButton>(pick, "btnOK").PerformClick();
+                    Assert.Equal(new[] { "午餐", "晚餐" }, meals.dt.Rows.Cast<DataRow>().Select(r => r["AMeal"]));
+                    foreach (DataRow r in meals.dt.Rows) r["选择"] = true;
+                    Ui.Get<SimpleButton>(meals, "btnOK").PerformClick();
+                    return;
+                }
+                if (f is frmSelProduct)
+                {
+                    NewNote(("土豆", "蔬菜类", "100"))(f);
                     return;
                 }
                 Ui.Get<EvnoLin.Control.DateEdit>(f, "txtDeliveryDate").DateTime = new DateTime(2026, 11, 5);
+                Ui.Get<SimpleButton>(f, "btnSelProduct").PerformClick();
                 Ui.Get<SimpleButton>(f, "btnSelMenu").PerformClick();
                 lines = Ui.Get<GridView>(f, "gridView1").DataView.Table.Copy();
+                Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
+            // Both meals take 30 斤 of the oldest lot, which the stock pick took whole already.
             DataRow line = Assert.Single(lines.Rows.Cast<DataRow>());
-            Assert.Equal(new object[] { "土豆", "P202611010001", 60m, 90m }, new[] { line["ProductName"], line["ReceiptId"], line["Quantity"], line["Amount"] });
+            Assert.Equal(new object[] { "土豆", "P202611010001", 160m, 240m }, new[] { line["ProductName"], line["ReceiptId"], line["Quantity"], line["Amount"] });
+            Assert.Equal(new[] { "土豆\n库存不足，请重新修改出库数量!" }, Ui.Messages);
             frm.Close();
             Ui.CloseMainMenu(menu);
         }

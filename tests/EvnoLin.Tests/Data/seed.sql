@@ -20,6 +20,12 @@ INSERT INTO ReceiptDetail (ReceiptId, Category, ProductName, ProductDesc, Grade,
   VALUES ('P202611010001', '蔬菜类', '土豆', '本地', '一级', '2026-11-01 00:00:00', '30', '斤', 1.5, 100, 150),
          ('P202611010001', '禽蛋类', '鸡蛋', '本地', '一级', '2026-11-01 00:00:00', '20', '箱', 90, 2, 180),
          ('P202611020001', '根茎类', '土豆', '本地', '一级', '2026-11-02 00:00:00', '30', '斤', 1.6, 50, 80);
+-- Nine lots of 白菜 (one a production day) bought on 2026-11-03.
+INSERT INTO Receipt (ReceiptId, PurchaseId, ReceiptDate, Type, CustomerId, CustomerAddress, SupplyId, SupplyName, IsCompleted, IsPrint, InputTime)
+  VALUES ('P202611030001', 'N100003', '2026-11-03 00:00:00', '定点采购', 'T001', '一号食堂', 'TS01', '测试供应商', 1, 1, '2026-11-03 09:00:00');
+INSERT INTO ReceiptDetail (ReceiptId, Category, ProductName, ProductDesc, Grade, ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount)
+  WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 9)
+  SELECT 'P202611030001', '蔬菜类', '白菜', '本地', '一级', date('2026-10-20', '+' || i || ' days'), '10', '斤', 1, 5, 5 FROM n;
 -- The confirmed receipts' lines are in stock, as 入库确认 puts them.
 INSERT INTO Stock (BillId, BillType, BillDate, ReceiptId, PurchaseId, CustomerId, CustomerAddress, Category, ProductName, ProductDesc, Grade, ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount)
   SELECT r.ReceiptId, '仓库入库', r.ReceiptDate, r.ReceiptId, r.PurchaseId, r.CustomerId, r.CustomerAddress, d.Category, d.ProductName, d.ProductDesc, d.Grade,
