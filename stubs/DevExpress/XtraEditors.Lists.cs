@@ -84,7 +84,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A date picker that may be empty: Text is "" and EditValue null then.</summary>
     public class DateEdit : DateTimePicker
     {
-        bool empty;
+        bool empty, picking;
         public event EventHandler EditValueChanged;
         public object MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
@@ -93,6 +93,8 @@ namespace DevExpress.XtraEditors
         public DateEdit()
         {
             Format = DateTimePickerFormat.Custom;
+            CalendarFont = new System.Drawing.Font("Noto Sans CJK SC", 9F);
+            DropDown += (s, e) => picking = true;
             Properties.Owner = this;
             SetEmpty(true);
         }
@@ -139,10 +141,21 @@ namespace DevExpress.XtraEditors
 
         protected override void OnValueChanged(EventArgs e)
         {
-            if (empty && Focused) SetEmpty(false);
+            if (empty && (Focused || picking)) SetEmpty(false);
             base.OnValueChanged(e);
             OnTextChanged(e);
             EditValueChanged?.Invoke(this, e);
+        }
+
+        /// <summary>
+        /// A day taken from the calendar fills an empty editor, even the day it shows already: Mono's picker
+        /// gives the focus back when its calendar closes (and raises no CloseUp).
+        /// </summary>
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            if (picking && empty) { SetEmpty(false); OnValueChanged(e); }
+            picking = false;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
