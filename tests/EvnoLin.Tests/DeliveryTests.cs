@@ -223,5 +223,23 @@ namespace EvnoLin.Tests
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
+
+        [Fact]
+        public void CtrlSShowsBothNoteLayoutsInTheDesigner()
+        {
+            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            Ui.Call(frm, "frmDelivery_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
+            foreach (string button in new[] { "btnPost", "btnPrintDesign2" })
+            {
+                Assert.Equal(BarItemVisibility.Always, Ui.Get<BarButtonItem>(frm, button).Visibility);
+                string opened = null;
+                Press(frm, button, dialog: f => opened = ((DevExpress.XtraReports.UserDesigner.XRDesignFormExBase)f).FileName);
+                Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
+                Assert.Empty(Ui.Messages);
+                Assert.EndsWith(button == "btnPost" ? "Delivery.repx" : "Delivery1.repx", opened);
+            }
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
     }
 }
