@@ -36,3 +36,10 @@ INSERT INTO Stock (BillId, BillType, BillDate, ReceiptId, PurchaseId, CustomerId
          d.ProductionDate, d.ShelfLife, d.Unit, d.UnitPrice, d.Quantity, d.Amount FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId;
 INSERT INTO ReceiptLog (ReceiptId, PurchaseId, SupplyId, CustomerId, CustomerAddress, UserNo, UserName, InputTime, SupplyIsRead, CustomerIsRead, LogDesc)
   VALUES ('P202612010001', 'N000001', 'S001', 'C001', '第一食堂', 'S001', '张三', '2026-12-02 08:30:00', 1, 0, '青菜数量由 35 改为 40');
+-- A dish of 第一食堂 and the weekly menu that serves it for lunch on Monday 2026-12-14 (issue notes take its ingredients from stock).
+INSERT INTO CustomerMenu (CustomerId, CustomerAddress, MenuName, UserName) VALUES ('C001', '第一食堂', '青菜炒肉', '张三');
+INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity) SELECT Id, '蔬菜类', '青菜', '斤', 5 FROM CustomerMenu WHERE MenuName = '青菜炒肉';
+INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity) SELECT Id, '肉类', '猪肉', '斤', 2 FROM CustomerMenu WHERE MenuName = '青菜炒肉';
+INSERT INTO CustomerWeekMenu (WeekMenuId, CustomerId, CustomerAddress, Year, Season, WeekNO, BDate, EDate, UserName)
+  VALUES ('W2026121401', 'C001', '第一食堂', 2026, '秋季', 51, '2026-12-14 00:00:00', '2026-12-20 00:00:00', '张三');
+INSERT INTO CustomerWeekMenuDetail (WeekMenuId, DayOfWeek, MenuDate, Lunch) VALUES ('W2026121401', '星期一', '2026-12-14 00:00:00', '青菜炒肉');

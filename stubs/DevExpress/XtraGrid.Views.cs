@@ -141,6 +141,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
         }
 
+        /// <summary>The rows the footer sums: rows added to or taken from its table update the footer.</summary>
+        DataView summed;
+
         internal override void Bind()
         {
             DataGridView g = Grid;
@@ -174,6 +177,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     c.Apply();
                 }
                 g.DataSource = dv;
+                if (dv != null && summed != dv) { summed = dv; dv.ListChanged += (o, e) => { if (summed == o) UpdateFooter(); }; }
                 g.AllowUserToAddRows = false;
                 ApplyEditable();
                 UpdateFooter();
