@@ -95,6 +95,7 @@ namespace DevExpress.XtraEditors
             Format = DateTimePickerFormat.Custom;
             CalendarFont = new System.Drawing.Font("Noto Sans CJK SC", 9F);
             DropDown += (s, e) => picking = true;
+            Value = DateTime.Today; // a day taken from the calendar keeps this time of day: midnight, as a date editor gives
             Properties.Owner = this;
             SetEmpty(true);
         }
