@@ -74,8 +74,7 @@ public partial class APIService
         foreach (DataRow line in ds.Tables["DeliveryDetail"].Rows)
             if (line.RowState != DataRowState.Deleted) line["DeliveryId"] = id;
         Db.Insert(con, tx, "DeliveryDetail", ds.Tables["DeliveryDetail"], "Id");
-        Db.Execute(con, tx, @"INSERT INTO Stock (BillId, BillType, BillDate, ReceiptId, PurchaseId, CustomerId, CustomerAddress, Category, ProductName, ProductDesc, Grade,
-                ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount)
+        Db.Execute(con, tx, StockInsert + @"
             SELECT d.DeliveryId, '仓库出库', d.DeliveryDate, l.ReceiptId, l.PurchaseId, d.CustomerId, d.CustomerAddress, l.Category, l.ProductName, l.ProductDesc, l.Grade,
                 l.ProductionDate, l.ShelfLife, l.Unit, l.UnitPrice, -l.Quantity, -l.Amount FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId WHERE d.DeliveryId = @p0", id);
         tx.Commit();
@@ -115,21 +114,25 @@ public partial class APIService
     {
         var shortage = new DataTable("Shortage");
         shortage.Columns.Add("ProductName");
-        var wanted = dt.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && r["ProductName"].ToString() != "")
-            .GroupBy(r => string.Join("|", new[] { "ReceiptId", "ProductName", "ProductDesc", "Grade", "Unit", "UnitPrice" }.Select(c => r[c].ToString()))
-                + "|" + (r["ProductionDate"] == DBNull.Value ? "" : Convert.ToDateTime(r["ProductionDate"]).ToString("yyyy-MM-dd")));
-        foreach (var lot in wanted)
+        foreach (var lot in dt.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && r["ProductName"].ToString() != "")
+                     .Select(r => (line: r, lot: Lot(r))).GroupBy(x => string.Join("|", x.lot)))
         {
-            DataRow l = lot.First();
-            object date = l["ProductionDate"] == DBNull.Value ? null : Convert.ToDateTime(l["ProductionDate"]).ToString("yyyy-MM-dd");
-            decimal stock = Convert.ToDecimal(Db.Scalar(@"SELECT IFNULL(SUM(Quantity), 0) FROM Stock WHERE CustomerId = @p0 AND CustomerAddress = @p1
-                    AND IFNULL(BillId, '') <> @p2 AND ReceiptId IS @p3 AND ProductName = @p4 AND IFNULL(ProductDesc, '') = @p5 AND IFNULL(Grade, '') = @p6
-                    AND IFNULL(Unit, '') = @p7 AND IFNULL(UnitPrice, 0) = @p8 AND date(ProductionDate) IS @p9",
-                customerId, customerAddress, billId ?? "", l["ReceiptId"] == DBNull.Value ? null : l["ReceiptId"], l["ProductName"], l["ProductDesc"].ToString(),
-                l["Grade"].ToString(), l["Unit"].ToString(), l["UnitPrice"] == DBNull.Value ? 0d : Convert.ToDouble(l["UnitPrice"]), date));
-            if (lot.Sum(r => r["Quantity"] == DBNull.Value ? 0m : Convert.ToDecimal(r["Quantity"])) > stock) shortage.Rows.Add(l["ProductName"]);
+            object[] args = new object[] { customerId, customerAddress, billId ?? "" }.Concat(lot.First().lot).ToArray();
+            decimal stock = Convert.ToDecimal(Db.Scalar($@"SELECT IFNULL(SUM(s.Quantity), 0) FROM Stock s,
+                    (SELECT @p3 AS ReceiptId, @p4 AS ProductName, @p5 AS ProductDesc, @p6 AS Grade, @p7 AS ProductionDate, @p8 AS Unit, @p9 AS UnitPrice) l
+                WHERE s.CustomerId = @p0 AND s.CustomerAddress = @p1 AND IFNULL(s.BillId, '') <> @p2 AND {SameLot}", args));
+            if (lot.Sum(x => x.line["Quantity"] == DBNull.Value ? 0m : Convert.ToDecimal(x.line["Quantity"])) > stock) shortage.Rows.Add(lot.First().line["ProductName"]);
         }
         return shortage;
+    }
+
+    /// <summary>What makes a line's lot, as SameLot compares it (the price as a number, the production day as text).</summary>
+    static object[] Lot(DataRow r)
+    {
+        object Value(string c) => r[c] == DBNull.Value ? null : r[c];
+        return new[] { Value("ReceiptId"), Value("ProductName"), Value("ProductDesc"), Value("Grade"),
+            r["ProductionDate"] == DBNull.Value ? null : Convert.ToDateTime(r["ProductionDate"]).ToString("yyyy-MM-dd"),
+            Value("Unit"), r["UnitPrice"] == DBNull.Value ? null : (object)Convert.ToDouble(r["UnitPrice"]) };
     }
 
     /// <summary>The meals of the canteen's weekly menus on the date, to take a note's lines from.</summary>

@@ -88,14 +88,17 @@ public partial class APIService
         Db.Execute("DELETE FROM Receipt WHERE ReceiptId = @p0", receiptId);
     }
 
+    /// <summary>The stock move a document line makes; a SELECT of the lines follows.</summary>
+    const string StockInsert = @"INSERT INTO Stock (BillId, BillType, BillDate, ReceiptId, PurchaseId, CustomerId, CustomerAddress, Category, ProductName, ProductDesc, Grade,
+        ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount)";
+
     /// <summary>入库确认: the receipt is confirmed and its lines go into stock.</summary>
     public void Receipt_Check(string receiptId)
     {
         using var con = Db.Open();
         using var tx = con.BeginTransaction();
         if (Db.Execute(con, tx, "UPDATE Receipt SET IsCompleted = 1, CompletedTime = @p1 WHERE ReceiptId = @p0 AND IsCompleted = 0", receiptId, DateTime.Now) == 1)
-            Db.Execute(con, tx, @"INSERT INTO Stock (BillId, BillType, BillDate, ReceiptId, PurchaseId, CustomerId, CustomerAddress, Category, ProductName, ProductDesc, Grade,
-                    ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount)
+            Db.Execute(con, tx, StockInsert + @"
                 SELECT r.ReceiptId, '仓库入库', r.ReceiptDate, r.ReceiptId, r.PurchaseId, r.CustomerId, r.CustomerAddress, d.Category, d.ProductName, d.ProductDesc, d.Grade,
                     d.ProductionDate, d.ShelfLife, d.Unit, d.UnitPrice, d.Quantity, d.Amount FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId WHERE r.ReceiptId = @p0", receiptId);
         tx.Commit();
