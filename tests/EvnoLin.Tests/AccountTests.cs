@@ -25,11 +25,9 @@ namespace EvnoLin.Tests
             Ui.Run(() => item.PerformClick(), answer, dialog);
         }
 
-        static DataTable Grid(Form form) => (DataTable)Ui.Get<GridView>(form, "gridView1").DataView.Table;
-
         static void Tick(Form form, string column, object value)
         {
-            foreach (DataRow r in Grid(form).Select(column + "='" + value + "'")) r["选择"] = true;
+            foreach (DataRow r in Ui.Grid(form).Select(column + "='" + value + "'")) r["选择"] = true;
         }
 
         [Fact]
@@ -43,7 +41,7 @@ namespace EvnoLin.Tests
             frmMain_Old menu = StartTests.OpenMenu(DialogResult.Yes);
             Assert.Equal(new[] { "有采购单据被供应商修改，是否查看？" }, Ui.Messages);
             frmShowData shown = Application.OpenForms.OfType<frmShowData>().Single();
-            DataTable dt = Grid(shown);
+            DataTable dt = Ui.Grid(shown);
             Assert.Equal(2, dt.Rows.Count);
             Assert.Equal(new[] { "入库单号", "采购单号", "客户编号", "客户名称", "食堂地址", "供应商", "供应商名称", "操作日期", "操作日志" },
                 Ui.Get<GridView>(shown, "gridView1").Columns.Select(c => c.Caption));
@@ -130,7 +128,7 @@ namespace EvnoLin.Tests
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnAddNew"), dialog: f => FillUser(f, "T001-B", "食堂乙", "pw1"));
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { "保存成功!" }, Ui.Messages);
-            Assert.Single(Grid(frm).Select("AddressUserNo='T001-B'"));
+            Assert.Single(Ui.Grid(frm).Select("AddressUserNo='T001-B'"));
 
             Tick(frm, "AddressUserNo", "T001-B");
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnModify"), dialog: f =>
@@ -139,7 +137,7 @@ namespace EvnoLin.Tests
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtUserName").Text = "食堂丙";
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
-            Assert.Equal("食堂丙", Grid(frm).Select("AddressUserNo='T001-B'")[0]["UserName"]);
+            Assert.Equal("食堂丙", Ui.Grid(frm).Select("AddressUserNo='T001-B'")[0]["UserName"]);
 
             Assert.Equal(DialogResult.OK, StartTests.Login("T001-B", "pw1").DialogResult);
             Assert.Equal("食堂丙", LoginInfo.UserName);
@@ -150,7 +148,7 @@ namespace EvnoLin.Tests
 
             Tick(frm, "AddressUserNo", "T001-B");
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnDelete"), DialogResult.Yes);
-            Assert.Empty(Grid(frm).Select("AddressUserNo='T001-B'"));
+            Assert.Empty(Ui.Grid(frm).Select("AddressUserNo='T001-B'"));
             DataTable log = new APIService().SysLog_Query("T001", "", "", "子账号管理", "全部");
             Assert.Equal(new[] { "删除用户：T001-B", "编辑用户：T001-B", "新增用户：T001-B" }, log.Rows.Cast<DataRow>().Select(r => r["Remark"]));
             frm.Close();
@@ -172,12 +170,12 @@ namespace EvnoLin.Tests
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbModule").Text = "系统日志测试";
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbOperation").Text = "导出";
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnSearch"));
-            Assert.Equal(new[] { "日志二" }, Grid(frm).Rows.Cast<DataRow>().Select(r => r["Remark"]));
+            Assert.Equal(new[] { "日志二" }, Ui.Grid(frm).Rows.Cast<DataRow>().Select(r => r["Remark"]));
 
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbOperation").Text = "全部";
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = DateTime.Now.AddDays(1);
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnSearch"));
-            Assert.Empty(Grid(frm).Rows);
+            Assert.Empty(Ui.Grid(frm).Rows);
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -226,7 +224,7 @@ namespace EvnoLin.Tests
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtRate").Text = "360";
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
-            DataRow egg = Grid(frm).Select("ProductName='鸡蛋'").Single();
+            DataRow egg = Ui.Grid(frm).Select("ProductName='鸡蛋'").Single();
             Assert.Equal(360m, egg["Rate"]);
 
             egg["Rate"] = 300m;
@@ -236,7 +234,7 @@ namespace EvnoLin.Tests
 
             Tick(frm, "ProductName", "鸡蛋");
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnDeleteConver"), DialogResult.Yes);
-            Assert.Empty(Grid(frm).Select("ProductName='鸡蛋'"));
+            Assert.Empty(Ui.Grid(frm).Select("ProductName='鸡蛋'"));
 
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnUnConver"), dialog: f =>
             {
@@ -260,7 +258,7 @@ namespace EvnoLin.Tests
             frmMain_Old menu = StartTests.OpenMenu();
             var frm = StartTests.Open<frmCustomerCategory>(menu, "btnCustomerCategory");
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnSearch"));
-            Assert.Equal(2, Grid(frm).Select("ProductName='土豆'").Length);
+            Assert.Equal(2, Ui.Grid(frm).Select("ProductName='土豆'").Length);
             Assert.Contains("土豆", Ui.Get<System.Collections.Generic.List<string>>(frm, "PrdList"));
 
             GridView view = Ui.Get<GridView>(frm, "gridView1");
@@ -272,7 +270,7 @@ namespace EvnoLin.Tests
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
             Assert.Equal(new[] { "更新成功!" }, Ui.Messages);
-            Assert.Equal(new[] { "蔬菜类" }, Grid(frm).Select("ProductName='土豆'").Select(r => r["Category"]));
+            Assert.Equal(new[] { "蔬菜类" }, Ui.Grid(frm).Select("ProductName='土豆'").Select(r => r["Category"]));
             Assert.DoesNotContain("土豆", Ui.Get<System.Collections.Generic.List<string>>(frm, "PrdList"));
             frm.Close();
             Ui.CloseMainMenu(menu);
@@ -291,7 +289,7 @@ namespace EvnoLin.Tests
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPhone").Text = "13500000000";
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
-            DataRow member = Grid(frm).Select("Name='周校长'").Single();
+            DataRow member = Ui.Grid(frm).Select("Name='周校长'").Single();
             Assert.Equal("一号食堂", member["CustomerAddress"]);
 
             Tick(frm, "Name", "周校长");
@@ -301,11 +299,11 @@ namespace EvnoLin.Tests
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
             Assert.Empty(Ui.Messages);
-            Assert.Equal("副组长", Grid(frm).Select("Name='周校长'").Single()["Post"]);
+            Assert.Equal("副组长", Ui.Grid(frm).Select("Name='周校长'").Single()["Post"]);
 
             Tick(frm, "Name", "周校长");
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnDelete"), DialogResult.Yes);
-            Assert.Empty(Grid(frm).Select("Name='周校长'"));
+            Assert.Empty(Ui.Grid(frm).Select("Name='周校长'"));
             Assert.Single(new APIService().SysLog_Query("T001", "", "", "食堂领导小组", "删除").Rows);
             frm.Close();
             Ui.CloseMainMenu(menu);
@@ -320,7 +318,7 @@ namespace EvnoLin.Tests
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "EDate").DateTime = new DateTime(2026, 11, 3);
             Press(frm, Ui.Get<BarButtonItem>(frm, "btnSearch"));
-            Assert.Equal(new[] { "土豆价格由 1.5 改为 1.6", "土豆数量由 90 改为 100", "新增备注" }, Grid(frm).Rows.Cast<DataRow>().Select(r => r["LogDesc"]));
+            Assert.Equal(new[] { "土豆价格由 1.5 改为 1.6", "土豆数量由 90 改为 100", "新增备注" }, Ui.Grid(frm).Rows.Cast<DataRow>().Select(r => r["LogDesc"]));
             frm.Close();
             Ui.CloseMainMenu(menu);
         }

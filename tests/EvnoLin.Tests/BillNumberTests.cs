@@ -14,13 +14,6 @@ namespace EvnoLin.Tests
     [Collection("server")]
     public class BillNumberTests
     {
-        static DataTable Grid(Form form) => Ui.Get<GridView>(form, "gridView1").DataView.Table;
-
-        static void Press(Form form, string item, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
-        {
-            Ui.Run(() => Ui.Get<BarButtonItem>(form, item).PerformClick(), answer, dialog);
-        }
-
         static Action<Form> Range(string type, string start, string end)
         {
             return f =>
@@ -41,32 +34,32 @@ namespace EvnoLin.Tests
             var frm = StartTests.Open<frmBillPrintNum>(menu, "btnBillPrintNum");
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbAddress").Text = "二号食堂";
 
-            Press(frm, "btnAddNew", dialog: Range("出库单", "1", "50"));
+            Ui.Press(frm, "btnAddNew", dialog: Range("出库单", "1", "50"));
             Assert.Empty(Ui.Messages);
-            Press(frm, "btnAddNew", dialog: Range("出库单", "40", "60"));
+            Ui.Press(frm, "btnAddNew", dialog: Range("出库单", "40", "60"));
             Assert.Equal(new[] { "号段与已有号段重复!" }, Ui.Messages);
-            Press(frm, "btnAddNew", dialog: Range("出库单", "9", "3"));
+            Ui.Press(frm, "btnAddNew", dialog: Range("出库单", "9", "3"));
             Assert.Equal(new[] { "起始号不能大于截止号!" }, Ui.Messages);
-            Press(frm, "btnModify", dialog: Range("出库单", null, "60"));
-            Assert.Equal(new object[] { 1, 51 }, Grid(frm).Select("BillType='出库单'", "StartNum").Select(r => r["StartNum"]).ToArray());
+            Ui.Press(frm, "btnModify", dialog: Range("出库单", null, "60"));
+            Assert.Equal(new object[] { 1, 51 }, Ui.Grid(frm).Select("BillType='出库单'", "StartNum").Select(r => r["StartNum"]).ToArray());
             Assert.Equal(60, new APIService().BillPrintNum_PrevPrintCheck("T001", "二号食堂", "出库单"));
             Assert.Equal(-1, new APIService().BillPrintNum_PrevPrintCheck("T001", "二号食堂", "定点采购单"));
 
-            DataRow first = Grid(frm).Select("BillType='出库单' AND StartNum=1").Single();
+            DataRow first = Ui.Grid(frm).Select("BillType='出库单' AND StartNum=1").Single();
             first["选择"] = true;
-            Press(frm, "btnDelete", DialogResult.Yes);
-            Assert.False((bool)Grid(frm).Select("BillType='出库单' AND StartNum=1").Single()["IsEnable"]);
+            Ui.Press(frm, "btnDelete", DialogResult.Yes);
+            Assert.False((bool)Ui.Grid(frm).Select("BillType='出库单' AND StartNum=1").Single()["IsEnable"]);
             Assert.Equal(10, new APIService().BillPrintNum_PrevPrintCheck("T001", "二号食堂", "出库单"));
-            Grid(frm).Select("BillType='出库单' AND StartNum=1").Single()["选择"] = true;
-            Press(frm, "btnExport", DialogResult.Yes);
-            Assert.True((bool)Grid(frm).Select("BillType='出库单' AND StartNum=1").Single()["IsEnable"]);
+            Ui.Grid(frm).Select("BillType='出库单' AND StartNum=1").Single()["选择"] = true;
+            Ui.Press(frm, "btnExport", DialogResult.Yes);
+            Assert.True((bool)Ui.Grid(frm).Select("BillType='出库单' AND StartNum=1").Single()["IsEnable"]);
 
-            string id = Grid(frm).Select("BillType='出库单' AND StartNum=1").Single()["Id"].ToString();
+            string id = Ui.Grid(frm).Select("BillType='出库单' AND StartNum=1").Single()["Id"].ToString();
             DataTable next = new APIService().BillPrintNum_GetUseNum("T001", "二号食堂", "出库单");
             Assert.Equal(1, next.Rows[0]["Num"]);
             new APIService().BillPrintNum_PrintUpdate(id, "D0001");
             Assert.Equal(2, new APIService().BillPrintNum_GetUseNum("T001", "二号食堂", "出库单").Rows[0]["Num"]);
-            Press(frm, "btnSearch");
+            Ui.Press(frm, "btnSearch");
             GridView view = Ui.Get<GridView>(frm, "gridView1");
             view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetDataRow(i)["Id"].ToString() == id);
             view.FocusedColumn = view.Columns["UseNum"];

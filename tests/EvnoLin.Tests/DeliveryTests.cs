@@ -15,8 +15,6 @@ namespace EvnoLin.Tests
     [Collection("server")]
     public class DeliveryTests
     {
-        static DataTable Grid(Form form, string view = "gridView1") => Ui.Get<GridView>(form, view).DataView.Table;
-
         static decimal Stock(string product) => new APIService().RptStockQuery("T001", "一号食堂", product).Rows.Cast<DataRow>().Sum(r => (decimal)r["Quantity"]);
 
         /// <summary>A new note as a user makes it: today's date, stock lots picked, quantities typed.</summary>
@@ -47,26 +45,13 @@ namespace EvnoLin.Tests
             return StartTests.Open<frmDelivery>(menu, "btnDelivery");
         }
 
-        static void Press(Form form, string item, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
-        {
-            Ui.Run(() => Ui.Get<BarButtonItem>(form, item).PerformClick(), answer, dialog);
-        }
-
         /// <summary>Makes a one-line note of eggs through the program and ticks it; returns its system number.</summary>
         static string TickedEggNote(frmDelivery frm, string quantity)
         {
-            Press(frm, "btnAddNew", DialogResult.No, NewNote(("鸡蛋", "禽蛋类", quantity)));
-            string id = (string)Grid(frm).Select("Amount=" + (90 * decimal.Parse(quantity)), "DeliveryId DESC").First()["DeliveryId"];
-            foreach (DataRow r in Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            Ui.Press(frm, "btnAddNew", DialogResult.No, NewNote(("鸡蛋", "禽蛋类", quantity)));
+            string id = (string)Ui.Grid(frm).Select("Amount=" + (90 * decimal.Parse(quantity)), "DeliveryId DESC").First()["DeliveryId"];
+            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
             return id;
-        }
-
-        static string[] Printed(Action print)
-        {
-            string folder = DevExpress.XtraReports.UI.XtraReport.PrintFolder;
-            var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder) : new string[0];
-            print();
-            return System.IO.Directory.GetFiles(folder).Except(before).OrderBy(p => p).Select(System.IO.File.ReadAllText).ToArray();
         }
 
         [Fact]
@@ -74,13 +59,13 @@ namespace EvnoLin.Tests
         {
             frmDelivery frm = OpenNotes(out frmMain_Old menu);
             decimal potatoes = Stock("土豆"), eggs = Stock("鸡蛋");
-            var before = Grid(frm).Rows.Cast<DataRow>().Select(r => (string)r["DeliveryId"]).ToList();
+            var before = Ui.Grid(frm).Rows.Cast<DataRow>().Select(r => (string)r["DeliveryId"]).ToList();
 
             // 120 斤 is more than the lot holds: the quantity is capped to its 100 and the amount follows.
             Ui.Run(() => Ui.Get<BarButtonItem>(frm, "btnAddNew").PerformClick(), DialogResult.No, NewNote(("土豆", "蔬菜类", "120"), ("鸡蛋", "禽蛋类", "1")));
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
             Assert.Equal(new[] { "当前库存100数量不足，请重新输入！", "是否打印单据？" }, Ui.Messages);
-            DataRow[] notes = Grid(frm).Select("", "DeliveryId").Where(r => !before.Contains((string)r["DeliveryId"])).ToArray();
+            DataRow[] notes = Ui.Grid(frm).Select("", "DeliveryId").Where(r => !before.Contains((string)r["DeliveryId"])).ToArray();
             Assert.Equal(2, notes.Length);
             Assert.EndsWith("_1", (string)notes[0]["DeliveryId"]);
             Assert.StartsWith("D" + DateTime.Today.ToString("yyyyMMdd"), (string)notes[0]["DeliveryId"]);
@@ -88,10 +73,10 @@ namespace EvnoLin.Tests
             Assert.Equal(potatoes - 100, Stock("土豆"));
             Assert.Equal(eggs - 1, Stock("鸡蛋"));
 
-            foreach (DataRow r in Grid(frm).Rows) r["选择"] = notes.Any(n => n["DeliveryId"].Equals(r["DeliveryId"]));
+            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = notes.Any(n => n["DeliveryId"].Equals(r["DeliveryId"]));
             Ui.Run(() => Ui.Get<BarButtonItem>(frm, "btnDelete").PerformClick(), DialogResult.Yes);
             Assert.Equal(new[] { "是否删除选中记录?", "操作成功!" }, Ui.Messages);
-            Assert.Equal(before.Count, Grid(frm).Rows.Count);
+            Assert.Equal(before.Count, Ui.Grid(frm).Rows.Count);
             Assert.Equal(potatoes, Stock("土豆"));
             var log = new APIService().SysLog_Query("T001", "", "", "出库单", "删除").Rows.Cast<DataRow>().Select(r => (string)r["Remark"]).ToList();
             Assert.All(notes, n => Assert.Contains("删除单据系统编号：" + n["DeliveryId"] + ",出库单号：", log));
@@ -108,7 +93,7 @@ namespace EvnoLin.Tests
             api.BillPrintNum_Add(range);
             frmDelivery frm = OpenNotes(out frmMain_Old menu);
             string id = TickedEggNote(frm, "1");
-            string[] pages = Printed(() => Press(frm, "btnPrint", dialog: f =>
+            string[] pages = Ui.Printed(() => Ui.Press(frm, "btnPrint", dialog: f =>
             {
                 Assert.Equal("0000001", Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text);
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
@@ -125,16 +110,16 @@ namespace EvnoLin.Tests
             Assert.True((bool)saved["IsPrint"]);
             Assert.Equal("0000002", api.BillPrintNum_GetUseNum("T001", "一号食堂", "出库单").Rows[0]["Num"].ToString().PadLeft(7, '0'));
 
-            foreach (DataRow r in Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
-            Press(frm, "btnModifyDeliveryPrintId", dialog: f =>
+            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            Ui.Press(frm, "btnModifyDeliveryPrintId", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N700001";
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
             Assert.Equal("N700001", api.Delivery_QueryByDeliveryId(id).Tables[0].Rows[0]["PrintDeliveryId"]);
             // A note numbered N… is printed again on the numbered layout, padded to eight lines, with no number asked.
-            foreach (DataRow r in Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
-            page = Assert.Single(Printed(() => Press(frm, "btnPrint", dialog: f => throw new Exception("asked for a number: " + f.Text))));
+            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            page = Assert.Single(Ui.Printed(() => Ui.Press(frm, "btnPrint", dialog: f => throw new Exception("asked for a number: " + f.Text))));
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
             Assert.StartsWith("学校出库单（编号票据）", page);
             Assert.Equal(8, page.Split('\n').Count(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^(\d+)? \| ")));
@@ -149,25 +134,25 @@ namespace EvnoLin.Tests
             decimal eggs = Stock("鸡蛋");
             string id = TickedEggNote(frm, "1");
             // The note holds 1 box: it may take the stock left plus that box, and no more.
-            Press(frm, "btnModify", DialogResult.No, f =>
+            Ui.Press(frm, "btnModify", DialogResult.No, f =>
             {
                 Ui.EditCell(Ui.Get<GridView>(f, "gridView1"), 0, "Quantity", (eggs + 1).ToString());
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
             Assert.Equal(new[] { "当前库存" + eggs + "数量不足，请重新输入！" }, Ui.Messages);
-            Assert.Equal(eggs * 90, Grid(frm).Select("DeliveryId='" + id + "'").Single()["Amount"]);
+            Assert.Equal(eggs * 90, Ui.Grid(frm).Select("DeliveryId='" + id + "'").Single()["Amount"]);
             Assert.Equal(0m, Stock("鸡蛋"));
 
-            foreach (DataRow r in Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "notes-" + Guid.NewGuid().ToString("N") + ".xls");
-            Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
+            Ui.Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
             Assert.Equal(new[] { "导出成功!" }, Ui.Messages);
             Aspose.Cells.Cells cells = new Aspose.Cells.Workbook(path).Worksheets[0].Cells;
             Assert.Equal("商品名称", cells[1, 5].StringValue);
             Assert.Equal("鸡蛋", cells[2, 5].StringValue);
             Assert.Equal((double)(eggs * 90), cells[2, 13].Value);
             System.IO.File.Delete(path);
-            Press(frm, "btnDelete", DialogResult.Yes);
+            Ui.Press(frm, "btnDelete", DialogResult.Yes);
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -176,16 +161,16 @@ namespace EvnoLin.Tests
         public void NineLinesAreSavedAsNotesOfEightAndOne()
         {
             frmDelivery frm = OpenNotes(out frmMain_Old menu);
-            var before = Grid(frm).Rows.Cast<DataRow>().Select(r => (string)r["DeliveryId"]).ToList();
+            var before = Ui.Grid(frm).Rows.Cast<DataRow>().Select(r => (string)r["DeliveryId"]).ToList();
             // Saved past the repeated-name question; printing is asked too and each number dialog is closed.
-            Press(frm, "btnAddNew", DialogResult.Yes, f => { if (!(f is EvnoLin.Platform.CommForm.frmPurchaseId)) NewNote(("白菜", "蔬菜类", "5"))(f); });
+            Ui.Press(frm, "btnAddNew", DialogResult.Yes, f => { if (!(f is EvnoLin.Platform.CommForm.frmPurchaseId)) NewNote(("白菜", "蔬菜类", "5"))(f); });
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
             Assert.Equal(new[] { "白菜 商品有重复，是否继续保存？", "是否打印单据？" }, Ui.Messages);
-            DataRow[] notes = Grid(frm).Select("", "DeliveryId").Where(r => !before.Contains((string)r["DeliveryId"])).ToArray();
+            DataRow[] notes = Ui.Grid(frm).Select("", "DeliveryId").Where(r => !before.Contains((string)r["DeliveryId"])).ToArray();
             Assert.Equal(new[] { 40m, 5m }, notes.Select(r => (decimal)r["Amount"]));
             Assert.Equal(new[] { "_1", "_2" }, notes.Select(r => ((string)r["DeliveryId"]).Substring(13)));
-            foreach (DataRow r in Grid(frm).Rows) r["选择"] = notes.Any(n => n["DeliveryId"].Equals(r["DeliveryId"]));
-            Press(frm, "btnDelete", DialogResult.Yes);
+            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = notes.Any(n => n["DeliveryId"].Equals(r["DeliveryId"]));
+            Ui.Press(frm, "btnDelete", DialogResult.Yes);
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -195,7 +180,7 @@ namespace EvnoLin.Tests
         {
             frmDelivery frm = OpenNotes(out frmMain_Old menu);
             DataTable lines = null;
-            Press(frm, "btnAddNew", DialogResult.No, f =>
+            Ui.Press(frm, "btnAddNew", DialogResult.No, f =>
             {
                 if (f is frmSelectData1 meals)
                 {
@@ -233,7 +218,7 @@ namespace EvnoLin.Tests
             {
                 Assert.Equal(BarItemVisibility.Always, Ui.Get<BarButtonItem>(frm, button).Visibility);
                 string opened = null;
-                Press(frm, button, dialog: f => opened = ((DevExpress.XtraReports.UserDesigner.XRDesignFormExBase)f).FileName);
+                Ui.Press(frm, button, dialog: f => opened = ((DevExpress.XtraReports.UserDesigner.XRDesignFormExBase)f).FileName);
                 Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
                 Assert.Empty(Ui.Messages);
                 Assert.EndsWith(button == "btnPost" ? "Delivery.repx" : "Delivery1.repx", opened);

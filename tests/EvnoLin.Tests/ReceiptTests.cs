@@ -14,13 +14,6 @@ namespace EvnoLin.Tests
     [Collection("server")]
     public class ReceiptTests
     {
-        static DataTable Grid(Form form, string view = "gridView1") => Ui.Get<GridView>(form, view).DataView.Table;
-
-        static void Press(Form form, string item, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
-        {
-            Ui.Run(() => Ui.Get<BarButtonItem>(form, item).PerformClick(), answer, dialog);
-        }
-
         /// <summary>Fills the new-receipt form as a user does: the supplier from the pick list, lines typed into the grid.</summary>
         static Action<Form> NewReceipt(params (string product, string quantity)[] lines)
         {
@@ -54,55 +47,55 @@ namespace EvnoLin.Tests
 
         static void Tick(Form form, string receiptId)
         {
-            foreach (DataRow r in Grid(form).Rows) r["选择"] = (string)r["ReceiptId"] == receiptId;
+            foreach (DataRow r in Ui.Grid(form).Rows) r["选择"] = (string)r["ReceiptId"] == receiptId;
         }
 
         [Fact]
         public void ANewReceiptGetsItsNumberIsConfirmedIntoStockAndSentForReconciliation()
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
-            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "10"), ("羊肉", "2.5")));
+            Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "10"), ("羊肉", "2.5")));
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
             Assert.Equal(new[] { "是否打印单据？" }, Ui.Messages);
             // The lines go to two warehouses (蔬菜库, 冷库), so the receipt is saved as two, _1 and _2.
-            DataRow[] saved = Grid(frm).Select("SupplyId='TS01' AND (ReceiptId LIKE '%_1' OR ReceiptId LIKE '%_2')", "ReceiptId DESC");
+            DataRow[] saved = Ui.Grid(frm).Select("SupplyId='TS01' AND (ReceiptId LIKE '%_1' OR ReceiptId LIKE '%_2')", "ReceiptId DESC");
             string stem = ((string)saved[0]["ReceiptId"]).Split('_')[0];
             Assert.StartsWith("P" + DateTime.Now.ToString("yyyyMMdd"), stem);
-            DataRow receipt = Grid(frm).Select("ReceiptId='" + stem + "_2'").Single();
+            DataRow receipt = Ui.Grid(frm).Select("ReceiptId='" + stem + "_2'").Single();
             string id = (string)receipt["ReceiptId"];
             Assert.Equal(100m, receipt["Amount"]);
             Assert.Equal("冷库", receipt["Warehouse"]);
-            Assert.Equal(new[] { "冬瓜" }, Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_1'").Select(r => r["ProductName"]));
-            Assert.Equal("肉类", Grid(frm, "gridView2").Select("ReceiptId='" + id + "'").Single()["Category"]);
+            Assert.Equal(new[] { "冬瓜" }, Ui.Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_1'").Select(r => r["ProductName"]));
+            Assert.Equal("肉类", Ui.Grid(frm, "gridView2").Select("ReceiptId='" + id + "'").Single()["Category"]);
 
             Tick(frm, id);
-            Press(frm, "btnModifyPrintId", dialog: f =>
+            Ui.Press(frm, "btnModifyPrintId", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N100001";
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
             Assert.Contains("单号N100001已存在!", Ui.Messages);
             Tick(frm, id);
-            Press(frm, "btnModifyPrintId", dialog: f =>
+            Ui.Press(frm, "btnModifyPrintId", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N200001";
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
             Assert.Equal("N200001", new APIService().Receipt_QueryByPurchaseId(id).Tables[0].Rows[0]["PurchaseId"]);
 
-            Press(frm, "btnSearch");
+            Ui.Press(frm, "btnSearch");
             Tick(frm, id);
-            Press(frm, "btnCheck", DialogResult.Yes);
+            Ui.Press(frm, "btnCheck", DialogResult.Yes);
             Assert.Equal("操作成功!", Ui.Messages.Last());
             Assert.Equal(new[] { "羊肉" }, new APIService().RptStockQuery("T001", "一号食堂", "羊肉").Rows.Cast<DataRow>().Select(r => r["ProductName"]));
 
             ((EvnoLin.Control.ComboBoxEdit)Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus")).Text = "已确认";
-            Press(frm, "btnSearch");
+            Ui.Press(frm, "btnSearch");
             Tick(frm, id);
-            Press(frm, "btnDuiZhang", DialogResult.Yes);
+            Ui.Press(frm, "btnDuiZhang", DialogResult.Yes);
             Assert.Equal("操作成功!", Ui.Messages.Last());
             Tick(frm, id);
-            Press(frm, "btnDuiZhang", DialogResult.Yes, dialog: f =>
+            Ui.Press(frm, "btnDuiZhang", DialogResult.Yes, dialog: f =>
                 Assert.Equal(new[] { id + " 已入库确认" }, Ui.Get<GridView>(f, "gridView1").DataView.Table.Rows.Cast<DataRow>().Select(r => r["StockState"])));
             frm.Close();
             Ui.CloseMainMenu(menu);
@@ -112,20 +105,20 @@ namespace EvnoLin.Tests
         public void AnUnconfirmedReceiptIsDeletedWithALogRow()
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
-            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "1")));
-            string id = (string)Grid(frm).Select("SupplyId='TS01' AND IsCompleted=0 AND Amount=1.2").Last()["ReceiptId"];
+            Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "1")));
+            string id = (string)Ui.Grid(frm).Select("SupplyId='TS01' AND IsCompleted=0 AND Amount=1.2").Last()["ReceiptId"];
             Tick(frm, id);
-            Press(frm, "btnDelete", DialogResult.Yes);
-            Assert.Empty(Grid(frm).Select("ReceiptId='" + id + "'"));
+            Ui.Press(frm, "btnDelete", DialogResult.Yes);
+            Assert.Empty(Ui.Grid(frm).Select("ReceiptId='" + id + "'"));
             Assert.Contains(new APIService().SysLog_Query("T001", "", "", "采购入库单", "删除").Rows.Cast<DataRow>(), r => ((string)r["Remark"]).Contains(id));
 
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus").Text = "已确认";
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
-            Press(frm, "btnSearch");
+            Ui.Press(frm, "btnSearch");
             Tick(frm, "P202611010001");
-            Press(frm, "btnDelete", DialogResult.Yes);
+            Ui.Press(frm, "btnDelete", DialogResult.Yes);
             Assert.Contains("单据P202611010001为已确认状态不能删除!", Ui.Messages.Last());
-            Assert.Single(Grid(frm).Select("ReceiptId='P202611010001'"));
+            Assert.Single(Ui.Grid(frm).Select("ReceiptId='P202611010001'"));
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -137,7 +130,7 @@ namespace EvnoLin.Tests
         public void SavingARefusedReceiptKeepsTheForm(string supplier, string product, string quantity, string message)
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
-            Press(frm, "btnAddNew", DialogResult.No, f =>
+            Ui.Press(frm, "btnAddNew", DialogResult.No, f =>
             {
                 if (f is frmSelectData pick) { Ui.Get<SimpleButton>(pick, "btnOK").PerformClick(); return; }
                 if (supplier != "") Ui.Get<ButtonEdit>(f, "SelSupply").PerformClick(new DevExpress.XtraEditors.Controls.EditorButton());
@@ -161,17 +154,17 @@ namespace EvnoLin.Tests
         public void EditingAPrintedReceiptLogsTheChangeForTheSupplier()
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
-            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "3")));
-            string id = (string)Grid(frm).Select("SupplyId='TS01' AND Amount=3.6", "ReceiptId DESC").First()["ReceiptId"];
+            Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "3")));
+            string id = (string)Ui.Grid(frm).Select("SupplyId='TS01' AND Amount=3.6", "ReceiptId DESC").First()["ReceiptId"];
             new APIService().Receipt_UpdatePrint(id);
-            Press(frm, "btnSearch");
+            Ui.Press(frm, "btnSearch");
             Tick(frm, id);
-            Press(frm, "btnModify", dialog: f =>
+            Ui.Press(frm, "btnModify", dialog: f =>
             {
                 Ui.EditCell(Ui.Get<GridView>(f, "gridView1"), 0, "Quantity", "4");
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
-            Assert.Equal(4.8m, Grid(frm).Select("ReceiptId='" + id + "'").Single()["Amount"]);
+            Assert.Equal(4.8m, Ui.Grid(frm).Select("ReceiptId='" + id + "'").Single()["Amount"]);
             DataRow log = new APIService().ReceiptLog_Query(id, "T001", "", -1, -1, "", "", "").Rows[0];
             Assert.Equal("原单据信息 单据数量:3,单据金额:3.6。现单据信息 单据数量:4,单据金额:4.8", log["LogDesc"]);
             Assert.Contains(new APIService().SysLog_Query("T001", "", "", "采购入库单", "编辑").Rows.Cast<DataRow>(), r => ((string)r["Remark"]).Contains(id));
@@ -185,10 +178,10 @@ namespace EvnoLin.Tests
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus").Text = "全部";
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
-            Press(frm, "btnSearch");
+            Ui.Press(frm, "btnSearch");
             Tick(frm, "P202611010001");
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "receipts-" + Guid.NewGuid().ToString("N") + ".xls");
-            Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
+            Ui.Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
             Assert.Equal(new[] { "导出成功!" }, Ui.Messages);
             Aspose.Cells.Cells cells = new Aspose.Cells.Workbook(path).Worksheets[0].Cells;
             Assert.Equal("采购入库单", cells[0, 0].StringValue);
@@ -209,17 +202,15 @@ namespace EvnoLin.Tests
             range.Rows.Add(null, "T001", "一号食堂", "定点采购单", 1, 10, 0, true, "测试中学", DateTime.Now);
             api.BillPrintNum_Add(range);
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
-            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "2")));
-            string id = (string)Grid(frm).Select("SupplyId='TS01' AND Amount=2.4", "ReceiptId DESC").First()["ReceiptId"];
+            Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "2")));
+            string id = (string)Ui.Grid(frm).Select("SupplyId='TS01' AND Amount=2.4", "ReceiptId DESC").First()["ReceiptId"];
             Tick(frm, id);
-            var before = System.IO.Directory.Exists(DevExpress.XtraReports.UI.XtraReport.PrintFolder) ? System.IO.Directory.GetFiles(DevExpress.XtraReports.UI.XtraReport.PrintFolder) : new string[0];
-            Press(frm, "btnPrint", dialog: f =>
+            string printed = Assert.Single(Ui.Printed(() => Ui.Press(frm, "btnPrint", dialog: f =>
             {
                 Assert.Equal("0000001", Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text);
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
-            });
+            })));
             Assert.Empty(Ui.Messages);
-            string printed = System.IO.File.ReadAllText(System.IO.Directory.GetFiles(DevExpress.XtraReports.UI.XtraReport.PrintFolder).Except(before).Single());
             Assert.Contains("定点采购入库单", printed);
             Assert.Contains("采购单号：0000001", printed);
             Assert.Contains("1 | 蔬菜类 | 冬瓜 | 本地 | 一级", printed);
@@ -243,7 +234,7 @@ namespace EvnoLin.Tests
 
             string layout = System.IO.Path.Combine(Application.StartupPath, "Print", "Receipt.repx");
             System.IO.File.SetLastWriteTime(layout, new DateTime(2020, 1, 1));
-            Press(frm, "btnPost", dialog: f =>
+            Ui.Press(frm, "btnPost", dialog: f =>
             {
                 Assert.IsAssignableFrom<DevExpress.XtraReports.UserDesigner.XRDesignFormExBase>(f);
                 Ui.Get<TreeView>(f, "Tree");
@@ -259,18 +250,16 @@ namespace EvnoLin.Tests
         public void ANumberedBillPrintsInPagesOfEightPaddedWithBlankLines()
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
-            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(Enumerable.Range(1, 9).Select(i => ("羊肉", "0.5")).ToArray()));
-            string stem = ((string)Grid(frm).Select("SupplyId='TS01' AND Amount=160", "ReceiptId DESC").First()["ReceiptId"]).Split('_')[0];
+            Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(Enumerable.Range(1, 9).Select(i => ("羊肉", "0.5")).ToArray()));
+            string stem = ((string)Ui.Grid(frm).Select("SupplyId='TS01' AND Amount=160", "ReceiptId DESC").First()["ReceiptId"]).Split('_')[0];
             Tick(frm, stem + "_2");
-            foreach (DataRow r in Grid(frm).Select("ReceiptId='" + stem + "_1'")) r["选择"] = true;
-            var before = System.IO.Directory.Exists(DevExpress.XtraReports.UI.XtraReport.PrintFolder) ? System.IO.Directory.GetFiles(DevExpress.XtraReports.UI.XtraReport.PrintFolder) : new string[0];
+            foreach (DataRow r in Ui.Grid(frm).Select("ReceiptId='" + stem + "_1'")) r["选择"] = true;
             int bill = 0;
-            Press(frm, "btnPrint", dialog: f =>
+            var pages = Ui.Printed(() => Ui.Press(frm, "btnPrint", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N90000" + (++bill);
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
-            });
-            var pages = System.IO.Directory.GetFiles(DevExpress.XtraReports.UI.XtraReport.PrintFolder).Except(before).OrderBy(p => p).Select(System.IO.File.ReadAllLines).ToList();
+            })).Select(p => p.Split('\n')).ToList();
             Assert.Equal(2, pages.Count);
             foreach (string[] page in pages)
             {
@@ -288,10 +277,10 @@ namespace EvnoLin.Tests
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
             var lines = Enumerable.Range(1, 9).Select(i => ("冬瓜", i.ToString())).ToArray();
-            Press(frm, "btnAddNew", DialogResult.No, NewReceipt(lines));
-            string stem = ((string)Grid(frm).Select("SupplyId='TS01' AND Amount=10.8", "ReceiptId DESC").First()["ReceiptId"]).Split('_')[0];
-            Assert.Equal(8, Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_1'").Length);
-            Assert.Equal(new object[] { 9m }, Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_2'").Select(r => r["Quantity"]).ToArray());
+            Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(lines));
+            string stem = ((string)Ui.Grid(frm).Select("SupplyId='TS01' AND Amount=10.8", "ReceiptId DESC").First()["ReceiptId"]).Split('_')[0];
+            Assert.Equal(8, Ui.Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_1'").Length);
+            Assert.Equal(new object[] { 9m }, Ui.Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_2'").Select(r => r["Quantity"]).ToArray());
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -300,7 +289,7 @@ namespace EvnoLin.Tests
         public void ASupplierCheckRequestIsSentFromTheSupplierPickList()
         {
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
-            Press(frm, "btnAddNew", DialogResult.No, f =>
+            Ui.Press(frm, "btnAddNew", DialogResult.No, f =>
             {
                 if (f is frmAddSupply add)
                 {
@@ -329,9 +318,9 @@ namespace EvnoLin.Tests
             frmReceipt frm = OpenReceipts(out frmMain_Old menu);
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus").Text = "已确认";
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
-            Press(frm, "btnSearch");
+            Ui.Press(frm, "btnSearch");
             Tick(frm, "P202611020001");
-            Press(frm, "btnModify", dialog: f =>
+            Ui.Press(frm, "btnModify", dialog: f =>
             {
                 Assert.False(Ui.Get<SimpleButton>(f, "btnOK").Enabled);
                 Ui.Get<SimpleButton>(f, "btnApplyModify").PerformClick();

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
 
 namespace EvnoLin.Tests
 {
@@ -117,6 +120,24 @@ namespace EvnoLin.Tests
             ComboBox name = all.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).Last();
             name.Text = path;
             all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+        }
+
+        /// <summary>The table a form's grid view shows.</summary>
+        public static DataTable Grid(Form form, string view = "gridView1") => Get<GridView>(form, view).DataView.Table;
+
+        /// <summary>Clicks a toolbar button of a form, as <see cref="Run"/> does its action.</summary>
+        public static void Press(Form form, string item, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
+        {
+            Run(() => Get<BarButtonItem>(form, item).PerformClick(), answer, dialog);
+        }
+
+        /// <summary>The pages the stand-in printer printed while the action ran, in order.</summary>
+        public static string[] Printed(Action print)
+        {
+            string folder = DevExpress.XtraReports.UI.XtraReport.PrintFolder;
+            var before = System.IO.Directory.Exists(folder) ? System.IO.Directory.GetFiles(folder) : new string[0];
+            print();
+            return System.IO.Directory.GetFiles(folder).Except(before).OrderBy(p => p).Select(System.IO.File.ReadAllText).ToArray();
         }
 
         /// <summary>Lets pending window messages run (a shown form loads).</summary>
