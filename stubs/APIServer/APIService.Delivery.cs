@@ -1,4 +1,5 @@
 using System.Data;
+using Microsoft.Data.Sqlite;
 
 namespace APIServer;
 
@@ -49,38 +50,17 @@ public partial class APIService
     }
 
     /// <summary>Saves a new note (tables Delivery and DeliveryDetail), its lines taken out of stock; returns its system number.</summary>
-    public string Delivery_Add(XmlDataSet ds)
-    {
-        SaveDelivery(ds.Set, false);
-        return ds.Set.Tables["Delivery"].Rows[0]["DeliveryId"].ToString();
-    }
+    public string Delivery_Add(XmlDataSet ds) => SaveDelivery(ds.Set, false);
 
     /// <summary>Saves an edited note: its lines replaced (the sent ones are all of them), its print number kept.</summary>
     public void Delivery_Update(XmlDataSet ds) => SaveDelivery(ds.Set, true);
 
-    static void SaveDelivery(DataSet ds, bool update)
-    {
-        DataTable header = ds.Tables["Delivery"];
-        string id = header.Rows[0]["DeliveryId"].ToString();
-        using var con = Db.Open();
-        using var tx = con.BeginTransaction();
-        if (update)
-        {
-            object printId = Db.Query(con, tx, "SELECT PrintDeliveryId FROM Delivery WHERE DeliveryId = @p0", id).Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault();
-            if (header.Columns.Contains("PrintDeliveryId") && header.Rows[0]["PrintDeliveryId"] == DBNull.Value && printId != null) header.Rows[0]["PrintDeliveryId"] = printId;
-            DeleteDelivery(con, tx, id);
-        }
-        Db.Insert(con, tx, "Delivery", header);
-        foreach (DataRow line in ds.Tables["DeliveryDetail"].Rows)
-            if (line.RowState != DataRowState.Deleted) line["DeliveryId"] = id;
-        Db.Insert(con, tx, "DeliveryDetail", ds.Tables["DeliveryDetail"], "Id");
-        Db.Execute(con, tx, StockInsert + @"
+    static string SaveDelivery(DataSet ds, bool update) => SaveBill(ds, "Delivery", "DeliveryId", "PrintDeliveryId", update, DeleteDelivery,
+        (con, tx, id) => Db.Execute(con, tx, StockInsert + @"
             SELECT d.DeliveryId, '仓库出库', d.DeliveryDate, l.ReceiptId, l.PurchaseId, d.CustomerId, d.CustomerAddress, l.Category, l.ProductName, l.ProductDesc, l.Grade,
-                l.ProductionDate, l.ShelfLife, l.Unit, l.UnitPrice, -l.Quantity, -l.Amount FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId WHERE d.DeliveryId = @p0", id);
-        tx.Commit();
-    }
+                l.ProductionDate, l.ShelfLife, l.Unit, l.UnitPrice, -l.Quantity, -l.Amount FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId WHERE d.DeliveryId = @p0", id));
 
-    static void DeleteDelivery(Microsoft.Data.Sqlite.SqliteConnection con, Microsoft.Data.Sqlite.SqliteTransaction tx, string id)
+    static void DeleteDelivery(SqliteConnection con, SqliteTransaction tx, string id)
     {
         Db.Execute(con, tx, "DELETE FROM Stock WHERE BillId = @p0 AND BillType = '仓库出库'", id);
         Db.Execute(con, tx, "DELETE FROM DeliveryDetail WHERE DeliveryId = @p0", id);

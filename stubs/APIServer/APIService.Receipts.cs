@@ -53,33 +53,40 @@ public partial class APIService
     }
 
     /// <summary>Saves a new receipt (tables Receipt and ReceiptDetail); returns its system number.</summary>
-    public string Receipt_Add(XmlDataSet ds)
-    {
-        SaveReceipt(ds.Set, false);
-        return ds.Set.Tables["Receipt"].Rows[0]["ReceiptId"].ToString();
-    }
+    public string Receipt_Add(XmlDataSet ds) => SaveBill(ds.Set, "Receipt", "ReceiptId", "PurchaseId", false, null);
 
     /// <summary>Saves an edited receipt: the header (its purchase number kept) and its lines replaced.</summary>
-    public void Receipt_Update(XmlDataSet ds) => SaveReceipt(ds.Set, true);
-
-    static void SaveReceipt(DataSet ds, bool update)
+    public void Receipt_Update(XmlDataSet ds) => SaveBill(ds.Set, "Receipt", "ReceiptId", "PurchaseId", true, (con, tx, id) =>
     {
-        DataTable header = ds.Tables["Receipt"];
-        string id = header.Rows[0]["ReceiptId"].ToString();
+        Db.Execute(con, tx, "DELETE FROM ReceiptDetail WHERE ReceiptId = @p0", id);
+        Db.Execute(con, tx, "DELETE FROM Receipt WHERE ReceiptId = @p0", id);
+    });
+
+    /// <summary>
+    /// Saves a document sent as its header (table <paramref name="table"/>) and lines (table + "Detail"), the lines
+    /// taking the header's id; an update keeps the stored number when none is sent and takes the old document away
+    /// first (<paramref name="remove"/>), and <paramref name="saved"/> runs in the same transaction. Returns the id.
+    /// </summary>
+    static string SaveBill(DataSet ds, string table, string idColumn, string numberColumn, bool update,
+        Action<SqliteConnection, SqliteTransaction, string> remove, Action<SqliteConnection, SqliteTransaction, string> saved = null)
+    {
+        DataTable header = ds.Tables[table], lines = ds.Tables[table + "Detail"];
+        string id = header.Rows[0][idColumn].ToString();
         using var con = Db.Open();
         using var tx = con.BeginTransaction();
         if (update)
         {
-            object purchaseId = Db.Query(con, tx, "SELECT PurchaseId FROM Receipt WHERE ReceiptId = @p0", id).Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault();
-            if (header.Columns.Contains("PurchaseId") && header.Rows[0]["PurchaseId"] == DBNull.Value && purchaseId != null) header.Rows[0]["PurchaseId"] = purchaseId;
-            Db.Execute(con, tx, "DELETE FROM ReceiptDetail WHERE ReceiptId = @p0", id);
-            Db.Execute(con, tx, "DELETE FROM Receipt WHERE ReceiptId = @p0", id);
+            object number = Db.Query(con, tx, $"SELECT [{numberColumn}] FROM [{table}] WHERE [{idColumn}] = @p0", id).Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault();
+            if (header.Columns.Contains(numberColumn) && header.Rows[0][numberColumn] == DBNull.Value && number != null) header.Rows[0][numberColumn] = number;
+            remove(con, tx, id);
         }
-        Db.Insert(con, tx, "Receipt", header);
-        foreach (DataRow line in ds.Tables["ReceiptDetail"].Rows)
-            if (line.RowState != DataRowState.Deleted) line["ReceiptId"] = id;
-        Db.Insert(con, tx, "ReceiptDetail", ds.Tables["ReceiptDetail"], "Id");
+        Db.Insert(con, tx, table, header);
+        foreach (DataRow line in lines.Rows)
+            if (line.RowState != DataRowState.Deleted) line[idColumn] = id;
+        Db.Insert(con, tx, table + "Detail", lines, "Id");
+        saved?.Invoke(con, tx, id);
         tx.Commit();
+        return id;
     }
 
     public void Receipt_Delete(string receiptId)
