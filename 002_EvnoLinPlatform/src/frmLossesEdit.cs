@@ -362,9 +362,8 @@ namespace EvnoLin.Platform
             if (e.Column.FieldName == "Quantity")
             {
                 DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
-                // The amount is recomputed before the stock check. When the quantity is then
-                // clamped to stock, this handler is expected to fire again for Quantity and
-                // recompute the amount.
+                // The amount is recomputed before the stock check, and again when the quantity is
+                // then clamped to stock.
                 dr["Amount"] = DataConverter.ToDecimal(dr["Quantity"]) * DataConverter.ToDecimal(dr["UnitPrice"]);
                 if (DataConverter.ToDecimal(dr["Quantity"]) > DataConverter.ToDecimal(dr["StockQuantity"]))
                 {
@@ -372,6 +371,7 @@ namespace EvnoLin.Platform
                     // An over-stock entry is replaced with the full stock quantity rather than
                     // rejected, and focus moves on to the price column.
                     dr["Quantity"] = dr["StockQuantity"];
+                    dr["Amount"] = DataConverter.ToDecimal(dr["Quantity"]) * DataConverter.ToDecimal(dr["UnitPrice"]);
                     gridView1.FocusedColumn = gridView1.Columns["UnitPrice"];
                 }
             }
@@ -480,8 +480,8 @@ namespace EvnoLin.Platform
         private void BandingGrid(DataTable dt)
         {
             // StockQuantity is a working column that is not part of the stored detail schema, so
-            // it is added before binding. Rows loaded for editing therefore start with no stock
-            // value.
+            // it is added before binding a new slip's empty table. A loaded slip's lines bring it
+            // from Losses_QueryByLossesId.
             if (!dt.Columns.Contains("StockQuantity"))
             {
                 dt.Columns.Add("StockQuantity", typeof(decimal));

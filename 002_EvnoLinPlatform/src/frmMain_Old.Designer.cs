@@ -36,6 +36,9 @@ namespace EvnoLin.Platform
             this.btnChangePwd = new DevExpress.XtraEditors.SimpleButton();
             this.btnCustomerCategory = new DevExpress.XtraEditors.SimpleButton();
             this.btnBillPrintNum = new DevExpress.XtraEditors.SimpleButton();
+            this.btnLosses = new DevExpress.XtraEditors.SimpleButton();
+            this.btnProductIO = new DevExpress.XtraEditors.SimpleButton();
+            this.btnStockBalance = new DevExpress.XtraEditors.SimpleButton();
             this.components = new System.ComponentModel.Container();
             this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.bar1 = new DevExpress.XtraBars.Bar();
@@ -317,6 +320,45 @@ namespace EvnoLin.Platform
             this.btnBillPrintNum.Text = "票据管理";
             this.btnBillPrintNum.Click += new System.EventHandler(this.btnBillPrintNum_Click);
             // 
+            // btnLosses
+            // 
+            this.btnLosses.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnLosses.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnLosses.Appearance.Options.UseFont = true;
+            this.btnLosses.Appearance.Options.UseForeColor = true;
+            this.btnLosses.Location = new System.Drawing.Point(311, 575);
+            this.btnLosses.Name = "btnLosses";
+            this.btnLosses.Size = new System.Drawing.Size(150, 82);
+            this.btnLosses.TabIndex = 22;
+            this.btnLosses.Text = "食堂报损";
+            this.btnLosses.Click += new System.EventHandler(this.btnLosses_Click);
+            // 
+            // btnProductIO
+            // 
+            this.btnProductIO.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnProductIO.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnProductIO.Appearance.Options.UseFont = true;
+            this.btnProductIO.Appearance.Options.UseForeColor = true;
+            this.btnProductIO.Location = new System.Drawing.Point(486, 575);
+            this.btnProductIO.Name = "btnProductIO";
+            this.btnProductIO.Size = new System.Drawing.Size(150, 82);
+            this.btnProductIO.TabIndex = 23;
+            this.btnProductIO.Text = "商品进出明细";
+            this.btnProductIO.Click += new System.EventHandler(this.btnProductIO_Click);
+            // 
+            // btnStockBalance
+            // 
+            this.btnStockBalance.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnStockBalance.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnStockBalance.Appearance.Options.UseFont = true;
+            this.btnStockBalance.Appearance.Options.UseForeColor = true;
+            this.btnStockBalance.Location = new System.Drawing.Point(663, 575);
+            this.btnStockBalance.Name = "btnStockBalance";
+            this.btnStockBalance.Size = new System.Drawing.Size(150, 82);
+            this.btnStockBalance.TabIndex = 24;
+            this.btnStockBalance.Text = "结存单据";
+            this.btnStockBalance.Click += new System.EventHandler(this.btnStockBalance_Click);
+            // 
             // barManager1
             // 
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
@@ -358,6 +400,9 @@ namespace EvnoLin.Platform
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 680);
+            this.Controls.Add(this.btnStockBalance);
+            this.Controls.Add(this.btnProductIO);
+            this.Controls.Add(this.btnLosses);
             this.Controls.Add(this.btnBillPrintNum);
             this.Controls.Add(this.btnCustomerCategory);
             this.Controls.Add(this.btnChangePwd);
@@ -412,6 +457,9 @@ namespace EvnoLin.Platform
         private DevExpress.XtraEditors.SimpleButton btnChangePwd;
         private DevExpress.XtraEditors.SimpleButton btnCustomerCategory;
         private DevExpress.XtraEditors.SimpleButton btnBillPrintNum;
+        private DevExpress.XtraEditors.SimpleButton btnLosses;
+        private DevExpress.XtraEditors.SimpleButton btnProductIO;
+        private DevExpress.XtraEditors.SimpleButton btnStockBalance;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.Bar bar1;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;

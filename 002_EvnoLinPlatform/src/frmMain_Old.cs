@@ -306,6 +306,33 @@ namespace EvnoLin.Platform
             frm.Show();
         }
 
+        //报损
+        private void btnLosses_Click(object sender, EventArgs e)
+        {
+            frmLosses frm = new frmLosses();
+            frm.Text = "食堂报损";
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        //商品进出明细
+        private void btnProductIO_Click(object sender, EventArgs e)
+        {
+            frmProductIO frm = new frmProductIO();
+            frm.Text = "商品进出明细";
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
+        //结存单据
+        private void btnStockBalance_Click(object sender, EventArgs e)
+        {
+            frmStockBalance frm = new frmStockBalance();
+            frm.Text = "结存单据";
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
         //领导小组
         private void btnLeadingGroup_Click(object sender, EventArgs e)
         {

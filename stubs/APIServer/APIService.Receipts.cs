@@ -64,7 +64,7 @@ public partial class APIService
 
     /// <summary>
     /// Saves a document sent as its header (table <paramref name="table"/>) and lines (table + "Detail"), the lines
-    /// taking the header's id; an update keeps the stored number when none is sent and takes the old document away
+    /// taking the header's id; an update keeps the stored number (if the document has one) when none is sent and takes the old document away
     /// first (<paramref name="remove"/>), and <paramref name="saved"/> runs in the same transaction. Returns the id.
     /// </summary>
     static string SaveBill(DataSet ds, string table, string idColumn, string numberColumn, bool update,
@@ -76,8 +76,8 @@ public partial class APIService
         using var tx = con.BeginTransaction();
         if (update)
         {
-            object number = Db.Query(con, tx, $"SELECT [{numberColumn}] FROM [{table}] WHERE [{idColumn}] = @p0", id).Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault();
-            if (header.Columns.Contains(numberColumn) && header.Rows[0][numberColumn] == DBNull.Value && number != null) header.Rows[0][numberColumn] = number;
+            object number = numberColumn == null ? null : Db.Query(con, tx, $"SELECT [{numberColumn}] FROM [{table}] WHERE [{idColumn}] = @p0", id).Rows.Cast<DataRow>().Select(r => r[0]).FirstOrDefault();
+            if (number != null && header.Columns.Contains(numberColumn) && header.Rows[0][numberColumn] == DBNull.Value) header.Rows[0][numberColumn] = number;
             remove(con, tx, id);
         }
         Db.Insert(con, tx, table, header);
@@ -166,6 +166,14 @@ public partial class APIService
                     l.Category AS 分类, l.ProductName AS 商品名称, l.ProductDesc AS 产地品牌生产商, l.Grade AS 等级规格, l.ProductionDate AS 生产日期,
                     l.ShelfLife AS 保质期, l.Unit AS 单位, l.UnitPrice AS 价格, l.Quantity AS 数量, l.Amount AS 金额, l.PurchaseId AS 采购单号, l.Remark AS 备注
                 FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId WHERE d.DeliveryId IN ({0}) ORDER BY d.DeliveryDate, d.DeliveryId, l.Id",
+            "Losses" => @"SELECT o.LossesId AS 报损单号, o.LossesDete AS 报损日期, o.CustomerAddress AS 食堂地址, l.Category AS 分类, l.ProductName AS 商品名称,
+                    l.ProductDesc AS 产地品牌生产商, l.Grade AS 等级规格, l.ProductionDate AS 生产日期, l.ShelfLife AS 保质期, l.Unit AS 单位, l.UnitPrice AS 价格,
+                    l.Quantity AS 数量, l.Amount AS 金额, l.Remark AS 备注 FROM LossesDetail l JOIN Losses o ON o.LossesId = l.LossesId
+                WHERE o.LossesId IN ({0}) ORDER BY o.LossesDete, o.LossesId, l.Id",
+            "StockBalance" => @"SELECT b.BalanceId AS 结存单号, b.BalanceDate AS 结存日期, b.CustomerAddress AS 食堂地址, l.Category AS 分类, l.ProductName AS 商品名称,
+                    l.ProductDesc AS 产地品牌生产商, l.Grade AS 等级规格, l.ProductionDate AS 生产日期, l.ShelfLife AS 保质期, l.Unit AS 单位, l.UnitPrice AS 价格,
+                    l.Quantity AS 数量, l.Amount AS 金额, l.PurchaseId AS 采购单号, l.Remark AS 备注 FROM StockBalanceDetail l JOIN StockBalance b ON b.BalanceId = l.BalanceId
+                WHERE b.BalanceId IN ({0}) ORDER BY b.BalanceDate, b.BalanceId, l.Id",
             _ => throw new ArgumentException("没有这种导出: " + exportName)
         };
         string list = string.Join(",", ids.Select((id, i) => "@p" + i));

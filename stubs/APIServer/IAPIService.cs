@@ -226,6 +226,49 @@ public interface IAPIService
     [OperationContract(Action = "http://tempuri.org/RptStockQuery")]
     DataTable RptStockQuery(string customerId, string customerAddress, string productName);
 
+    [OperationContract(Action = "http://tempuri.org/Losses_Query")]
+    [return: XmlElement("Losses_QueryResult")]
+    DataSet Losses_Query(string lossesId, string bDate, string eDate, string customerId, string customerAddress);
+
+    [OperationContract(Action = "http://tempuri.org/Losses_QueryByLossesId")]
+    [return: XmlElement("Losses_QueryByLossesIdResult")]
+    DataSet Losses_QueryByLossesId(string lossesId);
+
+    [OperationContract(Action = "http://tempuri.org/Losses_Add")]
+    string Losses_Add(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/Losses_Update")]
+    void Losses_Update(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/Losses_Delete")]
+    void Losses_Delete(string lossesId);
+
+    [OperationContract(Action = "http://tempuri.org/StockBalance_Query")]
+    [return: XmlElement("StockBalance_QueryResult")]
+    DataSet StockBalance_Query(string balanceId, string bDate, string eDate, string customerId, string customerAddress, string isReCheck);
+
+    [OperationContract(Action = "http://tempuri.org/StockBalance_QueryByBalanceId")]
+    [return: XmlElement("StockBalance_QueryByBalanceIdResult")]
+    DataSet StockBalance_QueryByBalanceId(string balanceId);
+
+    [OperationContract(Action = "http://tempuri.org/StockBalance_GetStock")]
+    DataTable StockBalance_GetStock(string customerId, string customerAddress, string balanceDate);
+
+    [OperationContract(Action = "http://tempuri.org/StockBalance_Add")]
+    string StockBalance_Add(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/StockBalance_Update")]
+    void StockBalance_Update(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/StockBalance_Delete")]
+    void StockBalance_Delete(string balanceId);
+
+    [OperationContract(Action = "http://tempuri.org/StockBalance_ReCheck")]
+    void StockBalance_ReCheck(string balanceId);
+
+    [OperationContract(Action = "http://tempuri.org/RptProductIO_Query")]
+    DataTable RptProductIO_Query(string customerId, string customerAddress, string productName, string bDate, string eDate);
+
     // Dishes and menus
     [OperationContract(Action = "http://tempuri.org/CustomerMenu_Query")]
     [return: XmlElement("CustomerMenu_QueryResult")]

@@ -15,7 +15,7 @@ namespace EvnoLin.Tests
     [Collection("server")]
     public class DeliveryTests
     {
-        static decimal Stock(string product) => new APIService().RptStockQuery("T001", "一号食堂", product).Rows.Cast<DataRow>().Sum(r => (decimal)r["Quantity"]);
+        internal static decimal Stock(string product) => new APIService().RptStockQuery("T001", "一号食堂", product).Rows.Cast<DataRow>().Sum(r => (decimal)r["Quantity"]);
 
         /// <summary>A new note as a user makes it: today's date, stock lots picked, quantities typed.</summary>
         static Action<Form> NewNote(params (string product, string category, string quantity)[] lines)

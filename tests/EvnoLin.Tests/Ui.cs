@@ -109,7 +109,7 @@ namespace EvnoLin.Tests
             grid.EndEdit();
         }
 
-        /// <summary>Answers a save-file dialog: types the path into its file name box and presses Save.</summary>
+        /// <summary>Answers a save-file or open-file dialog: types the path into its file name box and presses Save or Open.</summary>
         public static void SaveAs(Form dialog, string path)
         {
             List<System.Windows.Forms.Control> all = new List<System.Windows.Forms.Control>();
@@ -119,7 +119,7 @@ namespace EvnoLin.Tests
             // Mono's dialog holds the file type box, then the file name box.
             ComboBox name = all.OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).Last();
             name.Text = path;
-            all.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
         }
 
         /// <summary>The table a form's grid view shows.</summary>

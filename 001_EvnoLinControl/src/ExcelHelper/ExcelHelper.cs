@@ -62,7 +62,7 @@ namespace EvnoLin.ExcelHelper
         }
 
         /// <summary>
-        /// 读取第一个工作表，第一行为列名
+        /// 读取第一个工作表，第一行为列名，空单元格为 DBNull
         /// </summary>
         public static DataTable ExeclFileToDataTable(string path)
         {
@@ -82,8 +82,9 @@ namespace EvnoLin.ExcelHelper
                 for (int c = 0; c <= lastColumn; c++)
                 {
                     string v = sheet.Cells[r, c].StringValue;
+                    if (v == "") continue;
                     dr[c] = v;
-                    if (v != "") empty = false;
+                    empty = false;
                 }
                 if (!empty) dt.Rows.Add(dr);
             }
