@@ -39,6 +39,8 @@ namespace EvnoLin.Platform
             this.btnLosses = new DevExpress.XtraEditors.SimpleButton();
             this.btnProductIO = new DevExpress.XtraEditors.SimpleButton();
             this.btnStockBalance = new DevExpress.XtraEditors.SimpleButton();
+            this.btnReceiptSum = new DevExpress.XtraEditors.SimpleButton();
+            this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
             this.components = new System.ComponentModel.Container();
             this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.bar1 = new DevExpress.XtraBars.Bar();
@@ -359,6 +361,32 @@ namespace EvnoLin.Platform
             this.btnStockBalance.Text = "结存单据";
             this.btnStockBalance.Click += new System.EventHandler(this.btnStockBalance_Click);
             // 
+            // btnReceiptSum
+            // 
+            this.btnReceiptSum.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnReceiptSum.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnReceiptSum.Appearance.Options.UseFont = true;
+            this.btnReceiptSum.Appearance.Options.UseForeColor = true;
+            this.btnReceiptSum.Location = new System.Drawing.Point(139, 680);
+            this.btnReceiptSum.Name = "btnReceiptSum";
+            this.btnReceiptSum.Size = new System.Drawing.Size(166, 82);
+            this.btnReceiptSum.TabIndex = 25;
+            this.btnReceiptSum.Text = "原材料入库统计";
+            this.btnReceiptSum.Click += new System.EventHandler(this.btnReceiptSum_Click);
+            // 
+            // simpleButton2
+            // 
+            this.simpleButton2.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.simpleButton2.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.simpleButton2.Appearance.Options.UseFont = true;
+            this.simpleButton2.Appearance.Options.UseForeColor = true;
+            this.simpleButton2.Location = new System.Drawing.Point(311, 680);
+            this.simpleButton2.Name = "simpleButton2";
+            this.simpleButton2.Size = new System.Drawing.Size(150, 82);
+            this.simpleButton2.TabIndex = 26;
+            this.simpleButton2.Text = "每日出库报表";
+            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+            // 
             // barManager1
             // 
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
@@ -399,7 +427,9 @@ namespace EvnoLin.Platform
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1000, 680);
+            this.ClientSize = new System.Drawing.Size(1000, 785);
+            this.Controls.Add(this.simpleButton2);
+            this.Controls.Add(this.btnReceiptSum);
             this.Controls.Add(this.btnStockBalance);
             this.Controls.Add(this.btnProductIO);
             this.Controls.Add(this.btnLosses);
@@ -460,6 +490,8 @@ namespace EvnoLin.Platform
         private DevExpress.XtraEditors.SimpleButton btnLosses;
         private DevExpress.XtraEditors.SimpleButton btnProductIO;
         private DevExpress.XtraEditors.SimpleButton btnStockBalance;
+        private DevExpress.XtraEditors.SimpleButton btnReceiptSum;
+        private DevExpress.XtraEditors.SimpleButton simpleButton2;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.Bar bar1;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;

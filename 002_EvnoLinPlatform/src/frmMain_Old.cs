@@ -333,6 +333,15 @@ namespace EvnoLin.Platform
             frm.Show();
         }
 
+        //原材料入库统计
+        private void btnReceiptSum_Click(object sender, EventArgs e)
+        {
+            frmReceiptSum frm = new frmReceiptSum();
+            frm.Text = "原材料入库统计";
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
         //领导小组
         private void btnLeadingGroup_Click(object sender, EventArgs e)
         {

@@ -269,6 +269,22 @@ public interface IAPIService
     [OperationContract(Action = "http://tempuri.org/RptProductIO_Query")]
     DataTable RptProductIO_Query(string customerId, string customerAddress, string productName, string bDate, string eDate);
 
+    // Summaries of receipts and notes
+    [OperationContract(Action = "http://tempuri.org/QueryReceiptSum")]
+    DataTable QueryReceiptSum(string customerId, string customerAddress, string bDate, string eDate);
+
+    [OperationContract(Action = "http://tempuri.org/QueryReceiptSumDetail")]
+    DataTable QueryReceiptSumDetail(string customerId, string customerAddress, string date, string category);
+
+    [OperationContract(Action = "http://tempuri.org/QueryDeliverySum")]
+    DataTable QueryDeliverySum(string customerId, string customerAddress, string bDate, string eDate);
+
+    [OperationContract(Action = "http://tempuri.org/QueryDeliveryDetail")]
+    DataTable QueryDeliveryDetail(string customerId, string customerAddress, string date, string category);
+
+    [OperationContract(Action = "http://tempuri.org/QueryDayDelivery")]
+    DataTable QueryDayDelivery(string customerId, string customerAddress, string bDate, string eDate);
+
     // Dishes and menus
     [OperationContract(Action = "http://tempuri.org/CustomerMenu_Query")]
     [return: XmlElement("CustomerMenu_QueryResult")]

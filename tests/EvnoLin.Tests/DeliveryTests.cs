@@ -18,7 +18,7 @@ namespace EvnoLin.Tests
         internal static decimal Stock(string product) => new APIService().RptStockQuery("T001", "一号食堂", product).Rows.Cast<DataRow>().Sum(r => (decimal)r["Quantity"]);
 
         /// <summary>A new note as a user makes it: today's date, stock lots picked, quantities typed.</summary>
-        static Action<Form> NewNote(params (string product, string category, string quantity)[] lines)
+        internal static Action<Form> NewNote(params (string product, string category, string quantity)[] lines)
         {
             return f =>
             {
@@ -38,7 +38,7 @@ namespace EvnoLin.Tests
             };
         }
 
-        static frmDelivery OpenNotes(out frmMain_Old menu)
+        internal static frmDelivery OpenNotes(out frmMain_Old menu)
         {
             StartTests.Login("T001", "123456");
             menu = StartTests.OpenMenu();
@@ -46,7 +46,7 @@ namespace EvnoLin.Tests
         }
 
         /// <summary>Makes a one-line note of eggs through the program and ticks it; returns its system number.</summary>
-        static string TickedEggNote(frmDelivery frm, string quantity)
+        internal static string TickedEggNote(frmDelivery frm, string quantity)
         {
             Ui.Press(frm, "btnAddNew", DialogResult.No, NewNote(("鸡蛋", "禽蛋类", quantity)));
             string id = (string)Ui.Grid(frm).Select("Amount=" + (90 * decimal.Parse(quantity)), "DeliveryId DESC").First()["DeliveryId"];

@@ -15,7 +15,7 @@ namespace EvnoLin.Tests
     public class ReceiptTests
     {
         /// <summary>Fills the new-receipt form as a user does: the supplier from the pick list, lines typed into the grid.</summary>
-        static Action<Form> NewReceipt(params (string product, string quantity)[] lines)
+        internal static Action<Form> NewReceipt(params (string product, string quantity)[] lines)
         {
             return f =>
             {
@@ -38,14 +38,14 @@ namespace EvnoLin.Tests
             };
         }
 
-        static frmReceipt OpenReceipts(out frmMain_Old menu)
+        internal static frmReceipt OpenReceipts(out frmMain_Old menu)
         {
             StartTests.Login("T001", "123456");
             menu = StartTests.OpenMenu();
             return StartTests.Open<frmReceipt>(menu, "btnReceipt");
         }
 
-        static void Tick(Form form, string receiptId)
+        internal static void Tick(Form form, string receiptId)
         {
             foreach (DataRow r in Ui.Grid(form).Rows) r["选择"] = (string)r["ReceiptId"] == receiptId;
         }

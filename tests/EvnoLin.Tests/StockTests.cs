@@ -62,7 +62,7 @@ namespace EvnoLin.Tests
             };
         }
 
-        static T OpenScreen<T>(string button, out frmMain_Old menu) where T : Form
+        internal static T OpenScreen<T>(string button, out frmMain_Old menu) where T : Form
         {
             StartTests.Login("T001", "123456");
             menu = StartTests.OpenMenu();

@@ -1,0 +1,164 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using EvnoLin.Platform;
+using EvnoLin.Platform.打印模块;
+using Xunit;
+
+namespace EvnoLin.Tests
+{
+    /// <summary>Jobs 23, 30 and 31: the receipt summary, the daily issue report, the issue summary; the template fill they share.</summary>
+    [Collection("server")]
+    public class SummaryTests
+    {
+        static readonly string Today = DateTime.Today.ToString("yyyy-MM-dd");
+
+        /// <summary>Sets a summary screen's period to today and runs its query.</summary>
+        static void QueryToday(Form frm)
+        {
+            Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").Text = Today;
+            Ui.Get<EvnoLin.Control.DateEdit>(frm, "EDate").Text = Today;
+            Ui.Press(frm, "btnSearch");
+        }
+
+        /// <summary>Double-clicks a banded summary's amount cell and returns the lines of the detail screen it opens.</summary>
+        static DataTable Detail<T>(Form frm, string numberColumn, string number, string column) where T : Form
+        {
+            var view = Ui.Get<EvnoLin.Control.Grid.BandGridControl>(frm, "gridControl1").bandedGridView1;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => number.Equals(view.GetDataRow(i)[numberColumn]));
+            view.FocusedColumn = view.Columns[column];
+            Ui.Run(() => { Ui.Call(frm, "bandedGridView1_DoubleClick", view, EventArgs.Empty); Ui.Pump(); });
+            T detail = Application.OpenForms.OfType<T>().Last();
+            DataTable lines = Ui.Grid(detail);
+            detail.Close();
+            return lines;
+        }
+
+        /// <summary>Exports through the screen's 导出 and reads the sheet back, one string a cell.</summary>
+        static string[][] Export(Form frm)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "sum-" + Guid.NewGuid().ToString("N") + ".xls");
+            Ui.Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
+            Assert.Equal(new[] { "导出成功!" }, Ui.Messages);
+            Aspose.Cells.Cells cells = new Aspose.Cells.Workbook(path).Worksheets[0].Cells;
+            var sheet = Enumerable.Range(0, cells.MaxDataRow + 1).Select(r => Enumerable.Range(0, cells.MaxDataColumn + 1).Select(c => cells[r, c].StringValue).ToArray()).ToArray();
+            System.IO.File.Delete(path);
+            return sheet;
+        }
+
+        [Fact]
+        public void TheReceiptSummaryAddsUpAConfirmedReceiptByCategoryWithItsDetailAndExport()
+        {
+            frmReceipt receipts = ReceiptTests.OpenReceipts(out frmMain_Old menu);
+            var before = Ui.Grid(receipts).Rows.Cast<DataRow>().Select(r => (string)r["ReceiptId"]).ToList();
+            Ui.Press(receipts, "btnAddNew", DialogResult.No, ReceiptTests.NewReceipt(("冬瓜", "10")));
+            string id = Ui.Grid(receipts).Rows.Cast<DataRow>().Select(r => (string)r["ReceiptId"]).Single(r => !before.Contains(r));
+            // A receipt goes into stock (入库确认) once it has its purchase number.
+            ReceiptTests.Tick(receipts, id);
+            Ui.Press(receipts, "btnModifyPrintId", dialog: f =>
+            {
+                Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N300001";
+                Ui.Get<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick();
+            });
+            Ui.Press(receipts, "btnSearch");
+            ReceiptTests.Tick(receipts, id);
+            Ui.Press(receipts, "btnCheck", DialogResult.Yes);
+            receipts.Close();
+
+            frmReceiptSum frm = StartTests.Open<frmReceiptSum>(menu, "btnReceiptSum");
+            QueryToday(frm);
+            DataRow sum = Ui.Get<EvnoLin.Control.Grid.BandGridControl>(frm, "gridControl1").bandedGridView1.DataView.Table.Select("入库单号='" + id + "'").Single();
+            Assert.Equal(new object[] { 12m, 12m, DBNull.Value }, new[] { sum["蔬菜类$金额"], sum["合计"], sum["肉类$金额"] });
+
+            DataRow line = Detail<frmReceiptSumDetail>(frm, "入库单号", id, "蔬菜类$金额").Rows.Cast<DataRow>().Single(r => "冬瓜".Equals(r["ProductName"]));
+            Assert.Equal(12m, line["Amount"]);
+
+            string[] row = Export(frm).Single(r => r[2] == id);
+            Assert.Equal(new[] { DateTime.Today.ToString("MM"), DateTime.Today.ToString("dd"), id, "12" }, row.Take(4));
+            frm.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        /// <summary>Makes a one-line note of eggs through 出库单, checks the screen a menu button opens, then deletes the note.</summary>
+        static void WithEggNote<T>(string button, Action<T, string> check) where T : Form
+        {
+            frmDelivery notes = DeliveryTests.OpenNotes(out frmMain_Old menu);
+            string id = DeliveryTests.TickedEggNote(notes, "1");
+            T frm = StartTests.Open<T>(menu, button);
+            check(frm, id);
+            frm.Close();
+            Ui.Press(notes, "btnDelete", DialogResult.Yes);
+            notes.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
+        public void TheIssueSummaryAddsUpANoteByCategoryWithItsDetailAndExport() => WithEggNote<frmDeliverySum>("btnDeliverySum", (frm, id) =>
+        {
+            QueryToday(frm);
+            DataRow sum = Ui.Get<EvnoLin.Control.Grid.BandGridControl>(frm, "gridControl1").bandedGridView1.DataView.Table.Select("出库单号='" + id + "'").Single();
+            Assert.Equal(new object[] { 90m, 90m, DBNull.Value }, new[] { sum["禽蛋类$金额"], sum["合计"], sum["蔬菜类$金额"] });
+            // Categories with no column of their own are added up under 其他原材料; the whole row under 合计.
+            Assert.Empty(Detail<frmDeliverySumDetail>(frm, "出库单号", id, "其他原材料$金额").Rows);
+            DataRow line = Detail<frmDeliverySumDetail>(frm, "出库单号", id, "合计").Rows.Cast<DataRow>().Single(r => id.Equals(r["DeliveryId"]));
+            Assert.Equal("鸡蛋", line["ProductName"]);
+
+            Assert.Equal("一号食堂 学生食堂原材料出库统计表", Export(frm)[0][0]);
+        });
+
+        [Fact]
+        public void TheDailyIssueReportListsTheDaysLinesPrintsThemUnderTheAddressAndExports() => WithEggNote<frmDayDelivery>("simpleButton2", (frm, id) =>
+        {
+            Ui.Press(frm, "btnSearch");
+            DataRow line = Ui.Grid(frm).Select("出库单号='" + id + "'").Single();
+            Assert.Equal(new object[] { "测试中学", "鸡蛋", 90m }, new[] { line["学校名称"], line["商品名称"], line["金额"] });
+
+            string page = Assert.Single(Ui.Printed(() => Ui.Press(frm, "btnPrint")));
+            Assert.Contains("测试中学 单位每日出库报表", page);
+            Assert.Contains(Today + " | " + id + " | 禽蛋类 | 鸡蛋 |", page);
+
+            string[][] sheet = Export(frm);
+            Assert.Equal("测试中学 单位每日出库报表", sheet[0][0]);
+            Assert.Contains(sheet, r => r[1] == id && r[3] == "鸡蛋" && r[12] == "90");
+
+            Ui.Call(frm, "frmDeliverySum_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
+            Ui.Press(frm, "btnModify", dialog: f => Assert.NotNull(((DevExpress.XtraReports.UserDesigner.XRDesignFormExBase)f).Report.FindControl("tblDetail", true)));
+            Assert.Empty(Ui.Errors);
+        });
+
+        [Fact]
+        public void ATemplateFillsATableRowPerDataRowAndItsValuesAndClearsTheMarkersOfAnEmptyTable()
+        {
+            var book = new Aspose.Cells.Workbook();
+            Aspose.Cells.Cells cells = book.Worksheets[0].Cells;
+            cells[0, 0].PutValue("&=$Title");
+            cells[1, 0].PutValue("&=T.Name");
+            cells[1, 1].PutValue("&=T.Amount");
+            cells[2, 0].PutValue("合计：&=$Total");
+            string template = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "template-" + Guid.NewGuid().ToString("N") + ".xls");
+            book.Save(template);
+            var values = new Dictionary<string, object> { { "Title", "报表" }, { "Total", 5 } };
+
+            string[][] Fill(params (string name, decimal amount)[] rows)
+            {
+                var t = new DataTable("T");
+                t.Columns.Add("Name");
+                t.Columns.Add("Amount", typeof(decimal));
+                foreach (var r in rows) t.Rows.Add(r.name, r.amount);
+                string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "filled-" + Guid.NewGuid().ToString("N") + ".xls");
+                Ui.Run(() => ExcelHelper.ExcelHelper.TemplateExportExcel(template, t, values, "报表"), dialog: f => Ui.SaveAs(f, path));
+                Aspose.Cells.Cells filled = new Aspose.Cells.Workbook(path).Worksheets[0].Cells;
+                System.IO.File.Delete(path);
+                return Enumerable.Range(0, filled.MaxDataRow + 1).Select(r => new[] { filled[r, 0].StringValue, filled[r, 1].StringValue }).ToArray();
+            }
+
+            Assert.Equal(new[] { new[] { "报表", "" }, new[] { "a", "2" }, new[] { "b", "3" }, new[] { "合计：5", "" } }, Fill(("a", 2), ("b", 3)));
+            Assert.Equal(new[] { new[] { "报表", "" }, new[] { "", "" }, new[] { "合计：5", "" } }, Fill());
+            System.IO.File.Delete(template);
+        }
+    }
+}
