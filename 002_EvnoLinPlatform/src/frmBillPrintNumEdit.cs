@@ -82,17 +82,7 @@ namespace EvnoLin.Platform
             svc.BillPrintNum_Add(dt);
 
             #region 写日志
-            DataTable dtLog = svc.GetEmptyTable("SysLog");
-            DataRow drLog = dtLog.NewRow();
-            drLog["CustomerId"] = LoginInfo.UserNo;
-            drLog["CreateTime"] = svc.GetDateTime();
-            drLog["UserNo"] = (LoginInfo.IsMain) ? LoginInfo.UserNo : LoginInfo.AddressUserNo;
-            drLog["UserName"] = LoginInfo.UserName;
-            drLog["ModuleName"] = "票据管理";
-            drLog["Operation"] = "新增";
-            drLog["Remark"] = this.cmbAddress.Text + " " + this.cmbBillType.Text + " " + startNum + "-" + endNum;
-            dtLog.Rows.Add(drLog);
-            svc.SysLog_Add(dtLog);
+            SysLogHelper.Add(svc, "票据管理", "新增", this.cmbAddress.Text + " " + this.cmbBillType.Text + " " + startNum + "-" + endNum);
             #endregion
 
             this.DialogResult = DialogResult.OK;

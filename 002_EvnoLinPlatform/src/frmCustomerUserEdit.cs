@@ -122,17 +122,7 @@ namespace EvnoLin.Platform
             }
 
             #region 保存系统日志
-            DataTable dtSysLog = svc.GetEmptyTable("SysLog");
-            DataRow drSysLog = dtSysLog.NewRow();
-            drSysLog["CustomerId"] = LoginInfo.UserNo;
-            drSysLog["CreateTime"] = svc.GetDateTime();
-            drSysLog["UserNo"] = (LoginInfo.IsMain) ? LoginInfo.UserNo : LoginInfo.AddressUserNo;
-            drSysLog["UserName"] = LoginInfo.UserName;
-            drSysLog["ModuleName"] = "子账号管理";
-            drSysLog["Operation"] = isNew ? "新增" : "编辑";
-            drSysLog["Remark"] = (isNew ? "新增用户：" : "编辑用户：") + userNo;
-            dtSysLog.Rows.Add(drSysLog);
-            svc.SysLog_Add(dtSysLog);
+            SysLogHelper.Add(svc, "子账号管理", isNew ? "新增" : "编辑", (isNew ? "新增用户：" : "编辑用户：") + userNo);
             #endregion
 
             Message.ShowMessage("保存成功!");

@@ -128,17 +128,7 @@ namespace EvnoLin.Platform
                 svc.LeadingGroup_Delete(dr["Id"].ToString());
 
                 #region 保存系统日志
-                DataTable dtSysLog = svc.GetEmptyTable("SysLog");
-                DataRow drSysLog = dtSysLog.NewRow();
-                drSysLog["CustomerId"] = LoginInfo.UserNo;
-                drSysLog["CreateTime"] = svc.GetDateTime();
-                drSysLog["UserNo"] = (LoginInfo.IsMain) ? LoginInfo.UserNo : LoginInfo.AddressUserNo;
-                drSysLog["UserName"] = LoginInfo.UserName;
-                drSysLog["ModuleName"] = "食堂领导小组";
-                drSysLog["Operation"] = "删除";
-                drSysLog["Remark"] = "删除成员：" + dr["Name"].ToString();
-                dtSysLog.Rows.Add(drSysLog);
-                svc.SysLog_Add(dtSysLog);
+                SysLogHelper.Add(svc, "食堂领导小组", "删除", "删除成员：" + dr["Name"].ToString());
                 #endregion
             }
             GetData();

@@ -41,6 +41,7 @@ namespace EvnoLin.Platform
             this.btnStockBalance = new DevExpress.XtraEditors.SimpleButton();
             this.btnReceiptSum = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMaterial = new DevExpress.XtraEditors.SimpleButton();
             this.components = new System.ComponentModel.Container();
             this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.bar1 = new DevExpress.XtraBars.Bar();
@@ -387,6 +388,19 @@ namespace EvnoLin.Platform
             this.simpleButton2.Text = "每日出库报表";
             this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
             // 
+            // btnMaterial
+            // 
+            this.btnMaterial.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnMaterial.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnMaterial.Appearance.Options.UseFont = true;
+            this.btnMaterial.Appearance.Options.UseForeColor = true;
+            this.btnMaterial.Location = new System.Drawing.Point(486, 680);
+            this.btnMaterial.Name = "btnMaterial";
+            this.btnMaterial.Size = new System.Drawing.Size(150, 82);
+            this.btnMaterial.TabIndex = 27;
+            this.btnMaterial.Text = "食材价格";
+            this.btnMaterial.Click += new System.EventHandler(this.btnMaterial_Click);
+            // 
             // barManager1
             // 
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
@@ -428,6 +442,7 @@ namespace EvnoLin.Platform
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 785);
+            this.Controls.Add(this.btnMaterial);
             this.Controls.Add(this.simpleButton2);
             this.Controls.Add(this.btnReceiptSum);
             this.Controls.Add(this.btnStockBalance);
@@ -492,6 +507,7 @@ namespace EvnoLin.Platform
         private DevExpress.XtraEditors.SimpleButton btnStockBalance;
         private DevExpress.XtraEditors.SimpleButton btnReceiptSum;
         private DevExpress.XtraEditors.SimpleButton simpleButton2;
+        private DevExpress.XtraEditors.SimpleButton btnMaterial;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.Bar bar1;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;

@@ -342,6 +342,15 @@ namespace EvnoLin.Platform
             frm.Show();
         }
 
+        //食材价格
+        private void btnMaterial_Click(object sender, EventArgs e)
+        {
+            frmMaterial frm = new frmMaterial();
+            frm.Text = "食材价格";
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
         //领导小组
         private void btnLeadingGroup_Click(object sender, EventArgs e)
         {

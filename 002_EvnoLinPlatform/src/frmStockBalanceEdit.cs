@@ -139,19 +139,8 @@ namespace EvnoLin.Platform
             else
                 service.StockBalance_Update(ds);
 
-            #region 写日志
-            DataTable dtLog = service.GetEmptyTable("SysLog");
-            DataRow drLog = dtLog.NewRow();
-            drLog["CustomerId"] = LoginInfo.UserNo;
-            drLog["CreateTime"] = service.GetDateTime();
-            drLog["UserNo"] = LoginInfo.IsMain ? LoginInfo.UserNo : LoginInfo.AddressUserNo;
-            drLog["UserName"] = LoginInfo.UserName;
-            drLog["ModuleName"] = "库存结存单";
-            drLog["Operation"] = isNew ? "新增" : "编辑";
-            drLog["Remark"] = drLog["Operation"] + "单据系统编号：" + id + ",单据数量:" + DataConverter.ToDecimal(dtDetail.Compute("SUM(Quantity)", "")) + ",单据金额:" + DataConverter.ToDecimal(dtDetail.Compute("SUM(Amount)", ""));
-            dtLog.Rows.Add(drLog);
-            service.SysLog_Add(dtLog);
-            #endregion
+            string operation = isNew ? "新增" : "编辑";
+            SysLogHelper.Add(service, "库存结存单", operation, operation + "单据系统编号：" + id + ",单据数量:" + DataConverter.ToDecimal(dtDetail.Compute("SUM(Quantity)", "")) + ",单据金额:" + DataConverter.ToDecimal(dtDetail.Compute("SUM(Amount)", "")));
 
             this.DialogResult = DialogResult.OK;
         }

@@ -1,4 +1,5 @@
 using System.Data;
+using Microsoft.Data.Sqlite;
 
 namespace APIServer;
 
@@ -18,20 +19,104 @@ public partial class APIService
         return Db.Set(menus.Named("CustomerMenu"), lines.Named("CustomerMenuDetail"));
     }
 
-    /// <summary>Prices the ingredients of the address's dishes at their latest receipt price (of one product, or all when "").</summary>
+    /// <summary>
+    /// The latest receipt line of each product per customer and address: its category, purchase unit and price, and
+    /// the price per use unit where a unit conversion is set (price / rate).
+    /// </summary>
+    const string LatestPrices = @"SELECT r.CustomerId, r.CustomerAddress, d.ProductName, d.Category, d.Unit AS PurchaseUnit, d.UnitPrice AS NewPrice,
+            IFNULL(u.Unit, d.Unit) AS Unit, IFNULL(u.Rate, 1) AS Rate, ROUND(d.UnitPrice / IFNULL(u.Rate, 1), 2) AS UnitPrice
+        FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId
+        LEFT JOIN UnitConver u ON u.CustomerId = r.CustomerId AND u.CustomerAddress = r.CustomerAddress AND u.ProductName = d.ProductName AND IFNULL(u.Grade, '') = IFNULL(d.Grade, '')
+        WHERE d.Id = (SELECT d2.Id FROM ReceiptDetail d2 JOIN Receipt r2 ON r2.ReceiptId = d2.ReceiptId WHERE r2.CustomerId = r.CustomerId
+            AND r2.CustomerAddress = r.CustomerAddress AND d2.ProductName = d.ProductName ORDER BY r2.ReceiptDate DESC, d2.Id DESC LIMIT 1)";
+
+    /// <summary>Prices the ingredients of the address's dishes at their latest receipt price per use unit (of one product, or all when "").</summary>
     public void RptMaterial_UpdatePrice(string customerId, string customerAddress, string productName)
     {
-        Db.Execute(@"UPDATE CustomerMenuDetail SET
-                UnitPrice = (SELECT d.UnitPrice FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId
-                             WHERE r.CustomerId = @p0 AND r.CustomerAddress = m.CustomerAddress AND d.ProductName = CustomerMenuDetail.ProductName
-                             ORDER BY r.ReceiptDate DESC, d.Id DESC LIMIT 1)
-            FROM CustomerMenu m
-            WHERE m.Id = CustomerMenuDetail.MenuId AND m.CustomerId = @p0 AND (@p1 = '' OR m.CustomerAddress = @p1)
-              AND (@p2 = '' OR CustomerMenuDetail.ProductName = @p2)
-              AND EXISTS (SELECT 1 FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId
-                          WHERE r.CustomerId = @p0 AND r.CustomerAddress = m.CustomerAddress AND d.ProductName = CustomerMenuDetail.ProductName)",
+        Db.Execute($@"UPDATE CustomerMenuDetail SET UnitPrice = p.UnitPrice, Amount = ROUND(IFNULL(CustomerMenuDetail.Quantity, 0) * p.UnitPrice, 2)
+            FROM CustomerMenu m, ({LatestPrices}) p
+            WHERE m.Id = CustomerMenuDetail.MenuId AND m.CustomerId = @p0 AND (@p1 = '' OR m.CustomerAddress = @p1) AND (@p2 = '' OR CustomerMenuDetail.ProductName = @p2)
+              AND p.CustomerId = m.CustomerId AND p.CustomerAddress = m.CustomerAddress AND p.ProductName = CustomerMenuDetail.ProductName",
             customerId, All(customerAddress), productName ?? "");
-        Db.Execute("UPDATE CustomerMenuDetail SET Amount = ROUND(IFNULL(Quantity, 0) * IFNULL(UnitPrice, 0), 2) WHERE MenuId IN (SELECT Id FROM CustomerMenu WHERE CustomerId = @p0)", customerId);
+    }
+
+    /// <summary>The ingredients of the address's dishes with their latest purchase price and unit, use unit, rate and price in the dishes.</summary>
+    public DataTable RptMaterial_Query(string customerId, string customerAddress, string productName)
+    {
+        return Db.Query($@"SELECT md.ProductName AS Material, p.NewPrice, p.PurchaseUnit, IFNULL(p.Unit, MAX(md.Unit)) AS Unit, p.Rate, MAX(md.UnitPrice) AS UnitPrice
+            FROM CustomerMenuDetail md JOIN CustomerMenu m ON m.Id = md.MenuId
+            LEFT JOIN ({LatestPrices}) p ON p.CustomerId = m.CustomerId AND p.CustomerAddress = m.CustomerAddress AND p.ProductName = md.ProductName
+            WHERE m.CustomerId = @p0 AND (@p1 = '' OR m.CustomerAddress = @p1) AND md.ProductName LIKE '%' || @p2 || '%'
+            GROUP BY md.ProductName ORDER BY md.ProductName", customerId, All(customerAddress), productName ?? "").Named("Material");
+    }
+
+    /// <summary>The products the address can cook with: what it received and what its suppliers offer.</summary>
+    public DataTable GetCustomerMenuBaseData(string customerId, string customerAddress)
+    {
+        return Db.Query(@"SELECT d.ProductName FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId WHERE r.CustomerId = @p0 AND r.CustomerAddress = @p1
+            UNION SELECT p.ProductName FROM SupplyProduct p JOIN SupplyCustomer sc ON sc.SupplyId = p.SupplyId WHERE sc.CustomerId = @p0
+            ORDER BY 1", customerId, customerAddress).Named("ProductName");
+    }
+
+    public DataTable RptMaterial_GetProductName(string customerId, string customerAddress) => GetCustomerMenuBaseData(customerId, customerAddress);
+
+    /// <summary>A product's category, use unit and latest price per use unit at the address (no row when never received).</summary>
+    public DataTable GetProductPrice(string customerId, string customerAddress, string productName)
+    {
+        return Db.Query($"SELECT Category, Unit, UnitPrice FROM ({LatestPrices}) WHERE CustomerId = @p0 AND CustomerAddress = @p1 AND ProductName = @p2",
+            customerId, customerAddress, productName).Named("Price");
+    }
+
+    /// <summary>更换材料: the ingredient is replaced in the address's dishes by the product, at the product's category, unit and price.</summary>
+    public void RptMaterial_UpdateMaterial(string customerId, string customerAddress, string material, string productName)
+    {
+        Db.Execute($@"UPDATE CustomerMenuDetail SET ProductName = @p3, Category = IFNULL(p.Category, CustomerMenuDetail.Category), Unit = IFNULL(p.Unit, CustomerMenuDetail.Unit)
+            FROM CustomerMenu m LEFT JOIN ({LatestPrices}) p ON p.CustomerId = m.CustomerId AND p.CustomerAddress = m.CustomerAddress AND p.ProductName = @p3
+            WHERE m.Id = CustomerMenuDetail.MenuId AND m.CustomerId = @p0 AND m.CustomerAddress = @p1 AND CustomerMenuDetail.ProductName = @p2",
+            customerId, customerAddress, material, productName);
+        RptMaterial_UpdatePrice(customerId, customerAddress, productName);
+    }
+
+    /// <summary>One dish (table CustomerMenu) with its ingredients (CustomerMenuDetail).</summary>
+    public DataSet CustomerMenu_QueryById(string id)
+    {
+        return Db.Set(Db.Query("SELECT * FROM CustomerMenu WHERE Id = @p0", id).Named("CustomerMenu"),
+            Db.Query("SELECT * FROM CustomerMenuDetail WHERE MenuId = @p0 ORDER BY Id", id).Named("CustomerMenuDetail"));
+    }
+
+    /// <summary>Saves a new dish: the header gets its number, the ingredients take it.</summary>
+    public void CustomerMenu_Add(XmlDataSet ds) => SaveMenu(ds.Set, false);
+
+    /// <summary>Saves an edited dish: its header and all its ingredients replaced by the sent ones.</summary>
+    public void CustomerMenu_Update(XmlDataSet ds) => SaveMenu(ds.Set, true);
+
+    static void SaveMenu(DataSet ds, bool update)
+    {
+        using var con = Db.Open();
+        using var tx = con.BeginTransaction();
+        DataTable header = ds.Tables["CustomerMenu"];
+        object id = header.Rows[0]["Id"];
+        if (update) DeleteMenu(con, tx, id);
+        Db.Insert(con, tx, "CustomerMenu", header, update ? new string[0] : new[] { "Id" });
+        if (!update) id = Db.Query(con, tx, "SELECT last_insert_rowid()").Rows[0][0];
+        foreach (DataRow line in ds.Tables["CustomerMenuDetail"].Rows)
+            if (line.RowState != DataRowState.Deleted) line["MenuId"] = id;
+        Db.Insert(con, tx, "CustomerMenuDetail", ds.Tables["CustomerMenuDetail"], "Id");
+        tx.Commit();
+    }
+
+    static void DeleteMenu(SqliteConnection con, SqliteTransaction tx, object id)
+    {
+        Db.Execute(con, tx, "DELETE FROM CustomerMenuDetail WHERE MenuId = @p0", id);
+        Db.Execute(con, tx, "DELETE FROM CustomerMenu WHERE Id = @p0", id);
+    }
+
+    public void CustomerMenu_Delete(string id)
+    {
+        using var con = Db.Open();
+        using var tx = con.BeginTransaction();
+        DeleteMenu(con, tx, id);
+        tx.Commit();
     }
 
     /// <summary>The amount of one dish of the address (0 for a name that is no dish).</summary>

@@ -293,6 +293,34 @@ public interface IAPIService
     [OperationContract(Action = "http://tempuri.org/RptMaterial_UpdatePrice")]
     void RptMaterial_UpdatePrice(string customerId, string customerAddress, string productName);
 
+    [OperationContract(Action = "http://tempuri.org/RptMaterial_Query")]
+    DataTable RptMaterial_Query(string customerId, string customerAddress, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/GetCustomerMenuBaseData")]
+    DataTable GetCustomerMenuBaseData(string customerId, string customerAddress);
+
+    [OperationContract(Action = "http://tempuri.org/RptMaterial_GetProductName")]
+    DataTable RptMaterial_GetProductName(string customerId, string customerAddress);
+
+    [OperationContract(Action = "http://tempuri.org/GetProductPrice")]
+    DataTable GetProductPrice(string customerId, string customerAddress, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/RptMaterial_UpdateMaterial")]
+    void RptMaterial_UpdateMaterial(string customerId, string customerAddress, string material, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerMenu_QueryById")]
+    [return: XmlElement("CustomerMenu_QueryByIdResult")]
+    DataSet CustomerMenu_QueryById(string id);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerMenu_Add")]
+    void CustomerMenu_Add(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerMenu_Update")]
+    void CustomerMenu_Update(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerMenu_Delete")]
+    void CustomerMenu_Delete(string id);
+
     [OperationContract(Action = "http://tempuri.org/CustomerWeekMenu_Query")]
     [return: XmlElement("CustomerWeekMenu_QueryResult")]
     DataSet CustomerWeekMenu_Query(string weekNo, string customerId, string customerAddress);

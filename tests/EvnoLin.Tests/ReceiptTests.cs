@@ -15,7 +15,10 @@ namespace EvnoLin.Tests
     public class ReceiptTests
     {
         /// <summary>Fills the new-receipt form as a user does: the supplier from the pick list, lines typed into the grid.</summary>
-        internal static Action<Form> NewReceipt(params (string product, string quantity)[] lines)
+        internal static Action<Form> NewReceipt(params (string product, string quantity)[] lines) => NewReceipt(null, lines);
+
+        /// <summary>The same, each line's price typed over the one the form proposes (none: kept).</summary>
+        internal static Action<Form> NewReceipt(string price, params (string product, string quantity)[] lines)
         {
             return f =>
             {
@@ -33,6 +36,7 @@ namespace EvnoLin.Tests
                     while (view.RowCount <= i) view.AddNewRow();
                     Ui.EditCell(view, i, "ProductName", lines[i].product);
                     Ui.EditCell(view, i, "Quantity", lines[i].quantity);
+                    if (price != null) Ui.EditCell(view, i, "UnitPrice", price);
                 }
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             };

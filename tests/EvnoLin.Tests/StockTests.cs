@@ -69,7 +69,7 @@ namespace EvnoLin.Tests
             return StartTests.Open<T>(menu, button);
         }
 
-        static void Tick(Form frm, string column, params string[] ids)
+        internal static void Tick(Form frm, string column, params string[] ids)
         {
             foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = ids.Contains(r[column]);
         }
