@@ -293,6 +293,7 @@ namespace EvnoLin.Platform
             new DevExpress.XtraEditors.Controls.EditorButton()});
             this.BDate.Size = new System.Drawing.Size(150, 21);
             this.BDate.TabIndex = 5;
+            this.BDate.TextChanged += new System.EventHandler(this.Date_TextChanged);
             // 
             // txtWeekNO
             // 

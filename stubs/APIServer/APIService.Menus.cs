@@ -137,6 +137,54 @@ public partial class APIService
         return Db.Set(plans.Named("CustomerWeekMenu"), days.Named("CustomerWeekMenuDetail"));
     }
 
+    const string WeekMenuDayColumns = "Id, WeekMenuId, DayOfWeek, MenuDate, Breakfast, Lunch, Dinner, AMPastry, PMPastry, Remark";
+
+    /// <summary>One plan (with the customer's name) and its days in date order; an unknown id gives both tables empty.</summary>
+    public DataSet CustomerWeekMenu_QueryById(string weekMenuId)
+    {
+        return Db.Set(Db.Query("SELECT w.*, c.CustomerName FROM CustomerWeekMenu w LEFT JOIN Customer c ON c.CustomerId = w.CustomerId WHERE w.WeekMenuId = @p0", weekMenuId).Named("CustomerWeekMenu"),
+            Db.Query($"SELECT {WeekMenuDayColumns} FROM CustomerWeekMenuDetail WHERE WeekMenuId = @p0 ORDER BY MenuDate, Id", weekMenuId).Named("CustomerWeekMenuDetail"));
+    }
+
+    /// <summary>Saves a new plan; its days take the plan's id.</summary>
+    public void CustomerWeekMenu_Add(XmlDataSet ds) => SaveBill(ds.Set, "CustomerWeekMenu", "WeekMenuId", null, false, null);
+
+    /// <summary>Saves an edited plan: the sent days replace its days.</summary>
+    public void CustomerWeekMenu_Update(XmlDataSet ds) => SaveBill(ds.Set, "CustomerWeekMenu", "WeekMenuId", null, true, DeleteWeekMenu);
+
+    static void DeleteWeekMenu(SqliteConnection con, SqliteTransaction tx, string id)
+    {
+        Db.Execute(con, tx, "DELETE FROM CustomerWeekMenuDetail WHERE WeekMenuId = @p0", id);
+        Db.Execute(con, tx, "DELETE FROM CustomerWeekMenu WHERE WeekMenuId = @p0", id);
+    }
+
+    public void CustomerWeekMenu_Delete(string weekMenuId)
+    {
+        using var con = Db.Open();
+        using var tx = con.BeginTransaction();
+        DeleteWeekMenu(con, tx, weekMenuId);
+        tx.Commit();
+    }
+
+    /// <summary>The dishes of a plan's meals (w: the plan) with their ingredients (md).</summary>
+    static readonly string PlanDishes = $@"FROM (SELECT DISTINCT WeekMenuId, MenuName FROM ({{0}})) pm JOIN CustomerWeekMenu w ON w.WeekMenuId = pm.WeekMenuId
+        JOIN CustomerMenu dm ON dm.CustomerId = w.CustomerId AND dm.CustomerAddress = w.CustomerAddress AND dm.MenuName = pm.MenuName
+        JOIN CustomerMenuDetail md ON md.MenuId = dm.Id";
+
+    /// <summary>更新菜品用料: the ingredients of the plan's dishes are priced at their latest receipts.</summary>
+    public void SaveCustomerMenuForWeek(string weekMenuId)
+    {
+        foreach (DataRow dish in Db.Query($"SELECT DISTINCT w.CustomerId, w.CustomerAddress, md.ProductName {string.Format(PlanDishes, Meals)} WHERE w.WeekMenuId = @p0", weekMenuId).Rows)
+            RptMaterial_UpdatePrice(dish["CustomerId"].ToString(), dish["CustomerAddress"].ToString(), dish["ProductName"].ToString());
+    }
+
+    /// <summary>The public notice of a plan: its days in date order, and the ingredients (Material, Dosage, Unit) of each dish it serves.</summary>
+    public DataSet QueryPublicMenu(string customerId, string customerAddress, string weekMenuId)
+    {
+        return Db.Set(Db.Query("SELECT DayOfWeek, MenuDate, Breakfast, Lunch, Dinner, AMPastry, PMPastry FROM CustomerWeekMenuDetail WHERE WeekMenuId = @p0 ORDER BY MenuDate, Id", weekMenuId).Named("CustomerWeekMenuDetail"),
+            Db.Query($"SELECT pm.MenuName, md.ProductName AS Material, md.Quantity AS Dosage, md.Unit {string.Format(PlanDishes, Meals)} WHERE w.WeekMenuId = @p0 ORDER BY pm.MenuName, md.Id", weekMenuId).Named("CustomerMenuDetail"));
+    }
+
     /// <summary>The meals of the weekly menus' days, one row a meal that has a dish (its name in MenuName).</summary>
     static readonly string Meals = string.Join(" UNION ALL ", new[] { ("Breakfast", "早餐"), ("Lunch", "午餐"), ("Dinner", "晚餐"), ("AMPastry", "上午点心"), ("PMPastry", "下午点心") }
         .Select((m, i) => $"SELECT WeekMenuId, DayOfWeek, MenuDate, '{m.Item2}' AS AMeal, {i} AS MealNo, {m.Item1} AS MenuName FROM CustomerWeekMenuDetail WHERE IFNULL({m.Item1}, '') <> ''"));

@@ -321,6 +321,26 @@ public interface IAPIService
     [OperationContract(Action = "http://tempuri.org/CustomerMenu_Delete")]
     void CustomerMenu_Delete(string id);
 
+    [OperationContract(Action = "http://tempuri.org/CustomerWeekMenu_QueryById")]
+    [return: XmlElement("CustomerWeekMenu_QueryByIdResult")]
+    DataSet CustomerWeekMenu_QueryById(string weekMenuId);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerWeekMenu_Add")]
+    void CustomerWeekMenu_Add(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerWeekMenu_Update")]
+    void CustomerWeekMenu_Update(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/CustomerWeekMenu_Delete")]
+    void CustomerWeekMenu_Delete(string weekMenuId);
+
+    [OperationContract(Action = "http://tempuri.org/SaveCustomerMenuForWeek")]
+    void SaveCustomerMenuForWeek(string weekMenuId);
+
+    [OperationContract(Action = "http://tempuri.org/QueryPublicMenu")]
+    [return: XmlElement("QueryPublicMenuResult")]
+    DataSet QueryPublicMenu(string customerId, string customerAddress, string weekMenuId);
+
     [OperationContract(Action = "http://tempuri.org/CustomerWeekMenu_Query")]
     [return: XmlElement("CustomerWeekMenu_QueryResult")]
     DataSet CustomerWeekMenu_Query(string weekNo, string customerId, string customerAddress);

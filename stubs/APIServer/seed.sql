@@ -41,5 +41,5 @@ INSERT INTO CustomerMenu (CustomerId, CustomerAddress, MenuName, UserName) VALUE
 INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity) SELECT Id, '蔬菜类', '青菜', '斤', 5 FROM CustomerMenu WHERE MenuName = '青菜炒肉';
 INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity) SELECT Id, '肉类', '猪肉', '斤', 2 FROM CustomerMenu WHERE MenuName = '青菜炒肉';
 INSERT INTO CustomerWeekMenu (WeekMenuId, CustomerId, CustomerAddress, Year, Season, WeekNO, BDate, EDate, UserName)
-  VALUES ('W2026121401', 'C001', '第一食堂', 2026, '秋季', 51, '2026-12-14 00:00:00', '2026-12-20 00:00:00', '张三');
-INSERT INTO CustomerWeekMenuDetail (WeekMenuId, DayOfWeek, MenuDate, Lunch) VALUES ('W2026121401', '星期一', '2026-12-14 00:00:00', '青菜炒肉');
+  VALUES ('W2026121401', 'C001', '第一食堂', 2026, '秋', 51, '2026-12-14 00:00:00', '2026-12-20 00:00:00', '张三');
+INSERT INTO CustomerWeekMenuDetail (WeekMenuId, DayOfWeek, MenuDate, Lunch) VALUES ('W2026121401', '一', '2026-12-14 00:00:00', '青菜炒肉');
