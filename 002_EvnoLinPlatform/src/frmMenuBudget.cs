@@ -225,13 +225,13 @@ namespace EvnoLin.Platform
                         }
                     }
                     // The last group is never closed inside the loop, so merge it here. A
-                    // single-row group is not merged.
+                    // single-row group is not merged, but nrow still moves past it.
                     if (localnrow > 1)
                     {
                         cells.Merge(nrow, 0, localnrow, 1);
                         cells.Merge(nrow, 1, localnrow, 1);
-                        nrow = nrow + localnrow;
                     }
+                    nrow = nrow + localnrow;
                     // nrow now points just past the last detail row, and this deletes that one
                     // row.
                     sheet.Cells.DeleteRows(nrow, 1);

@@ -124,14 +124,15 @@ public partial class APIService
     }
 
     /// <summary>
-    /// The ingredients of a meal's dish taken from the stock lots of the canteen, oldest lot first: one row a lot,
-    /// Quantity its stock and DeliveryQty what the dish takes from it.
+    /// The ingredients of a meal's dish for its diners (a person's quantity × the meal's headcount option) taken from
+    /// the stock lots of the canteen, oldest lot first: one row a lot, Quantity its stock and DeliveryQty what the dish
+    /// takes from it.
     /// </summary>
     public DataTable GetWeekMenuProductQuantity(string weekMenuId, string dayOfWeek, string aMeal, string menuDate)
     {
         var result = Db.Query($"SELECT * FROM ({StockLots}) WHERE 0", "", "");
         result.Columns.Add("DeliveryQty", typeof(decimal));
-        var menu = Db.Query($@"SELECT w.CustomerId, w.CustomerAddress, md.ProductName, md.Quantity FROM ({Meals}) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId
+        var menu = Db.Query($@"SELECT w.CustomerId, w.CustomerAddress, md.ProductName, md.Quantity * {string.Format(MealOption, "Num")} AS Quantity FROM ({Meals}) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId
             JOIN CustomerMenu dm ON dm.CustomerId = w.CustomerId AND dm.CustomerAddress = w.CustomerAddress AND dm.MenuName = m.MenuName
             JOIN CustomerMenuDetail md ON md.MenuId = dm.Id WHERE m.WeekMenuId = @p0 AND m.DayOfWeek = @p1 AND m.AMeal = @p2 ORDER BY md.Id", weekMenuId, dayOfWeek, aMeal);
         foreach (DataRow need in menu.Rows)

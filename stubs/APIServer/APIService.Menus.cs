@@ -185,9 +185,44 @@ public partial class APIService
             Db.Query($"SELECT pm.MenuName, md.ProductName AS Material, md.Quantity AS Dosage, md.Unit {string.Format(PlanDishes, Meals)} WHERE w.WeekMenuId = @p0 ORDER BY pm.MenuName, md.Id", weekMenuId).Named("CustomerMenuDetail"));
     }
 
-    /// <summary>The meals of the weekly menus' days, one row a meal that has a dish (its name in MenuName).</summary>
+    /// <summary>
+    /// The meals of the weekly menus' days, one row a meal that has a dish (its name in MenuName, its plan row in DayRow); MealOption is the
+    /// stem of the meal's options (txtLunch: txtLunchNum diners, txtLunchAmount per-person standard).
+    /// </summary>
     static readonly string Meals = string.Join(" UNION ALL ", new[] { ("Breakfast", "早餐"), ("Lunch", "午餐"), ("Dinner", "晚餐"), ("AMPastry", "上午点心"), ("PMPastry", "下午点心") }
-        .Select((m, i) => $"SELECT WeekMenuId, DayOfWeek, MenuDate, '{m.Item2}' AS AMeal, {i} AS MealNo, {m.Item1} AS MenuName FROM CustomerWeekMenuDetail WHERE IFNULL({m.Item1}, '') <> ''"));
+        .Select((m, i) => $"SELECT WeekMenuId, DayOfWeek, MenuDate, Id AS DayRow, '{m.Item2}' AS AMeal, {i} AS MealNo, {m.Item1} AS MenuName, 'txt{m.Item1}' AS MealOption FROM CustomerWeekMenuDetail WHERE IFNULL({m.Item1}, '') <> ''"));
+
+    /// <summary>An option of a meal (m) at its plan's canteen (w) as a number: "Num" its diners, "Amount" its per-person standard.</summary>
+    const string MealOption = "IFNULL((SELECT CAST(o.Data AS REAL) FROM Options o WHERE o.CustomerId = w.CustomerId AND o.CustomerAddress = w.CustomerAddress AND o.Name = m.MealOption || '{0}'), 0)";
+
+    /// <summary>
+    /// 食材用量预算表 of one meal of a plan's day: the header (diners and per-person standard from the options, the two
+    /// totals) and the Detail lines, the ingredients of each dish (序号 numbering the dishes) a person (用量, 金额) and
+    /// the whole canteen (用量1, 金额1) take, a dish's quantities being a person's.
+    /// </summary>
+    public DataSet MenuBudge_Print(string weekMenuId, string dayOfWeek, string aMeal)
+    {
+        string from = $"FROM ({Meals}) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId", where = "WHERE m.WeekMenuId = @p0 AND m.DayOfWeek = @p1 AND m.AMeal = @p2";
+        string diners = string.Format(MealOption, "Num");
+        var header = Db.Query($@"SELECT w.Year, w.Season, w.WeekNO, m.DayOfWeek, m.AMeal, w.CustomerAddress, {diners} AS MaxNum,
+            {string.Format(MealOption, "Amount")} AS Amount {from} {where} LIMIT 1", weekMenuId, dayOfWeek, aMeal);
+        var lines = Db.Query($@"SELECT 0 AS 序号, m.MenuName AS 菜品名称, md.Category AS 类别, md.ProductName AS 食材名称, md.ProductCode AS 编号, md.UnitPrice AS 单价,
+                md.Quantity AS 用量, md.Unit AS 单位, ROUND(IFNULL(md.Quantity, 0) * IFNULL(md.UnitPrice, 0), 2) AS 金额,
+                md.Quantity * {diners} AS 用量1, md.Unit AS 单位1, ROUND(IFNULL(md.Quantity, 0) * IFNULL(md.UnitPrice, 0) * {diners}, 2) AS 金额1
+            {from} JOIN CustomerMenu dm ON dm.CustomerId = w.CustomerId AND dm.CustomerAddress = w.CustomerAddress AND dm.MenuName = m.MenuName
+                JOIN CustomerMenuDetail md ON md.MenuId = dm.Id {where} ORDER BY m.MenuDate, m.DayRow, md.Id", weekMenuId, dayOfWeek, aMeal);
+        var dishes = lines.Rows.Cast<DataRow>().Select(r => r["菜品名称"]).Distinct().ToList();
+        foreach (DataRow r in lines.Rows) r["序号"] = dishes.IndexOf(r["菜品名称"]) + 1;
+        decimal Total(string column) => lines.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r[column]));
+        header.Columns.Add("TotalAmount1", typeof(decimal));
+        header.Columns.Add("TotalAmount2", typeof(decimal));
+        foreach (DataRow r in header.Rows)
+        {
+            r["TotalAmount1"] = Total("金额");
+            r["TotalAmount2"] = Total("金额1");
+        }
+        return Db.Set(header.Named("MenuBudget"), lines.Named("Detail"));
+    }
 
     /// <summary>One row per weekly menu, weekday and meal that has a dish ("全部" for any week or weekday).</summary>
     public DataSet MenuBudget_Query(string customerId, string customerAddress, string weekNo, string dayOfWeek)

@@ -337,6 +337,10 @@ public interface IAPIService
     [OperationContract(Action = "http://tempuri.org/SaveCustomerMenuForWeek")]
     void SaveCustomerMenuForWeek(string weekMenuId);
 
+    [OperationContract(Action = "http://tempuri.org/MenuBudge_Print")]
+    [return: XmlElement("MenuBudge_PrintResult")]
+    DataSet MenuBudge_Print(string weekMenuId, string dayOfWeek, string aMeal);
+
     [OperationContract(Action = "http://tempuri.org/QueryPublicMenu")]
     [return: XmlElement("QueryPublicMenuResult")]
     DataSet QueryPublicMenu(string customerId, string customerAddress, string weekMenuId);

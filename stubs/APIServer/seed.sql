@@ -38,8 +38,9 @@ INSERT INTO ReceiptLog (ReceiptId, PurchaseId, SupplyId, CustomerId, CustomerAdd
   VALUES ('P202612010001', 'N000001', 'S001', 'C001', '第一食堂', 'S001', '张三', '2026-12-02 08:30:00', 1, 0, '青菜数量由 35 改为 40');
 -- A dish of 第一食堂 and the weekly menu that serves it for lunch on Monday 2026-12-14 (issue notes take its ingredients from stock).
 INSERT INTO CustomerMenu (CustomerId, CustomerAddress, MenuName, UserName) VALUES ('C001', '第一食堂', '青菜炒肉', '张三');
-INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity) SELECT Id, '蔬菜类', '青菜', '斤', 5 FROM CustomerMenu WHERE MenuName = '青菜炒肉';
-INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity) SELECT Id, '肉类', '猪肉', '斤', 2 FROM CustomerMenu WHERE MenuName = '青菜炒肉';
+INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity, UnitPrice, Amount)
+  SELECT Id, '蔬菜类', '青菜', '斤', 0.2, 2.5, 0.5 FROM CustomerMenu WHERE MenuName = '青菜炒肉'
+  UNION ALL SELECT Id, '肉类', '猪肉', '斤', 0.1, 15, 1.5 FROM CustomerMenu WHERE MenuName = '青菜炒肉';
 INSERT INTO CustomerWeekMenu (WeekMenuId, CustomerId, CustomerAddress, Year, Season, WeekNO, BDate, EDate, UserName)
   VALUES ('W2026121401', 'C001', '第一食堂', 2026, '秋', 51, '2026-12-14 00:00:00', '2026-12-20 00:00:00', '张三');
 INSERT INTO CustomerWeekMenuDetail (WeekMenuId, DayOfWeek, MenuDate, Lunch) VALUES ('W2026121401', '一', '2026-12-14 00:00:00', '青菜炒肉');

@@ -201,9 +201,10 @@ namespace EvnoLin.Tests
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
-            // Both meals take 30 斤 of the oldest lot, which the stock pick took whole already.
+            // Lunch takes 80 斤 and dinner 60 斤 (0.1 斤 a person, 800 and 600 diners) of the oldest lot, which the stock
+            // pick took whole already.
             DataRow line = Assert.Single(lines.Rows.Cast<DataRow>());
-            Assert.Equal(new object[] { "土豆", "P202611010001", 160m, 240m }, new[] { line["ProductName"], line["ReceiptId"], line["Quantity"], line["Amount"] });
+            Assert.Equal(new object[] { "土豆", "P202611010001", 240m, 360m }, new[] { line["ProductName"], line["ReceiptId"], line["Quantity"], line["Amount"] });
             Assert.Equal(new[] { "土豆\n库存不足，请重新修改出库数量!" }, Ui.Messages);
             frm.Close();
             Ui.CloseMainMenu(menu);

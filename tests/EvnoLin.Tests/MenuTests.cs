@@ -112,12 +112,14 @@ namespace EvnoLin.Tests
                 Assert.Equal(new[] { "更新成功!" }, Ui.Messages);
                 Assert.Empty(Ui.Grid(frm).Select("Material='" + from + "'"));
             }
-            Assert.Equal(60m, new APIService().CustomerMenu_Query("土豆丝", "T001", "一号食堂").Tables[0].Rows[0]["Amount"]);
+            Assert.Equal(0.2m, new APIService().CustomerMenu_Query("土豆丝", "T001", "一号食堂").Tables[0].Rows[0]["Amount"]);
             frm.Close();
 
             ReceiptTests.Tick(receipts, receipt);
             Ui.Press(receipts, "btnDelete", DialogResult.Yes);
             receipts.Close();
+            // The dishes go back to the price of the receipts left.
+            new APIService().RptMaterial_UpdatePrice("T001", "一号食堂", "");
             Ui.CloseMainMenu(menu);
         }
     }

@@ -84,11 +84,11 @@ namespace EvnoLin.Tests
             StockTests.Tick(frm, "WeekMenuId", "W2026110201");
             Ui.Press(frm, "btnCopy", dialog: f =>
             {
-                Ui.Get<EvnoLin.Control.TextEdit>(f, "txtWeekNO").Text = "46";
+                Ui.Get<EvnoLin.Control.TextEdit>(f, "txtWeekNO").Text = "47";
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
-            string copy = (string)Ui.Grid(frm).Select("WeekNO=46").Single()["WeekMenuId"];
+            string copy = (string)Ui.Grid(frm).Select("WeekNO=47").Single()["WeekMenuId"];
             Func<DataRow, string> meals = d => d["DayOfWeek"] + " " + d["Lunch"] + " " + d["Dinner"];
             Assert.Equal(Days(frm, "W2026110201").Select(meals), Days(frm, copy).Select(meals));
 
@@ -127,13 +127,13 @@ namespace EvnoLin.Tests
             dishes.Close();
 
             frmCustomerWeekMenu frm = StartTests.Open<frmCustomerWeekMenu>(menu, "btnWeekMenu");
-            Assert.Equal(120m, Days(frm, "W2026110201")[0]["Amount"]);
+            Assert.Equal(0.4m, Days(frm, "W2026110201")[0]["Amount"]);
             StockTests.Tick(frm, "WeekMenuId", "W2026110201");
             Ui.Press(frm, "btnReflashMenu", DialogResult.Yes);
             Assert.Equal(new[] { "是否确定更新选中记录的菜品用料?", "更新成功!" }, Ui.Messages);
             Ui.Press(frm, "btnSearch");
-            // Lunch and dinner of 30 斤 each at 土豆's latest price, 1.6.
-            Assert.Equal(96m, Days(frm, "W2026110201")[0]["Amount"]);
+            // Lunch and dinner of 0.1 斤 each at 土豆's latest price, 1.6.
+            Assert.Equal(0.32m, Days(frm, "W2026110201")[0]["Amount"]);
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -148,7 +148,7 @@ namespace EvnoLin.Tests
             Aspose.Cells.Cells cells = new Aspose.Cells.Workbook(path).Worksheets[0].Cells;
             Assert.Equal("示例区  一号食堂 学校食堂 2026 年 秋 季学期第 45 周带量食堂公示表", cells[0, 0].StringValue);
             Assert.Equal(new[] { "四", "土豆丝", "土豆丝" }, new[] { cells[1, 0].StringValue, cells[1, 1].StringValue, cells[1, 3].StringValue });
-            Assert.Equal(new[] { "主要食材", "土豆  30斤\n" }, new[] { cells[2, 1].StringValue, cells[2, 2].StringValue });
+            Assert.Equal(new[] { "主要食材", "土豆  0.1斤\n" }, new[] { cells[2, 1].StringValue, cells[2, 2].StringValue });
             Assert.Equal("五", cells[3, 0].StringValue);
             System.IO.File.Delete(path);
             frm.Close();
@@ -165,9 +165,9 @@ namespace EvnoLin.Tests
             Assert.Contains("四 / 五 | 2026-11-05 / 2026-11-06 |  | 土豆丝 / 土豆丝 | 土豆丝 |", weekMenu);
             string notice = Assert.Single(Ui.Printed(() => Ui.Press(frm, "btnExport")));
             // The day cell holds a row a day; the dish cell, for each day, its dishes (the shorter day padded with a
-            // blank), each over 主要食材 and its ingredients: 土豆丝 three times with 土豆 30斤.
+            // blank), each over 主要食材 and its ingredients: 土豆丝 three times with 土豆 0.1斤.
             Assert.Contains("四 / 五 | 土豆丝 |", notice);
-            Assert.Equal(new[] { 3, 3 }, new[] { "主要食材", "土豆  30斤" }.Select(t => notice.Split(new[] { t }, StringSplitOptions.None).Length - 1));
+            Assert.Equal(new[] { 3, 3 }, new[] { "主要食材", "土豆  0.1斤" }.Select(t => notice.Split(new[] { t }, StringSplitOptions.None).Length - 1));
 
             Ui.Call(frm, "frmDelivery_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
             Assert.Equal(BarItemVisibility.Always, Ui.Get<BarButtonItem>(frm, "btnPost").Visibility);

@@ -41,13 +41,22 @@ INSERT INTO SupplyProduct (SupplyId, Category, ProductName, ProductDesc, Grade, 
          ('TS01', '肉类', '羊肉', '内蒙', '一级', '3', '斤', 40, '合格', '冷库');
 -- A known supplier that does not supply the test canteen yet (for the supplier check request).
 INSERT INTO Supply (SupplyId, SupplyName, Contact, Phone, CertificateNo) VALUES ('TS02', '新鲜水产', '孙六', '13600000001', '91TEST0000000002');
--- A dish of 一号食堂 (30 斤 of 土豆) on the weekly menu of 2026-11-05 for lunch and dinner and of 2026-11-06 for lunch.
+-- A dish of 一号食堂 (0.1 斤 of 土豆 a person) on the weekly menu of 2026-11-05 for lunch and dinner and of 2026-11-06 for lunch.
 INSERT INTO CustomerMenu (CustomerId, CustomerAddress, MenuName) VALUES ('T001', '一号食堂', '土豆丝');
-INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity) SELECT Id, '蔬菜类', '土豆', '斤', 30 FROM CustomerMenu WHERE MenuName = '土豆丝';
+INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity, UnitPrice, Amount) SELECT Id, '蔬菜类', '土豆', '斤', 0.1, 1.6, 0.16 FROM CustomerMenu WHERE MenuName = '土豆丝';
 INSERT INTO CustomerWeekMenu (WeekMenuId, CustomerId, CustomerAddress, Year, Season, WeekNO, BDate, EDate)
   VALUES ('W2026110201', 'T001', '一号食堂', 2026, '秋', 45, '2026-11-05 00:00:00', '2026-11-06 00:00:00');
 INSERT INTO CustomerWeekMenuDetail (WeekMenuId, DayOfWeek, MenuDate, Lunch, Dinner) VALUES ('W2026110201', '四', '2026-11-05 00:00:00', '土豆丝', '土豆丝'),
   ('W2026110201', '五', '2026-11-06 00:00:00', '土豆丝', '');
--- 一号食堂 serves lunch and dinner (no breakfast, no snacks).
+-- 一号食堂 serves lunch (at 8 元 a person) and dinner (no breakfast, no snacks).
 INSERT INTO Options (CustomerId, CustomerAddress, Name, Data) VALUES ('T001', '一号食堂', 'txtBreakfastNum', '0'), ('T001', '一号食堂', 'txtLunchNum', '800'),
-  ('T001', '一号食堂', 'txtDinnerNum', '600');
+  ('T001', '一号食堂', 'txtDinnerNum', '600'), ('T001', '一号食堂', 'txtLunchAmount', '8.00');
+-- Week 46: Monday's lunch is 土豆烧蛋 (two ingredients) and 土豆丝.
+INSERT INTO CustomerMenu (CustomerId, CustomerAddress, MenuName) VALUES ('T001', '一号食堂', '土豆烧蛋');
+INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity, UnitPrice, Amount)
+  SELECT Id, '蔬菜类', '土豆', '斤', 0.1, 1.6, 0.16 FROM CustomerMenu WHERE MenuName = '土豆烧蛋'
+  UNION ALL SELECT Id, '禽蛋类', '鸡蛋', '箱', 0.01, 90, 0.9 FROM CustomerMenu WHERE MenuName = '土豆烧蛋';
+INSERT INTO CustomerWeekMenu (WeekMenuId, CustomerId, CustomerAddress, Year, Season, WeekNO, BDate, EDate)
+  VALUES ('W2026110901', 'T001', '一号食堂', 2026, '秋', 46, '2026-11-09 00:00:00', '2026-11-09 00:00:00');
+INSERT INTO CustomerWeekMenuDetail (WeekMenuId, DayOfWeek, MenuDate, Lunch) VALUES ('W2026110901', '一', '2026-11-09 00:00:00', '土豆烧蛋'),
+  ('W2026110901', '一', '2026-11-09 00:00:00', '土豆丝');
