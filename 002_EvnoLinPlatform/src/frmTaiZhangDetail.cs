@@ -450,9 +450,10 @@ namespace EvnoLin.Platform
                 Quantity = DataConverter.ToDecimal(MainDT.Rows[n]["BQuantity"]);
                 Amount = DataConverter.ToDecimal(MainDT.Rows[n]["BAmount"]);
                 GetData();
+                btnDelete.Enabled = n > 0;
             }
             // The Next button is disabled once the loaded row is the last one; with one row Load
-            // already disables it.
+            // already disables it. A step forward re-enables Previous.
             if (n == (MainDT.Rows.Count - 1))
             {
                 btnExport.Enabled = false;
@@ -491,9 +492,10 @@ namespace EvnoLin.Platform
                 Quantity = DataConverter.ToDecimal(MainDT.Rows[n]["BQuantity"]);
                 Amount = DataConverter.ToDecimal(MainDT.Rows[n]["BAmount"]);
                 GetData();
+                btnExport.Enabled = n < MainDT.Rows.Count - 1;
             }
-            // The Previous button is disabled when the first product is shown, and re-enabled only
-            // by a later step back from a later product; Next does not re-enable it.
+            // The Previous button is disabled when the first product is shown; a step forward
+            // re-enables it, and a step back re-enables Next.
             if (n == 0)
             {
                 btnDelete.Enabled = false;

@@ -337,6 +337,25 @@ public interface IAPIService
     [OperationContract(Action = "http://tempuri.org/SaveCustomerMenuForWeek")]
     void SaveCustomerMenuForWeek(string weekMenuId);
 
+    [OperationContract(Action = "http://tempuri.org/GetTaiZhang")]
+    DataTable GetTaiZhang(string customerId, string customerAddress, string bDate, string eDate, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/GetTaiZhangDetail")]
+    DataTable GetTaiZhangDetail(string customerId, string customerAddress, string bDate, string eDate, string productName, decimal quantity, decimal amount);
+
+    [OperationContract(Action = "http://tempuri.org/GetBangdingData")]
+    [return: XmlElement("GetBangdingDataResult")]
+    DataSet GetBangdingData(string customerId, string customerAddress, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/GetLastTaiZhang")]
+    DataTable GetLastTaiZhang(string customerId, string customerAddress, string productName);
+
+    [OperationContract(Action = "http://tempuri.org/QueryMonthJCC")]
+    DataTable QueryMonthJCC(string customerId, string customerAddress, string bDate, string eDate);
+
+    [OperationContract(Action = "http://tempuri.org/QueryMonthJCCDetail")]
+    DataTable QueryMonthJCCDetail(string customerId, string customerAddress, string bDate, string eDate, string type, string productName, string productDesc, string grade, string companyName, string unit);
+
     [OperationContract(Action = "http://tempuri.org/MenuBudge_Print")]
     [return: XmlElement("MenuBudge_PrintResult")]
     DataSet MenuBudge_Print(string weekMenuId, string dayOfWeek, string aMeal);
