@@ -42,6 +42,7 @@ namespace EvnoLin.Platform
             this.btnReceiptSum = new DevExpress.XtraEditors.SimpleButton();
             this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
             this.btnMaterial = new DevExpress.XtraEditors.SimpleButton();
+            this.btnRptPurchasePlan = new DevExpress.XtraEditors.SimpleButton();
             this.components = new System.ComponentModel.Container();
             this.barManager1 = new DevExpress.XtraBars.BarManager(this.components);
             this.bar1 = new DevExpress.XtraBars.Bar();
@@ -401,6 +402,19 @@ namespace EvnoLin.Platform
             this.btnMaterial.Text = "食材价格";
             this.btnMaterial.Click += new System.EventHandler(this.btnMaterial_Click);
             // 
+            // btnRptPurchasePlan
+            // 
+            this.btnRptPurchasePlan.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnRptPurchasePlan.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnRptPurchasePlan.Appearance.Options.UseFont = true;
+            this.btnRptPurchasePlan.Appearance.Options.UseForeColor = true;
+            this.btnRptPurchasePlan.Location = new System.Drawing.Point(663, 680);
+            this.btnRptPurchasePlan.Name = "btnRptPurchasePlan";
+            this.btnRptPurchasePlan.Size = new System.Drawing.Size(161, 82);
+            this.btnRptPurchasePlan.TabIndex = 28;
+            this.btnRptPurchasePlan.Text = "采购计划报表";
+            this.btnRptPurchasePlan.Click += new System.EventHandler(this.btnRptPurchasePlan_Click);
+            // 
             // barManager1
             // 
             this.barManager1.Bars.AddRange(new DevExpress.XtraBars.Bar[] {
@@ -442,6 +456,7 @@ namespace EvnoLin.Platform
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1000, 785);
+            this.Controls.Add(this.btnRptPurchasePlan);
             this.Controls.Add(this.btnMaterial);
             this.Controls.Add(this.simpleButton2);
             this.Controls.Add(this.btnReceiptSum);
@@ -508,6 +523,7 @@ namespace EvnoLin.Platform
         private DevExpress.XtraEditors.SimpleButton btnReceiptSum;
         private DevExpress.XtraEditors.SimpleButton simpleButton2;
         private DevExpress.XtraEditors.SimpleButton btnMaterial;
+        private DevExpress.XtraEditors.SimpleButton btnRptPurchasePlan;
         private DevExpress.XtraBars.BarManager barManager1;
         private DevExpress.XtraBars.Bar bar1;
         private DevExpress.XtraBars.BarDockControl barDockControlTop;

@@ -351,6 +351,15 @@ namespace EvnoLin.Platform
             frm.Show();
         }
 
+        //采购计划报表（按食谱）
+        private void btnRptPurchasePlan_Click(object sender, EventArgs e)
+        {
+            RptPurchasePlan frm = new RptPurchasePlan();
+            frm.Text = "采购计划报表";
+            frm.WindowState = FormWindowState.Maximized;
+            frm.Show();
+        }
+
         //领导小组
         private void btnLeadingGroup_Click(object sender, EventArgs e)
         {

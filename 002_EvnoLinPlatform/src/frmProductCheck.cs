@@ -308,6 +308,7 @@ namespace EvnoLin.Platform
                 txt = Convert.ToDateTime(this.BDate.Text).ToString("yyyy年MM月dd日") + "至";
             if (this.EDate.Text != "")
                 txt += Convert.ToDateTime(this.EDate.Text).ToString("yyyy年MM月dd日");
+            dic.Add("BDateAndEDate", txt);
             ExcelHelper.ExcelHelper.TemplateExportExcel(Application.StartupPath + "\\原材料对账报表.xls", dt, dic, "原材料对账报表");
 
         }

@@ -20,10 +20,10 @@ public partial class APIService
     }
 
     /// <summary>
-    /// The latest receipt line of each product per customer and address: its category, purchase unit and price, and
-    /// the price per use unit where a unit conversion is set (price / rate).
+    /// The latest receipt line of each product per customer and address: its category, origin, grade, supplier,
+    /// purchase unit and price, and the price per use unit where a unit conversion is set (price / rate).
     /// </summary>
-    const string LatestPrices = @"SELECT r.CustomerId, r.CustomerAddress, d.ProductName, d.Category, d.Unit AS PurchaseUnit, d.UnitPrice AS NewPrice,
+    const string LatestPrices = @"SELECT r.CustomerId, r.CustomerAddress, d.ProductName, d.Category, d.ProductDesc, d.Grade, r.SupplyId, d.Unit AS PurchaseUnit, d.UnitPrice AS NewPrice,
             IFNULL(u.Unit, d.Unit) AS Unit, IFNULL(u.Rate, 1) AS Rate, ROUND(d.UnitPrice / IFNULL(u.Rate, 1), 2) AS UnitPrice
         FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId
         LEFT JOIN UnitConver u ON u.CustomerId = r.CustomerId AND u.CustomerAddress = r.CustomerAddress AND u.ProductName = d.ProductName AND IFNULL(u.Grade, '') = IFNULL(d.Grade, '')

@@ -1,4 +1,5 @@
 using System.Data;
+using Microsoft.Data.Sqlite;
 
 namespace APIServer;
 
@@ -118,5 +119,130 @@ public partial class APIService
                     WHEN '本月结存' THEN {UpToEnd} ELSE ({InPeriod}) END
             ORDER BY s.BillDate, s.Id", customerId, All(customerAddress), bDate ?? "", eDate ?? "", type ?? "", productName ?? "", productDesc ?? "", grade ?? "",
             companyName ?? "", unit ?? "").Named("MonthJCCDetail");
+    }
+
+    /// <summary>The purchase type of a stock move: that of its lot's receipt (r).</summary>
+    const string PurchaseType = "IFNULL(r.Type, '')";
+
+    /// <summary>The purchase types of a receipt (采购方式), the columns of the check within each category.</summary>
+    static readonly string[] PurchaseTypes = { "定点采购", "非定点采购" };
+
+    /// <summary>
+    /// 原材料对账: a row per kind of stock move (科目) of the period with its documents (单据张数) and amounts for each
+    /// summary category (the groups of the summaries) and purchase type (分类$采购方式, 分类$合计), per purchase type and in
+    /// all (合计); every column is there, the screen drops the empty ones.
+    /// </summary>
+    public DataTable RptProductCheck_Query(string customerId, string customerAddress, string bDate, string eDate)
+    {
+        var moves = Db.Query($"SELECT s.BillType, s.BillId, s.Category, {PurchaseType} AS PurchaseType, ABS(s.Amount) AS Amount {Moves} AND {InPeriod} ORDER BY s.Id",
+            customerId, All(customerAddress), bDate ?? "", eDate ?? "").Rows.Cast<DataRow>().ToList();
+        var columns = SumColumns.SelectMany(c => PurchaseTypes.Append("合计").Select(t => c.Substring(0, c.Length - 2) + t)).Concat(PurchaseTypes).Append("合计").ToList();
+        var check = new DataTable("ProductCheck");
+        check.Columns.Add("科目");
+        check.Columns.Add("单据张数", typeof(int));
+        foreach (string c in columns) check.Columns.Add(c, typeof(decimal));
+        foreach (var kind in moves.GroupBy(m => (string)m["BillType"]))
+        {
+            DataRow row = check.NewRow();
+            row["科目"] = kind.Key;
+            row["单据张数"] = kind.Select(m => m["BillId"]).Distinct().Count();
+            foreach (string c in columns)
+            {
+                string sum = c.Contains("$") ? c.Substring(0, c.LastIndexOf('$') + 1) + "金额" : null, type = c.Substring(c.LastIndexOf('$') + 1);
+                row[c] = kind.Where(m => (sum == null || SumColumn(m["Category"]) == sum) && (type == "合计" || type.Equals(m["PurchaseType"]))).Sum(m => Convert.ToDecimal(m["Amount"]));
+            }
+            check.Rows.Add(row);
+        }
+        return check;
+    }
+
+    /// <summary>The stock moves behind an amount of the check: of a kind, a summary category and a purchase type ("" any).</summary>
+    public DataTable RptProductCheckDetail(string customerId, string customerAddress, string bDate, string eDate, string type, string category, string purchaseType)
+    {
+        return OfCategory(Db.Query($@"SELECT s.BillDate AS 日期, s.BillId AS 单号, s.Category AS 分类, s.ProductName AS 商品名称, s.ProductDesc AS 产地品牌生产商, s.Grade AS 等级,
+                s.Unit AS 单位, ABS(s.Quantity) AS 数量, ABS(s.Amount) AS 金额, {PurchaseType} AS 采购方式
+            {Moves} AND {InPeriod} AND s.BillType = @p4 AND (@p5 = '' OR {PurchaseType} = @p5) ORDER BY s.BillDate, s.Id",
+            customerId, All(customerAddress), bDate ?? "", eDate ?? "", type ?? "", purchaseType ?? ""), "分类", category, "ProductCheckDetail");
+    }
+
+    const string PlanLineColumns = "d.Id, d.WeekMenuId, d.ProductName, d.ProductDesc, d.Grade, d.Unit, d.UnitPrice, d.Dosage, d.Days, d.BEDate, d.SupplyName, d.Remark, d.Amount";
+
+    /// <summary>A purchase plan (its weekly menu's year, season, week and address) with its lines; "-1" gives both tables empty.</summary>
+    public DataSet PurchasePlan_QueryById(string weekMenuId)
+    {
+        return Db.Set(Db.Query(@"SELECT w.WeekMenuId, w.CustomerId, w.CustomerAddress, w.Year, w.Season, w.WeekNO, p.UserName, p.OrderState
+                FROM PurchasePlan p JOIN CustomerWeekMenu w ON w.WeekMenuId = p.WeekMenuId WHERE p.WeekMenuId = @p0", weekMenuId).Named("PurchasePlan"),
+            Db.Query($"SELECT {PlanLineColumns}, d.SupplyId FROM PurchasePlanDetail d WHERE d.WeekMenuId = @p0 ORDER BY d.Id", weekMenuId).Named("PurchasePlanDetail"));
+    }
+
+    /// <summary>
+    /// 调取食谱: the lines a weekly menu needs, a product each: a person's quantities of its dishes times the meals'
+    /// diners, over the days it is served, at the latest price, from the latest supplier (else a linked supplier offering it).
+    /// </summary>
+    public DataTable PurchasePlan_BangdingData(string weekMenuId)
+    {
+        string diners = string.Format(MealOption, "Num");
+        var lines = Db.Query($@"SELECT Id, WeekMenuId, ProductName, ProductDesc, Grade, Unit, UnitPrice, Dosage, Days, Period, s.SupplyName, Remark,
+                ROUND(Dosage * IFNULL(UnitPrice, 0), 2) AS Amount, l.SupplyId
+            FROM (SELECT NULL AS Id, w.WeekMenuId, md.ProductName, MAX(lp.ProductDesc) AS ProductDesc, MAX(lp.Grade) AS Grade, MAX(md.Unit) AS Unit, MAX(lp.UnitPrice) AS UnitPrice,
+                    SUM(md.Quantity * {diners}) AS Dosage, COUNT(DISTINCT date(m.MenuDate)) AS Days, date(w.BDate) || '至' || date(w.EDate) AS Period, NULL AS Remark,
+                    COALESCE(MAX(lp.SupplyId), (SELECT p.SupplyId FROM SupplyProduct p JOIN SupplyCustomer sc ON sc.SupplyId = p.SupplyId
+                        WHERE sc.CustomerId = w.CustomerId AND p.ProductName = md.ProductName LIMIT 1)) AS SupplyId
+                FROM ({Meals}) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId
+                JOIN CustomerMenu dm ON dm.CustomerId = w.CustomerId AND dm.CustomerAddress = w.CustomerAddress AND dm.MenuName = m.MenuName
+                JOIN CustomerMenuDetail md ON md.MenuId = dm.Id
+                LEFT JOIN ({LatestPrices}) lp ON lp.CustomerId = w.CustomerId AND lp.CustomerAddress = w.CustomerAddress AND lp.ProductName = md.ProductName
+                WHERE w.WeekMenuId = @p0 GROUP BY md.ProductName) l
+            LEFT JOIN Supply s ON s.SupplyId = l.SupplyId ORDER BY ProductName", weekMenuId);
+        // The period is text (a computed …Date column would be read as a date).
+        lines.Columns["Period"].ColumnName = "BEDate";
+        return lines.Named("PurchasePlanDetail");
+    }
+
+    /// <summary>Saves a new plan (tables PurchasePlan and PurchasePlanDetail); its lines take the plan's menu.</summary>
+    public void PurchasePlan_Add(XmlDataSet ds) => SaveBill(ds.Set, "PurchasePlan", "WeekMenuId", null, false, null);
+
+    /// <summary>Saves an edited plan: its lines replaced by the sent ones.</summary>
+    public void PurchasePlan_Update(XmlDataSet ds) => SaveBill(ds.Set, "PurchasePlan", "WeekMenuId", null, true, DeletePlan);
+
+    static void DeletePlan(SqliteConnection con, SqliteTransaction tx, string id)
+    {
+        Db.Execute(con, tx, "DELETE FROM PurchasePlanDetail WHERE WeekMenuId = @p0", id);
+        Db.Execute(con, tx, "DELETE FROM PurchasePlan WHERE WeekMenuId = @p0", id);
+    }
+
+    public void PurchasePlan_Delete(string weekMenuId)
+    {
+        using var con = Db.Open();
+        using var tx = con.BeginTransaction();
+        DeletePlan(con, tx, weekMenuId);
+        tx.Commit();
+    }
+
+    /// <summary>
+    /// 提交订单: a plan whose every line has a supplier offering its product is ordered (OrderState 已订货); the lines
+    /// without one come back (menu, address, year, season, week, product, supplier) and their plan stays unordered.
+    /// </summary>
+    public DataTable PurchasePlan_SubmitOrder(DataTable dt, string addressUserNo)
+    {
+        DataTable refused = null;
+        foreach (DataRow plan in dt.Rows)
+        {
+            var lines = Db.Query(@"SELECT w.WeekMenuId, w.CustomerAddress, w.Year, w.Season, w.WeekNO, d.ProductName, d.SupplyName
+                FROM PurchasePlanDetail d JOIN CustomerWeekMenu w ON w.WeekMenuId = d.WeekMenuId
+                WHERE d.WeekMenuId = @p0 AND NOT EXISTS (SELECT 1 FROM SupplyProduct p WHERE p.SupplyId = d.SupplyId AND p.ProductName = d.ProductName) ORDER BY d.Id", plan["WeekMenuId"]);
+            if (lines.Rows.Count == 0) Db.Execute("UPDATE PurchasePlan SET OrderState = '已订货' WHERE WeekMenuId = @p0", plan["WeekMenuId"]);
+            else if (refused == null) refused = lines;
+            else refused.Merge(lines);
+        }
+        return (refused ?? new DataTable()).Named("Refused");
+    }
+
+    /// <summary>采购计划报表 of a weekly menu: its year, season, week and address, and its plan's lines in the report's order.</summary>
+    public DataSet QueryPurchasePlan(string weekMenuId)
+    {
+        return Db.Set(Db.Query("SELECT WeekMenuId, CustomerId, CustomerAddress, Year, Season, WeekNO FROM CustomerWeekMenu WHERE WeekMenuId = @p0", weekMenuId).Named("CustomerWeekMenu"),
+            Db.Query(@"SELECT WeekMenuId, ProductName, ProductDesc, Grade, Unit, UnitPrice, Dosage, Amount, Days, BEDate, SupplyName, Remark
+                FROM PurchasePlanDetail WHERE WeekMenuId = @p0 ORDER BY Id", weekMenuId).Named("PurchasePlanDetail"));
     }
 }

@@ -40,11 +40,11 @@ public partial class APIService
         return sums;
     }
 
-    /// <summary>Keeps the lines of a summary column's category ("" keeps all): the detail of a double-clicked amount.</summary>
-    static DataTable OfCategory(DataTable lines, string category, string name)
+    /// <summary>Keeps the lines (their category in <paramref name="column"/>) of a summary column's category ("" keeps all): the detail of a double-clicked amount.</summary>
+    static DataTable OfCategory(DataTable lines, string column, string category, string name)
     {
         foreach (DataRow r in lines.Select())
-            if (!string.IsNullOrEmpty(category) && CategoryOf(SumColumn(r["Category"])) != category) r.Delete();
+            if (!string.IsNullOrEmpty(category) && CategoryOf(SumColumn(r[column])) != category) r.Delete();
         lines.AcceptChanges();
         return lines.Named(name);
     }
@@ -65,7 +65,7 @@ public partial class APIService
         return OfCategory(Db.Query($@"SELECT r.PurchaseId, r.ReceiptDate, r.CustomerAddress, r.UserName, r.Remark, d.Category, d.ProductName, d.ProductDesc, d.Grade,
                 d.ProductionDate, d.ShelfLife, d.Unit, d.Quantity, d.UnitPrice, d.Amount, d.Remark AS LineRemark
             FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId WHERE {ReceiptPeriod} ORDER BY r.ReceiptId, d.Id",
-            customerId, All(customerAddress), date, date), category, "ReceiptSumDetail");
+            customerId, All(customerAddress), date, date), "Category", category, "ReceiptSumDetail");
     }
 
     const string DeliveryPeriod = @"o.CustomerId = @p0 AND (@p1 = '' OR o.CustomerAddress = @p1)
@@ -84,7 +84,7 @@ public partial class APIService
         return OfCategory(Db.Query($@"SELECT o.DeliveryId, o.DeliveryDate, o.CustomerAddress, o.UserName, o.Remark, l.Category, l.ProductName, l.ProductDesc, l.Grade,
                 l.ProductionDate, l.ShelfLife, l.Unit, l.Quantity, l.UnitPrice, l.Amount, l.Remark AS LineRemark, l.PurchaseId
             FROM DeliveryDetail l JOIN Delivery o ON o.DeliveryId = l.DeliveryId WHERE {DeliveryPeriod} ORDER BY o.DeliveryId, l.Id",
-            customerId, All(customerAddress), date, date), category, "DeliveryDetail");
+            customerId, All(customerAddress), date, date), "Category", category, "DeliveryDetail");
     }
 
     /// <summary>

@@ -127,7 +127,7 @@ public static class Db
 
     /// <summary>
     /// The declared type of a table column; for a computed column (which has none) the name says
-    /// it: 选择 and Is… are flags, amounts, quantities and prices decimal, …Date and …Time dates.
+    /// it: 选择 and Is… are flags, amounts, quantities and prices decimal, …Date and …Time dates (unless declared TEXT).
     /// </summary>
     static Type ClrType(string declared, string name)
     {
@@ -136,7 +136,7 @@ public static class Db
         {
             if (name == "选择" || (name.StartsWith("Is") && name.Length > 2 && char.IsUpper(name[2]))) return typeof(bool);
             if (name.EndsWith("Amount") || name.EndsWith("Quantity") || name.EndsWith("Price") || name == "Dosage" || name.EndsWith("金额") || name.EndsWith("数量")) return typeof(decimal);
-            if ((name.EndsWith("Date") || name.EndsWith("Time")) && d != "INTEGER") return typeof(DateTime);
+            if ((name.EndsWith("Date") || name.EndsWith("Time")) && d != "INTEGER" && d != "TEXT") return typeof(DateTime);
         }
         if (d.StartsWith("DECIMAL") || d.StartsWith("NUMERIC") || d.StartsWith("MONEY")) return typeof(decimal);
         if (d.StartsWith("DATETIME") || d == "DATE") return typeof(DateTime);

@@ -373,6 +373,35 @@ public interface IAPIService
     DataSet MenuBudget_Query(string customerId, string customerAddress, string weekNo, string dayOfWeek);
 
     // Reports
+    [OperationContract(Action = "http://tempuri.org/RptProductCheck_Query")]
+    DataTable RptProductCheck_Query(string customerId, string customerAddress, string bDate, string eDate);
+
+    [OperationContract(Action = "http://tempuri.org/RptProductCheckDetail")]
+    DataTable RptProductCheckDetail(string customerId, string customerAddress, string bDate, string eDate, string type, string category, string purchaseType);
+
+    [OperationContract(Action = "http://tempuri.org/PurchasePlan_QueryById")]
+    [return: XmlElement("PurchasePlan_QueryByIdResult")]
+    DataSet PurchasePlan_QueryById(string weekMenuId);
+
+    [OperationContract(Action = "http://tempuri.org/PurchasePlan_BangdingData")]
+    DataTable PurchasePlan_BangdingData(string weekMenuId);
+
+    [OperationContract(Action = "http://tempuri.org/PurchasePlan_Add")]
+    void PurchasePlan_Add(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/PurchasePlan_Update")]
+    void PurchasePlan_Update(XmlDataSet ds);
+
+    [OperationContract(Action = "http://tempuri.org/PurchasePlan_Delete")]
+    void PurchasePlan_Delete(string weekMenuId);
+
+    [OperationContract(Action = "http://tempuri.org/PurchasePlan_SubmitOrder")]
+    DataTable PurchasePlan_SubmitOrder(DataTable dt, string addressUserNo);
+
+    [OperationContract(Action = "http://tempuri.org/QueryPurchasePlan")]
+    [return: XmlElement("QueryPurchasePlanResult")]
+    DataSet QueryPurchasePlan(string weekNo);
+
     [OperationContract(Action = "http://tempuri.org/PurchasePlan_Query")]
     [return: XmlElement("PurchasePlan_QueryResult")]
     DataSet PurchasePlan_Query(string customerId, string customerAddress, string weekNo);

@@ -92,7 +92,7 @@ namespace EvnoLin.Tests
             Login("T001", "123456");
             frmMain_Old menu = OpenMenu();
             var buttons = menu.Controls.OfType<SimpleButton>().Where(b => b.Name != "btnExit").ToList();
-            Assert.Equal(26, buttons.Count);
+            Assert.Equal(27, buttons.Count);
             foreach (SimpleButton b in buttons)
             {
                 var before = Application.OpenForms.Cast<Form>().ToList();
