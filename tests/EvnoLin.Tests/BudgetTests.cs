@@ -75,9 +75,7 @@ namespace EvnoLin.Tests
             Assert.Contains("1 | 土豆烧蛋 | 禽蛋类 | 鸡蛋 |  | 90 | 0.01 | 箱 | 0.9 | 8 | 箱 | 720", page);
             Assert.Contains("每人每餐金额合计：1.22元    全校每餐金额合计：976元", page);
 
-            Ui.Call(frm, "frmDelivery_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
-            Assert.Equal(BarItemVisibility.Always, Ui.Get<BarButtonItem>(frm, "btnPost").Visibility);
-            Ui.Press(frm, "btnPost", dialog: f => Assert.NotNull(((DevExpress.XtraReports.UserDesigner.XRDesignFormExBase)f).Report.FindControl("tblDetail", false)));
+            Ui.OpensInDesigner(frm, "frmDelivery_KeyDown", "btnPost", "tblDetail");
             Assert.Empty(Ui.Errors);
             frm.Close();
             Ui.CloseMainMenu(menu);

@@ -18,7 +18,7 @@ namespace EvnoLin.Tests
     public class ReportTests
     {
         /// <summary>Makes the note of one box of eggs, opens a report screen from the menu with the period set, checks it, deletes the note.</summary>
-        static void WithEggIssued<T>(string button, Action<T> check) where T : Form
+        internal static void WithEggIssued<T>(string button, Action<T> check) where T : Form
         {
             frmDelivery notes = DeliveryTests.OpenNotes(out frmMain_Old menu);
             DeliveryTests.TickedEggNote(notes, "1");
@@ -120,8 +120,7 @@ namespace EvnoLin.Tests
             Assert.Contains(Enumerable.Range(4, cells.MaxDataRow - 3), r => cells[r, 0].StringValue == "鸡蛋" && cells[r, 11].StringValue == "1");
             System.IO.File.Delete(path);
 
-            Ui.Call(frm, "frmMonthJCC_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
-            Ui.Press(frm, "btnModify", dialog: f => Assert.NotNull(((DevExpress.XtraReports.UserDesigner.XRDesignFormExBase)f).Report.FindControl("tblDetail", false)));
+            Ui.OpensInDesigner(frm, "frmMonthJCC_KeyDown", "btnModify", "tblDetail");
             Assert.Empty(Ui.Errors);
         });
     }

@@ -125,8 +125,7 @@ namespace EvnoLin.Tests
             Assert.Equal("测试中学 单位每日出库报表", sheet[0][0]);
             Assert.Contains(sheet, r => r[1] == id && r[3] == "鸡蛋" && r[12] == "90");
 
-            Ui.Call(frm, "frmDeliverySum_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
-            Ui.Press(frm, "btnModify", dialog: f => Assert.NotNull(((DevExpress.XtraReports.UserDesigner.XRDesignFormExBase)f).Report.FindControl("tblDetail", true)));
+            Ui.OpensInDesigner(frm, "frmDeliverySum_KeyDown", "btnModify", "tblDetail");
             Assert.Empty(Ui.Errors);
         });
 

@@ -131,6 +131,13 @@ namespace EvnoLin.Tests
             Run(() => Get<BarButtonItem>(form, item).PerformClick(), answer, dialog);
         }
 
+        /// <summary>Ctrl+S (the form's key handler) and then its layout button: the designer opens a layout holding the named control.</summary>
+        public static void OpensInDesigner(Form form, string keyHandler, string item, string control)
+        {
+            Call(form, keyHandler, form, new KeyEventArgs(Keys.Control | Keys.S));
+            Press(form, item, dialog: f => Xunit.Assert.NotNull(((DevExpress.XtraReports.UserDesigner.XRDesignFormExBase)f).Report.FindControl(control, true)));
+        }
+
         /// <summary>The pages the stand-in printer printed while the action ran, in order.</summary>
         public static string[] Printed(Action print)
         {
