@@ -25,14 +25,14 @@ namespace EvnoLin.Tests
             Ui.Get<SimpleButton>(pick, "btnOK").PerformClick();
         }
 
-        /// <summary>调取食谱 on the plan list: week 46 picked in the plan dialog, its worked-out lines (to <paramref name="lines"/>) saved.</summary>
-        static void NewPlan(frmPurchasePlan plans, Action<DataTable> lines = null)
+        /// <summary>调取食谱 on the plan list: a weekly menu (week 46's) picked in the plan dialog, its worked-out lines (to <paramref name="lines"/>) saved.</summary>
+        static void NewPlan(frmPurchasePlan plans, Action<DataTable> lines = null, string weekMenuId = "W2026110901")
         {
             Ui.Press(plans, "btnAddNew", dialog: f =>
             {
                 if (f is frmSelectData pick)
                 {
-                    Pick(pick, "W2026110901");
+                    Pick(pick, weekMenuId);
                     return;
                 }
                 Ui.Get<EvnoLin.Control.ComboBoxEdit>(f, "cmbAddress").Text = "一号食堂";
@@ -50,9 +50,9 @@ namespace EvnoLin.Tests
             return plans;
         }
 
-        static void DeletePlan(frmPurchasePlan plans)
+        static void DeletePlan(frmPurchasePlan plans, string weekMenuId = "W2026110901")
         {
-            StockTests.Tick(plans, "WeekMenuId", "W2026110901");
+            StockTests.Tick(plans, "WeekMenuId", weekMenuId);
             Ui.Press(plans, "btnDelete", DialogResult.Yes);
         }
 
@@ -131,6 +131,21 @@ namespace EvnoLin.Tests
             DeletePlan(plans);
             Assert.Empty(Ui.Grid(plans).Rows);
             Assert.Contains(new APIService().SysLog_Query("T001", "", "", "采购计划表", "删除").Rows.Cast<DataRow>(), r => ((string)r["Remark"]).EndsWith("周数:46"));
+            plans.Close();
+            Ui.CloseMainMenu(menu);
+        }
+
+        [Fact]
+        public void APlanWhoseSupplierOffersEveryProductIsOrdered()
+        {
+            frmPurchasePlan plans = OpenPlans(out frmMain_Old menu);
+            NewPlan(plans, weekMenuId: "W2026112301");
+            StockTests.Tick(plans, "WeekMenuId", "W2026112301");
+            // Submitted, and the shop page not opened.
+            Ui.Run(() => Ui.Get<BarButtonItem>(plans, "btnSubmitOrder").PerformClick(), answers: new[] { DialogResult.Yes, DialogResult.No });
+            Assert.Equal(new[] { "是否提交选中记录?", "操作成功，商品已提交到购物车，是否前往购物车查看？" }, Ui.Messages);
+            Assert.Equal("已订货", Ui.Grid(plans).Select("WeekMenuId='W2026112301'").Single()["OrderState"]);
+            DeletePlan(plans, "W2026112301");
             plans.Close();
             Ui.CloseMainMenu(menu);
         }

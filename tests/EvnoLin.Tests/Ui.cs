@@ -44,10 +44,11 @@ namespace EvnoLin.Tests
         }
 
         /// <summary>
-        /// Runs an action while every message box that opens is answered with <paramref name="answer"/>,
-        /// and every other modal dialog is handed to <paramref name="dialog"/> (closed when it is null).
+        /// Runs an action while every message box that opens is answered with <paramref name="answer"/> (the first
+        /// ones with <paramref name="answers"/>, when given), and every other modal dialog is handed to
+        /// <paramref name="dialog"/> (closed when it is null).
         /// </summary>
-        public static void Run(Action action, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
+        public static void Run(Action action, DialogResult answer = DialogResult.OK, Action<Form> dialog = null, DialogResult[] answers = null)
         {
             Messages.Clear();
             Errors.Clear();
@@ -61,7 +62,7 @@ namespace EvnoLin.Tests
                     if (f.GetType().Name == "MessageBoxForm")
                     {
                         Messages.Add(Get<string>(f, "msgbox_text"));
-                        f.DialogResult = answer;
+                        f.DialogResult = answers != null && Messages.Count <= answers.Length ? answers[Messages.Count - 1] : answer;
                     }
                     else if (Loaded(f))
                     {

@@ -60,3 +60,9 @@ INSERT INTO CustomerWeekMenu (WeekMenuId, CustomerId, CustomerAddress, Year, Sea
   VALUES ('W2026110901', 'T001', '一号食堂', 2026, '秋', 46, '2026-11-09 00:00:00', '2026-11-09 00:00:00');
 INSERT INTO CustomerWeekMenuDetail (WeekMenuId, DayOfWeek, MenuDate, Lunch) VALUES ('W2026110901', '一', '2026-11-09 00:00:00', '土豆烧蛋'),
   ('W2026110901', '一', '2026-11-09 00:00:00', '土豆丝');
+-- Week 48: Monday's lunch is 冬瓜汤, of a product 测试供应商 offers.
+INSERT INTO CustomerMenu (CustomerId, CustomerAddress, MenuName) VALUES ('T001', '一号食堂', '冬瓜汤');
+INSERT INTO CustomerMenuDetail (MenuId, Category, ProductName, Unit, Quantity) SELECT Id, '蔬菜类', '冬瓜', '斤', 0.2 FROM CustomerMenu WHERE MenuName = '冬瓜汤';
+INSERT INTO CustomerWeekMenu (WeekMenuId, CustomerId, CustomerAddress, Year, Season, WeekNO, BDate, EDate)
+  VALUES ('W2026112301', 'T001', '一号食堂', 2026, '秋', 48, '2026-11-23 00:00:00', '2026-11-23 00:00:00');
+INSERT INTO CustomerWeekMenuDetail (WeekMenuId, DayOfWeek, MenuDate, Lunch) VALUES ('W2026112301', '一', '2026-11-23 00:00:00', '冬瓜汤');
