@@ -68,13 +68,7 @@ public partial class APIService
     }
 
     /// <summary>Deletes a note; what it took goes back into stock.</summary>
-    public void Delivery_Delete(string deliveryId)
-    {
-        using var con = Db.Open();
-        using var tx = con.BeginTransaction();
-        DeleteDelivery(con, tx, deliveryId);
-        tx.Commit();
-    }
+    public void Delivery_Delete(string deliveryId) => DeleteBill(DeleteDelivery, deliveryId);
 
     public void Delivery_UpdatePrint(string deliveryId) => Db.Execute("UPDATE Delivery SET IsPrint = 1 WHERE DeliveryId = @p0", deliveryId);
 

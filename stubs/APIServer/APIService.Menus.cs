@@ -111,13 +111,7 @@ public partial class APIService
         Db.Execute(con, tx, "DELETE FROM CustomerMenu WHERE Id = @p0", id);
     }
 
-    public void CustomerMenu_Delete(string id)
-    {
-        using var con = Db.Open();
-        using var tx = con.BeginTransaction();
-        DeleteMenu(con, tx, id);
-        tx.Commit();
-    }
+    public void CustomerMenu_Delete(string id) => DeleteBill(DeleteMenu, id);
 
     /// <summary>The amount of one dish of the address (0 for a name that is no dish).</summary>
     const string DishAmount = @"IFNULL((SELECT SUM(md.Amount) FROM CustomerMenu dm JOIN CustomerMenuDetail md ON md.MenuId = dm.Id
@@ -158,13 +152,7 @@ public partial class APIService
         Db.Execute(con, tx, "DELETE FROM CustomerWeekMenu WHERE WeekMenuId = @p0", id);
     }
 
-    public void CustomerWeekMenu_Delete(string weekMenuId)
-    {
-        using var con = Db.Open();
-        using var tx = con.BeginTransaction();
-        DeleteWeekMenu(con, tx, weekMenuId);
-        tx.Commit();
-    }
+    public void CustomerWeekMenu_Delete(string weekMenuId) => DeleteBill(DeleteWeekMenu, weekMenuId);
 
     /// <summary>The dishes of a plan's meals (w: the plan) with their ingredients (md).</summary>
     static readonly string PlanDishes = $@"FROM (SELECT DISTINCT WeekMenuId, MenuName FROM ({{0}})) pm JOIN CustomerWeekMenu w ON w.WeekMenuId = pm.WeekMenuId

@@ -95,6 +95,15 @@ public partial class APIService
         Db.Execute("DELETE FROM Receipt WHERE ReceiptId = @p0", receiptId);
     }
 
+    /// <summary>Deletes a document by its remove step, in one transaction.</summary>
+    static void DeleteBill(Action<SqliteConnection, SqliteTransaction, string> remove, string id)
+    {
+        using var con = Db.Open();
+        using var tx = con.BeginTransaction();
+        remove(con, tx, id);
+        tx.Commit();
+    }
+
     /// <summary>The stock move a document line makes; a SELECT of the lines follows.</summary>
     const string StockInsert = @"INSERT INTO Stock (BillId, BillType, BillDate, ReceiptId, PurchaseId, CustomerId, CustomerAddress, Category, ProductName, ProductDesc, Grade,
         ProductionDate, ShelfLife, Unit, UnitPrice, Quantity, Amount)";

@@ -211,13 +211,7 @@ public partial class APIService
         Db.Execute(con, tx, "DELETE FROM PurchasePlan WHERE WeekMenuId = @p0", id);
     }
 
-    public void PurchasePlan_Delete(string weekMenuId)
-    {
-        using var con = Db.Open();
-        using var tx = con.BeginTransaction();
-        DeletePlan(con, tx, weekMenuId);
-        tx.Commit();
-    }
+    public void PurchasePlan_Delete(string weekMenuId) => DeleteBill(DeletePlan, weekMenuId);
 
     /// <summary>
     /// 提交订单: a plan whose every line has a supplier offering its product is ordered (OrderState 已订货); the lines

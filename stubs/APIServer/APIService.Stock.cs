@@ -66,13 +66,7 @@ public partial class APIService
     }
 
     /// <summary>Deletes a slip; what it took goes back into stock.</summary>
-    public void Losses_Delete(string lossesId)
-    {
-        using var con = Db.Open();
-        using var tx = con.BeginTransaction();
-        DeleteLosses(con, tx, lossesId);
-        tx.Commit();
-    }
+    public void Losses_Delete(string lossesId) => DeleteBill(DeleteLosses, lossesId);
 
     const string BalanceLineColumns = "l.Id, l.BalanceId, l.Category, l.ProductName, l.ProductDesc, l.Grade, l.ProductionDate, l.ShelfLife, l.Unit, l.UnitPrice, l.Quantity, l.Amount, l.Remark, l.ReceiptId, l.PurchaseId";
 
@@ -115,13 +109,7 @@ public partial class APIService
         Db.Execute(con, tx, "DELETE FROM StockBalance WHERE BalanceId = @p0", id);
     }
 
-    public void StockBalance_Delete(string balanceId)
-    {
-        using var con = Db.Open();
-        using var tx = con.BeginTransaction();
-        DeleteBalance(con, tx, balanceId);
-        tx.Commit();
-    }
+    public void StockBalance_Delete(string balanceId) => DeleteBill(DeleteBalance, balanceId);
 
     /// <summary>
     /// 复核: the document is marked reviewed and each counted lot is set to its counted quantity, by a stock row
