@@ -5,9 +5,14 @@ namespace APIServer;
 /// <summary>Bill number ranges: entered or taken, enabled or not, used number by number when a bill is printed.</summary>
 public partial class APIService
 {
+    /// <summary>The voided numbers of a range (b).</summary>
+    const string Voided = "(SELECT COUNT(*) FROM BillPrintNumDetail x WHERE x.BillPrintNumId = b.Id AND x.Type = '2')";
+
+    /// <summary>The last number of a range (b) that was used, or the one before its start.</summary>
+    const string LastNum = "(SELECT IFNULL(MAX(x.Num), b.StartNum - 1) FROM BillPrintNumDetail x WHERE x.BillPrintNumId = b.Id)";
+
     const string RangeColumns = @"0 AS 选择, b.Id, b.CustomerId, c.CustomerName, b.CustomerAddress, b.BillType, b.IsEnable, b.StartNum, b.EndNum,
-        b.UseNum, (b.EndNum - b.StartNum + 1 - b.UseNum - (SELECT COUNT(*) FROM BillPrintNumDetail x WHERE x.BillPrintNumId = b.Id AND x.Type = '2')) AS SurplusNum,
-        (SELECT COUNT(*) FROM BillPrintNumDetail x WHERE x.BillPrintNumId = b.Id AND x.Type = '2') AS ZFCount, b.UserName, b.InputTime";
+        b.UseNum, (b.EndNum - b.StartNum + 1 - b.UseNum - " + Voided + ") AS SurplusNum, " + Voided + " AS ZFCount, b.UserName, b.InputTime";
 
     /// <summary>The customer's ranges of a bill type and address (全部 = all).</summary>
     public DataTable BillPrintNum_Query(string billType, string customerId, string customerAddress, string supplyId)
@@ -35,15 +40,14 @@ public partial class APIService
     public int BillPrintNum_GetNum(string customerId, string customerAddress, string billType)
     {
         object max = Db.Scalar("SELECT MAX(EndNum) FROM BillPrintNum WHERE CustomerId = @p0 AND CustomerAddress = @p1 AND BillType = @p2", customerId, customerAddress, billType);
-        return (max == null || max == DBNull.Value ? 0 : Convert.ToInt32(max)) + 1;
+        return (int)Number(max) + 1;
     }
 
     /// <summary>The next number to print on: the first enabled range with numbers left (Id, Num); no row when none is left.</summary>
     public DataTable BillPrintNum_GetUseNum(string customerId, string customerAddress, string billType)
     {
-        return Db.Query(@"SELECT b.Id, (SELECT IFNULL(MAX(x.Num), b.StartNum - 1) + 1 FROM BillPrintNumDetail x WHERE x.BillPrintNumId = b.Id) AS Num
-            FROM BillPrintNum b WHERE b.CustomerId = @p0 AND b.CustomerAddress = @p1 AND b.BillType = @p2 AND b.IsEnable = 1
-              AND (SELECT IFNULL(MAX(x.Num), b.StartNum - 1) FROM BillPrintNumDetail x WHERE x.BillPrintNumId = b.Id) < b.EndNum
+        return Db.Query($@"SELECT b.Id, {LastNum} + 1 AS Num
+            FROM BillPrintNum b WHERE b.CustomerId = @p0 AND b.CustomerAddress = @p1 AND b.BillType = @p2 AND b.IsEnable = 1 AND {LastNum} < b.EndNum
             ORDER BY b.StartNum LIMIT 1", customerId, customerAddress, billType).Named("UseNum");
     }
 
@@ -70,7 +74,7 @@ public partial class APIService
     /// <summary>A number of the range was printed on a bill: it is used.</summary>
     public void BillPrintNum_PrintUpdate(string id, string billId)
     {
-        var next = Db.Query("SELECT (SELECT IFNULL(MAX(x.Num), b.StartNum - 1) + 1 FROM BillPrintNumDetail x WHERE x.BillPrintNumId = b.Id) AS Num FROM BillPrintNum b WHERE b.Id = @p0", id);
+        var next = Db.Query($"SELECT {LastNum} + 1 AS Num FROM BillPrintNum b WHERE b.Id = @p0", id);
         if (next.Rows.Count == 0) return;
         Db.Execute("INSERT INTO BillPrintNumDetail (BillPrintNumId, Num, BillId, Type, InputTime) VALUES (@p0, @p1, @p2, '1', @p3)", id, next.Rows[0]["Num"], billId, DateTime.Now);
         Db.Execute("UPDATE BillPrintNum SET UseNum = UseNum + 1 WHERE Id = @p0", id);

@@ -95,7 +95,7 @@ public partial class APIService
             decimal stock = Convert.ToDecimal(Db.Scalar($@"SELECT IFNULL(SUM(s.Quantity), 0) FROM Stock s,
                     (SELECT @p3 AS ReceiptId, @p4 AS ProductName, @p5 AS ProductDesc, @p6 AS Grade, @p7 AS ProductionDate, @p8 AS Unit, @p9 AS UnitPrice) l
                 WHERE s.CustomerId = @p0 AND s.CustomerAddress = @p1 AND IFNULL(s.BillId, '') <> @p2 AND {SameLot}", args));
-            if (lot.Sum(x => x.line["Quantity"] == DBNull.Value ? 0m : Convert.ToDecimal(x.line["Quantity"])) > stock) shortage.Rows.Add(lot.First().line["ProductName"]);
+            if (lot.Sum(x => Number(x.line["Quantity"])) > stock) shortage.Rows.Add(lot.First().line["ProductName"]);
         }
         return shortage;
     }
@@ -127,11 +127,10 @@ public partial class APIService
         var result = Db.Query($"SELECT * FROM ({StockLots}) WHERE 0", "", "");
         result.Columns.Add("DeliveryQty", typeof(decimal));
         var menu = Db.Query($@"SELECT w.CustomerId, w.CustomerAddress, md.ProductName, md.Quantity * {string.Format(MealOption, "Num")} AS Quantity FROM ({Meals}) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId
-            JOIN CustomerMenu dm ON dm.CustomerId = w.CustomerId AND dm.CustomerAddress = w.CustomerAddress AND dm.MenuName = m.MenuName
-            JOIN CustomerMenuDetail md ON md.MenuId = dm.Id WHERE m.WeekMenuId = @p0 AND m.DayOfWeek = @p1 AND m.AMeal = @p2 ORDER BY md.Id", weekMenuId, dayOfWeek, aMeal);
+            {MealIngredients} WHERE m.WeekMenuId = @p0 AND m.DayOfWeek = @p1 AND m.AMeal = @p2 ORDER BY md.Id", weekMenuId, dayOfWeek, aMeal);
         foreach (DataRow need in menu.Rows)
         {
-            decimal left = need["Quantity"] == DBNull.Value ? 0m : Convert.ToDecimal(need["Quantity"]);
+            decimal left = Number(need["Quantity"]);
             var lots = Db.Query($"SELECT * FROM ({StockLots}) WHERE ProductName = @p2 AND date(InDate) <= date(@p3) ORDER BY ProductionDate, InDate",
                 need["CustomerId"], need["CustomerAddress"], need["ProductName"], menuDate);
             foreach (DataRow lot in lots.Rows)

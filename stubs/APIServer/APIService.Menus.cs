@@ -154,10 +154,12 @@ public partial class APIService
 
     public void CustomerWeekMenu_Delete(string weekMenuId) => DeleteBill(DeleteWeekMenu, weekMenuId);
 
-    /// <summary>The dishes of a plan's meals (w: the plan) with their ingredients (md).</summary>
-    static readonly string PlanDishes = $@"FROM (SELECT DISTINCT WeekMenuId, MenuName FROM ({{0}})) pm JOIN CustomerWeekMenu w ON w.WeekMenuId = pm.WeekMenuId
-        JOIN CustomerMenu dm ON dm.CustomerId = w.CustomerId AND dm.CustomerAddress = w.CustomerAddress AND dm.MenuName = pm.MenuName
+    /// <summary>The dish (dm) of a meal (m) of a plan (w) and its ingredients (md).</summary>
+    const string MealIngredients = @"JOIN CustomerMenu dm ON dm.CustomerId = w.CustomerId AND dm.CustomerAddress = w.CustomerAddress AND dm.MenuName = m.MenuName
         JOIN CustomerMenuDetail md ON md.MenuId = dm.Id";
+
+    /// <summary>The dishes of a plan's meals (m, w: the plan) with their ingredients (md), each dish once.</summary>
+    static readonly string PlanDishes = $"FROM (SELECT DISTINCT WeekMenuId, MenuName FROM ({{0}})) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId {MealIngredients}";
 
     /// <summary>更新菜品用料: the ingredients of the plan's dishes are priced at their latest receipts.</summary>
     public void SaveCustomerMenuForWeek(string weekMenuId)
@@ -170,7 +172,7 @@ public partial class APIService
     public DataSet QueryPublicMenu(string customerId, string customerAddress, string weekMenuId)
     {
         return Db.Set(Db.Query("SELECT DayOfWeek, MenuDate, Breakfast, Lunch, Dinner, AMPastry, PMPastry FROM CustomerWeekMenuDetail WHERE WeekMenuId = @p0 ORDER BY MenuDate, Id", weekMenuId).Named("CustomerWeekMenuDetail"),
-            Db.Query($"SELECT pm.MenuName, md.ProductName AS Material, md.Quantity AS Dosage, md.Unit {string.Format(PlanDishes, Meals)} WHERE w.WeekMenuId = @p0 ORDER BY pm.MenuName, md.Id", weekMenuId).Named("CustomerMenuDetail"));
+            Db.Query($"SELECT m.MenuName, md.ProductName AS Material, md.Quantity AS Dosage, md.Unit {string.Format(PlanDishes, Meals)} WHERE w.WeekMenuId = @p0 ORDER BY m.MenuName, md.Id", weekMenuId).Named("CustomerMenuDetail"));
     }
 
     /// <summary>
@@ -197,8 +199,7 @@ public partial class APIService
         var lines = Db.Query($@"SELECT 0 AS 序号, m.MenuName AS 菜品名称, md.Category AS 类别, md.ProductName AS 食材名称, md.ProductCode AS 编号, md.UnitPrice AS 单价,
                 md.Quantity AS 用量, md.Unit AS 单位, ROUND(IFNULL(md.Quantity, 0) * IFNULL(md.UnitPrice, 0), 2) AS 金额,
                 md.Quantity * {diners} AS 用量1, md.Unit AS 单位1, ROUND(IFNULL(md.Quantity, 0) * IFNULL(md.UnitPrice, 0) * {diners}, 2) AS 金额1
-            {from} JOIN CustomerMenu dm ON dm.CustomerId = w.CustomerId AND dm.CustomerAddress = w.CustomerAddress AND dm.MenuName = m.MenuName
-                JOIN CustomerMenuDetail md ON md.MenuId = dm.Id {where} ORDER BY m.MenuDate, m.DayRow, md.Id", weekMenuId, dayOfWeek, aMeal);
+            {from} {MealIngredients} {where} ORDER BY m.MenuDate, m.DayRow, md.Id", weekMenuId, dayOfWeek, aMeal);
         var dishes = lines.Rows.Cast<DataRow>().Select(r => r["菜品名称"]).Distinct().ToList();
         foreach (DataRow r in lines.Rows) r["序号"] = dishes.IndexOf(r["菜品名称"]) + 1;
         decimal Total(string column) => lines.Rows.Cast<DataRow>().Sum(r => Convert.ToDecimal(r[column]));

@@ -43,7 +43,7 @@ public partial class APIService
         string table = TableName(tbName), field = TableName(fieldName);
         string stem = prefix + DateTime.Now.ToString("yyyyMMdd");
         object max = Db.Scalar($"SELECT MAX(CAST(substr([{field}], @p1, 4) AS INT)) FROM [{table}] WHERE [{field}] LIKE @p0 || '%'", stem, stem.Length + 1);
-        int next = (max == null || max == DBNull.Value ? 0 : Convert.ToInt32(max)) + 1;
+        int next = (int)Number(max) + 1;
         return stem + next.ToString("0000");
     }
 
@@ -56,11 +56,13 @@ public partial class APIService
     public string Receipt_Add(XmlDataSet ds) => SaveBill(ds.Set, "Receipt", "ReceiptId", "PurchaseId", false, null);
 
     /// <summary>Saves an edited receipt: the header (its purchase number kept) and its lines replaced.</summary>
-    public void Receipt_Update(XmlDataSet ds) => SaveBill(ds.Set, "Receipt", "ReceiptId", "PurchaseId", true, (con, tx, id) =>
+    public void Receipt_Update(XmlDataSet ds) => SaveBill(ds.Set, "Receipt", "ReceiptId", "PurchaseId", true, DeleteReceipt);
+
+    static void DeleteReceipt(SqliteConnection con, SqliteTransaction tx, string id)
     {
         Db.Execute(con, tx, "DELETE FROM ReceiptDetail WHERE ReceiptId = @p0", id);
         Db.Execute(con, tx, "DELETE FROM Receipt WHERE ReceiptId = @p0", id);
-    });
+    }
 
     /// <summary>
     /// Saves a document sent as its header (table <paramref name="table"/>) and lines (table + "Detail"), the lines
@@ -89,11 +91,7 @@ public partial class APIService
         return id;
     }
 
-    public void Receipt_Delete(string receiptId)
-    {
-        Db.Execute("DELETE FROM ReceiptDetail WHERE ReceiptId = @p0", receiptId);
-        Db.Execute("DELETE FROM Receipt WHERE ReceiptId = @p0", receiptId);
-    }
+    public void Receipt_Delete(string receiptId) => DeleteBill(DeleteReceipt, receiptId);
 
     /// <summary>Deletes a document by its remove step, in one transaction.</summary>
     static void DeleteBill(Action<SqliteConnection, SqliteTransaction, string> remove, string id)

@@ -14,8 +14,7 @@ public partial class APIService
         var plans = Db.Query($@"SELECT 0 AS 选择, p.WeekMenuId, p.CustomerId, c.CustomerName, p.CustomerAddress, w.Year, w.Season, w.WeekNO, p.UserName, p.OrderState
             FROM PurchasePlan p LEFT JOIN CustomerWeekMenu w ON w.WeekMenuId = p.WeekMenuId LEFT JOIN Customer c ON c.CustomerId = p.CustomerId
             WHERE {where} ORDER BY w.Year DESC, w.WeekNO DESC", args);
-        var lines = Db.Query($@"SELECT d.Id, d.WeekMenuId, d.ProductName, d.ProductDesc, d.Grade, d.Unit, d.UnitPrice, d.Dosage, d.Days, d.BEDate,
-            d.SupplyName, d.Remark, d.Amount FROM PurchasePlanDetail d JOIN PurchasePlan p ON p.WeekMenuId = d.WeekMenuId WHERE {where} ORDER BY d.Id", args);
+        var lines = Db.Query($"SELECT {PlanLineColumns} FROM PurchasePlanDetail d JOIN PurchasePlan p ON p.WeekMenuId = d.WeekMenuId WHERE {where} ORDER BY d.Id", args);
         return Db.Set(plans.Named("PurchasePlan"), lines.Named("PurchasePlanDetail"));
     }
 
@@ -49,8 +48,8 @@ public partial class APIService
             customerId, All(customerAddress), bDate ?? "", eDate ?? "", productName ?? "");
         foreach (DataRow r in moves.Rows)
         {
-            quantity += Convert.ToDecimal(r["RQuantity"] == DBNull.Value ? 0m : r["RQuantity"]) - Convert.ToDecimal(r["DQuantity"] == DBNull.Value ? 0m : r["DQuantity"]);
-            amount += Convert.ToDecimal(r["RAmount"] == DBNull.Value ? 0m : r["RAmount"]) - Convert.ToDecimal(r["DAmount"] == DBNull.Value ? 0m : r["DAmount"]);
+            quantity += Number(r["RQuantity"]) - Number(r["DQuantity"]);
+            amount += Number(r["RAmount"]) - Number(r["DAmount"]);
             r["SQuantity"] = quantity;
             r["SAmount"] = amount;
         }
@@ -189,8 +188,7 @@ public partial class APIService
                     COALESCE(MAX(lp.SupplyId), (SELECT p.SupplyId FROM SupplyProduct p JOIN SupplyCustomer sc ON sc.SupplyId = p.SupplyId
                         WHERE sc.CustomerId = w.CustomerId AND p.ProductName = md.ProductName LIMIT 1)) AS SupplyId
                 FROM ({Meals}) m JOIN CustomerWeekMenu w ON w.WeekMenuId = m.WeekMenuId
-                JOIN CustomerMenu dm ON dm.CustomerId = w.CustomerId AND dm.CustomerAddress = w.CustomerAddress AND dm.MenuName = m.MenuName
-                JOIN CustomerMenuDetail md ON md.MenuId = dm.Id
+                {MealIngredients}
                 LEFT JOIN ({LatestPrices}) lp ON lp.CustomerId = w.CustomerId AND lp.CustomerAddress = w.CustomerAddress AND lp.ProductName = md.ProductName
                 WHERE w.WeekMenuId = @p0 GROUP BY md.ProductName) l
             LEFT JOIN Supply s ON s.SupplyId = l.SupplyId ORDER BY ProductName", weekMenuId);

@@ -19,6 +19,9 @@ public partial class APIService : IAPIService
         return name;
     }
 
+    /// <summary>A number the database may leave empty (null or DBNull): 0 then.</summary>
+    static decimal Number(object v) => v == DBNull.Value ? 0m : Convert.ToDecimal(v);
+
     public DataSet CustomerLogin(string userNo, string sign)
     {
         var user = Db.Query("SELECT CustomerId, CustomerName AS UserName, 1 AS IsMain, IsAdmin, CustomerId AS AddressUserNo FROM Customer WHERE CustomerId = @p0 AND Password = @p1", userNo, sign);
