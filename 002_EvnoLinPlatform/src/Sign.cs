@@ -59,6 +59,19 @@ namespace EvnoLin.Platform
             return isEdit;
         }
 
+        /// <summary>
+        /// 食堂地址下拉框：只列出可以编辑的地址，默认第一个
+        /// </summary>
+        public static void SetEditAddress(EvnoLin.Control.ComboBoxEdit cmbAddress)
+        {
+            cmbAddress.Properties.Items.Clear();
+            foreach (string str in LoginInfo.AddrList)
+            {
+                if (CheckEditRole(str)) cmbAddress.Properties.Items.Add(str);
+            }
+            if (cmbAddress.Properties.Items.Count > 0) cmbAddress.SelectedIndex = 0;
+        }
+
         public static void SetDefault(DataTable dt, EvnoLin.Control.ComboBoxEdit cmbAddress)
         {
             foreach (DataRow dr in dt.Rows)

@@ -21,12 +21,7 @@ namespace EvnoLin.Platform
 
         private void frmBillPrintNumEdit_Load(object sender, EventArgs e)
         {
-            this.cmbAddress.Properties.Items.Clear();
-            foreach (string addr in LoginInfo.AddrList)
-            {
-                if (UsersRole.CheckEditRole(addr)) this.cmbAddress.Properties.Items.Add(addr);
-            }
-            if (this.cmbAddress.Properties.Items.Count > 0) this.cmbAddress.SelectedIndex = 0;
+            UsersRole.SetEditAddress(this.cmbAddress);
             this.txtStartNum.Properties.ReadOnly = Type == "2";
             this.cmbAddress.TextChanged += new EventHandler(RangeChanged);
             this.cmbBillType.TextChanged += new EventHandler(RangeChanged);

@@ -24,12 +24,7 @@ namespace EvnoLin.Platform
 
         private void frmCustomerMenuEdit_Load(object sender, EventArgs e)
         {
-            this.cmbAddress.Properties.Items.Clear();
-            foreach (string addr in LoginInfo.AddrList)
-            {
-                if (UsersRole.CheckEditRole(addr)) this.cmbAddress.Properties.Items.Add(addr);
-            }
-            if (this.cmbAddress.Properties.Items.Count > 0) this.cmbAddress.SelectedIndex = 0;
+            UsersRole.SetEditAddress(this.cmbAddress);
 
             DataSet ds = !string.IsNullOrEmpty(Id) ? service.CustomerMenu_QueryById(Id) : CopyData;
             if (ds != null)

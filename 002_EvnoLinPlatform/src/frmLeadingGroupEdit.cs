@@ -21,11 +21,7 @@ namespace EvnoLin.Platform
 
         private void frmLeadingGroupEdit_Load(object sender, EventArgs e)
         {
-            this.cmbAddress.Properties.Items.Clear();
-            foreach (string addr in LoginInfo.AddrList)
-            {
-                if (UsersRole.CheckEditRole(addr)) this.cmbAddress.Properties.Items.Add(addr);
-            }
+            UsersRole.SetEditAddress(this.cmbAddress);
             if (!string.IsNullOrEmpty(Id))
             {
                 DataRow dr = new APIService().LeadingGroup_QueryById(Id).Rows[0];
@@ -36,7 +32,6 @@ namespace EvnoLin.Platform
                 this.txtRemark.Text = dr["Remark"].ToString();
             }
             if (this.cmbAddress.Properties.Items.Contains(CustomerAddress)) this.cmbAddress.Text = CustomerAddress;
-            else if (this.cmbAddress.Properties.Items.Count > 0) this.cmbAddress.SelectedIndex = 0;
         }
 
         private void btnOK_Click(object sender, EventArgs e)

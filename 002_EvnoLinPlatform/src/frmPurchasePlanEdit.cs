@@ -23,12 +23,7 @@ namespace EvnoLin.Platform
 
         private void frmPurchasePlanEdit_Load(object sender, EventArgs e)
         {
-            this.cmbAddress.Properties.Items.Clear();
-            foreach (string addr in LoginInfo.AddrList)
-            {
-                if (UsersRole.CheckEditRole(addr)) this.cmbAddress.Properties.Items.Add(addr);
-            }
-            if (this.cmbAddress.Properties.Items.Count > 0) this.cmbAddress.SelectedIndex = 0;
+            UsersRole.SetEditAddress(this.cmbAddress);
             DataSet ds = service.PurchasePlan_QueryById(string.IsNullOrEmpty(WeekMenuId) ? "-1" : WeekMenuId);
             dtPlan = ds.Tables[0];
             if (dtPlan.Rows.Count > 0)

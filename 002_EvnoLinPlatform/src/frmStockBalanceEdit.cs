@@ -25,12 +25,7 @@ namespace EvnoLin.Platform
 
         private void frmStockBalanceEdit_Load(object sender, EventArgs e)
         {
-            this.cmbAddress.Properties.Items.Clear();
-            foreach (string addr in LoginInfo.AddrList)
-            {
-                if (UsersRole.CheckEditRole(addr)) this.cmbAddress.Properties.Items.Add(addr);
-            }
-            if (this.cmbAddress.Properties.Items.Count > 0) this.cmbAddress.SelectedIndex = 0;
+            UsersRole.SetEditAddress(this.cmbAddress);
             if (!string.IsNullOrEmpty(CustomerAddress)) this.cmbAddress.Text = CustomerAddress;
             this.txtBalanceDate.DateTime = DateTime.Today;
 
