@@ -641,16 +641,15 @@ namespace EvnoLin.Platform
             if (e.Column.FieldName == "Quantity")
             {
                 DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
-                dr["Amount"] = DataConverter.ToDecimal(dr["Quantity"]) * DataConverter.ToDecimal(dr["UnitPrice"]);
                 // A quantity above stock is reset to the stock figure (the amount follows), and focus
                 // moves on to the price column.
                 if (DataConverter.ToDecimal(dr["Quantity"]) > DataConverter.ToDecimal(dr["StockQuantity"]))
                 {
                     Message.ShowMessage("当前库存" + DataConverter.ToDecimal(dr["StockQuantity"]) + "数量不足，请重新输入！");
                     dr["Quantity"] = dr["StockQuantity"];
-                    dr["Amount"] = DataConverter.ToDecimal(dr["Quantity"]) * DataConverter.ToDecimal(dr["UnitPrice"]);
                     gridView1.FocusedColumn = gridView1.Columns["UnitPrice"];
                 }
+                dr["Amount"] = DataConverter.ToDecimal(dr["Quantity"]) * DataConverter.ToDecimal(dr["UnitPrice"]);
             }
             else if (e.Column.FieldName == "UnitPrice")
             {

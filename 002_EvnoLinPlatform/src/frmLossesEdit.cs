@@ -362,18 +362,16 @@ namespace EvnoLin.Platform
             if (e.Column.FieldName == "Quantity")
             {
                 DataRow dr = gridView1.GetDataRow(gridView1.FocusedRowHandle);
-                // The amount is recomputed before the stock check, and again when the quantity is
-                // then clamped to stock.
-                dr["Amount"] = DataConverter.ToDecimal(dr["Quantity"]) * DataConverter.ToDecimal(dr["UnitPrice"]);
                 if (DataConverter.ToDecimal(dr["Quantity"]) > DataConverter.ToDecimal(dr["StockQuantity"]))
                 {
                     Message.ShowMessage("当前库存" + DataConverter.ToDecimal(dr["StockQuantity"]) + "数量不足，请重新输入！");
                     // An over-stock entry is replaced with the full stock quantity rather than
                     // rejected, and focus moves on to the price column.
                     dr["Quantity"] = dr["StockQuantity"];
-                    dr["Amount"] = DataConverter.ToDecimal(dr["Quantity"]) * DataConverter.ToDecimal(dr["UnitPrice"]);
                     gridView1.FocusedColumn = gridView1.Columns["UnitPrice"];
                 }
+                // The amount follows the quantity, as clamped to stock.
+                dr["Amount"] = DataConverter.ToDecimal(dr["Quantity"]) * DataConverter.ToDecimal(dr["UnitPrice"]);
             }
             else if (e.Column.FieldName == "UnitPrice")
             {
