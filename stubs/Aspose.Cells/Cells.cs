@@ -103,21 +103,24 @@ namespace Aspose.Cells
         internal readonly ICell C;
         internal Cell(Worksheet sheet, ICell cell) { this.sheet = sheet; C = cell; }
 
-        public void PutValue(object value)
+        public void PutValue(object value) => Put(C, value);
+
+        /// <summary>Writes a value: empty, text, a flag, a date as yyyy-MM-dd or a number.</summary>
+        internal static void Put(ICell c, object value)
         {
             switch (value)
             {
-                case null: C.SetCellValue((string)null); break;
-                case DBNull _: C.SetCellValue((string)null); break;
-                case string s: C.SetCellValue(s); break;
-                case bool b: C.SetCellValue(b); break;
-                case DateTime d: C.SetCellValue(d.ToString("yyyy-MM-dd")); break;
-                case IConvertible n when IsNumber(value): C.SetCellValue(n.ToDouble(null)); break;
-                default: C.SetCellValue(value.ToString()); break;
+                case null: c.SetCellValue((string)null); break;
+                case DBNull _: c.SetCellValue((string)null); break;
+                case string s: c.SetCellValue(s); break;
+                case bool b: c.SetCellValue(b); break;
+                case DateTime d: c.SetCellValue(d.ToString("yyyy-MM-dd")); break;
+                case IConvertible n when IsNumber(value): c.SetCellValue(n.ToDouble(null)); break;
+                default: c.SetCellValue(value.ToString()); break;
             }
         }
 
-        internal static bool IsNumber(object v) => v is int || v is long || v is short || v is decimal || v is double || v is float || v is byte;
+        static bool IsNumber(object v) => v is int || v is long || v is short || v is decimal || v is double || v is float || v is byte;
 
         public object Value
         {
@@ -251,17 +254,9 @@ namespace Aspose.Cells
                 Match m = Marker.Match(text);
                 if (!m.Success || m.Groups[1].Value != "$") continue;
                 values.TryGetValue(m.Groups[2].Value, out object v);
-                if (m.Value == text.Trim()) SetValue(c, v);
+                if (m.Value == text.Trim()) Cell.Put(c, v);
                 else c.SetCellValue(Marker.Replace(text, x => values.TryGetValue(x.Groups[2].Value, out object o) ? Convert.ToString(o) : ""));
             }
-        }
-
-        static void SetValue(ICell c, object v)
-        {
-            if (v == null || v == DBNull.Value) c.SetCellValue("");
-            else if (v is DateTime d) c.SetCellValue(d.ToString("yyyy-MM-dd"));
-            else if (Cell.IsNumber(v)) c.SetCellValue(Convert.ToDouble(v));
-            else c.SetCellValue(v.ToString());
         }
 
         /// <summary>Writes the table's rows from the marker row down; returns the number of rows written.</summary>
@@ -285,7 +280,7 @@ namespace Aspose.Cells
                 {
                     ICell c = row.GetCell(col) ?? row.CreateCell(col);
                     c.CellStyle = style;
-                    SetValue(c, table.Columns.Contains(field) ? table.Rows[i][field] : null);
+                    Cell.Put(c, table.Columns.Contains(field) ? table.Rows[i][field] : null);
                 }
                 FillValues(row);
             }
