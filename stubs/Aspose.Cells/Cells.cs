@@ -137,7 +137,8 @@ namespace Aspose.Cells
             }
         }
 
-        public string StringValue => Value?.ToString() ?? "";
+        /// <summary>The text the sheet shows: a date cell as a date in its format, not its serial number.</summary>
+        public string StringValue => C.CellType == CellType.Numeric && DateUtil.IsCellDateFormatted(C) ? new DataFormatter().FormatCellValue(C) : Value?.ToString() ?? "";
 
         public Style GetStyle() => new Style(sheet.Workbook, C.CellStyle);
 

@@ -84,6 +84,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A date picker that may be empty: Text is "" and EditValue null then.</summary>
     public class DateEdit : DateTimePicker
     {
+        static readonly System.Drawing.Font CalendarChinese = new System.Drawing.Font("Noto Sans CJK SC", 9F);
         bool empty, picking;
         public event EventHandler EditValueChanged;
         public object MenuManager { get; set; }
@@ -93,7 +94,7 @@ namespace DevExpress.XtraEditors
         public DateEdit()
         {
             Format = DateTimePickerFormat.Custom;
-            CalendarFont = new System.Drawing.Font("Noto Sans CJK SC", 9F);
+            CalendarFont = CalendarChinese;
             DropDown += (s, e) => picking = true;
             Value = DateTime.Today; // a day taken from the calendar keeps this time of day: midnight, as a date editor gives
             Properties.Owner = this;
@@ -106,6 +107,7 @@ namespace DevExpress.XtraEditors
         {
             empty = value;
             CustomFormat = empty ? " " : FormatString;
+            Invalidate(); // Mono's picker does not redraw for a new format
         }
 
         public DateTime DateTime
@@ -157,6 +159,13 @@ namespace DevExpress.XtraEditors
             base.OnGotFocus(e);
             if (picking && empty) { SetEmpty(false); OnValueChanged(e); }
             picking = false;
+        }
+
+        /// <summary>Mono gives the calendar the editor's font when that changes (a form's font, say): it keeps its own.</summary>
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            CalendarFont = CalendarChinese;
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

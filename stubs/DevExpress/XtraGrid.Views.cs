@@ -97,7 +97,8 @@ namespace DevExpress.XtraGrid.Views.Base
     public abstract class ColumnView : BaseView
     {
         int lastFocused = -1;
-        bool binding, inCellChange;
+        bool binding, inCellChange, removing;
+        object editStart;
         DataGridView hooked;
 
         protected ColumnView()
@@ -143,6 +144,7 @@ namespace DevExpress.XtraGrid.Views.Base
 
         /// <summary>The rows the footer sums: rows added to or taken from its table update the footer.</summary>
         DataView summed;
+        DataTable boundTable;
 
         internal override void Bind()
         {
@@ -153,9 +155,11 @@ namespace DevExpress.XtraGrid.Views.Base
             {
                 Hook(g);
                 DataView dv = DataView;
-                if (dv != null && Columns.Count == 0)
+                // An empty view or a new table takes the table's columns that the view lacks; the same table keeps the view's.
+                if (dv != null && (Columns.Count == 0 || dv.Table != boundTable))
                     foreach (DataColumn dc in dv.Table.Columns)
-                        Columns.Add(new GridColumn { FieldName = dc.ColumnName, Name = "col" + dc.ColumnName });
+                        if (Columns[dc.ColumnName] == null) Columns.Add(new GridColumn { FieldName = dc.ColumnName, Name = "col" + dc.ColumnName });
+                boundTable = dv?.Table;
                 g.DataSource = null;
                 g.Columns.Clear();
                 foreach (GridColumn c in Columns)
@@ -177,7 +181,15 @@ namespace DevExpress.XtraGrid.Views.Base
                     c.Apply();
                 }
                 g.DataSource = dv;
-                if (dv != null && summed != dv) { summed = dv; dv.ListChanged += (o, e) => { if (summed == o) UpdateFooter(); }; }
+                if (dv != null && summed != dv)
+                {
+                    summed = dv;
+                    dv.ListChanged += (o, e) => { if (summed == o) UpdateFooter(); };
+                    // The grid moves its current cell while it takes a row away: the editor is closed first (its value
+                    // would go to the row being taken) and the focus is told once the row is gone.
+                    dv.Table.RowDeleting += (o, e) => { removing = true; if (Grid?.IsCurrentCellInEditMode == true) Grid.CancelEdit(); };
+                    dv.Table.RowDeleted += (o, e) => { removing = false; RaiseFocusIfChanged(); };
+                }
                 g.AllowUserToAddRows = false;
                 ApplyEditable();
                 UpdateFooter();
@@ -191,10 +203,14 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (hooked == g) return;
             hooked = g;
-            g.CurrentCellChanged += (s, e) => { if (!binding) RaiseFocusIfChanged(); };
+            g.CurrentCellChanged += (s, e) => { if (!binding && !removing) RaiseFocusIfChanged(); };
+            g.CellBeginEdit += (s, e) => editStart = g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             g.CellValueChanged += (s, e) =>
             {
                 if (binding || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                // An editor left with the value it opened with changes nothing.
+                if (g.IsCurrentCellInEditMode && g.CurrentCell.RowIndex == e.RowIndex && g.CurrentCell.ColumnIndex == e.ColumnIndex
+                    && Convert.ToString(g.CurrentCell.Value) == Convert.ToString(editStart)) return;
                 GridColumn c = Columns[g.Columns[e.ColumnIndex].Name];
                 inCellChange = true;
                 try { CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(e.RowIndex, c, g.Rows[e.RowIndex].Cells[e.ColumnIndex].Value)); }
@@ -238,6 +254,8 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (row < 0 || col < 0) return;
             GridColumn c = Columns[Grid.Columns[col].Name];
+            // The click that opened the cell's editor is over: the picked value is written to the row, not under the editor.
+            Grid.EndEdit();
             if (c?.ColumnEdit is RepositoryItemButtonEdit b && !(b is RepositoryItemComboBox) && !(b is RepositoryItemDateEdit))
                 b.RaiseButtonClick(this, new XtraEditors.Controls.ButtonPressedEventArgs(b.Buttons.FirstOrDefault() ?? new XtraEditors.Controls.EditorButton()));
         }

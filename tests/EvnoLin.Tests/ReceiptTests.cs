@@ -31,12 +31,21 @@ namespace EvnoLin.Tests
                 }
                 Ui.Get<ButtonEdit>(f, "SelSupply").PerformClick(new DevExpress.XtraEditors.Controls.EditorButton());
                 GridView view = Ui.Get<GridView>(f, "gridView1");
+                // A line begun and taken away again with 删除 while its cell is under edit.
+                view.AddNewRow();
+                DataGridView grid = view.GridControl.DataGrid;
+                grid.CurrentCell = grid.Rows[0].Cells["Quantity"];
+                grid.BeginEdit(true);
+                Ui.Get<BarButtonItem>(f, "btnDelete").PerformClick();
                 for (int i = 0; i < lines.Length; i++)
                 {
                     while (view.RowCount <= i) view.AddNewRow();
                     Ui.EditCell(view, i, "ProductName", lines[i].product);
                     Ui.EditCell(view, i, "Quantity", lines[i].quantity);
-                    if (price != null) Ui.EditCell(view, i, "UnitPrice", price);
+                    if (price == null) continue;
+                    Ui.EditCell(view, i, "UnitPrice", price);
+                    // The product cell opened again and left as it was keeps the typed price.
+                    Ui.EditCell(view, i, "ProductName", lines[i].product);
                 }
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             };

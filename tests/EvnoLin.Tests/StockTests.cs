@@ -35,6 +35,9 @@ namespace EvnoLin.Tests
             Assert.Equal("商品名称", cells[1, 1].StringValue);
             Assert.DoesNotContain(Enumerable.Range(0, 16).Select(c => cells[1, c].StringValue), h => h == "Color");
             System.IO.File.Delete(path);
+            // The next search rebinds the grid with its colour column, hidden again.
+            Ui.Run(() => Ui.Get<BarButtonItem>(frm, "btnSearch").PerformClick());
+            Assert.False(Ui.Get<GridView>(frm, "gridView1").Columns["Color"].Visible);
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -197,18 +200,23 @@ namespace EvnoLin.Tests
             Ui.CloseMainMenu(menu);
         }
 
-        /// <summary>Writes an opening-balance sheet: the header row, then one row of flour in 一号食堂.</summary>
+        /// <summary>Writes an opening-balance sheet as Excel keeps it: the header row, then one row of flour in 一号食堂 whose production date is a date cell.</summary>
         static string OpeningSheet(params string[] headers)
         {
-            var book = new Aspose.Cells.Workbook();
-            string[] values = { "QC0001", "一号食堂", "粮油类", "面粉", "本地", "一级", "2026-11-20", "180", "袋", "10", "3", "" };
+            var book = new NPOI.HSSF.UserModel.HSSFWorkbook();
+            NPOI.SS.UserModel.ISheet sheet = book.CreateSheet();
+            NPOI.SS.UserModel.ICellStyle date = book.CreateCellStyle();
+            date.DataFormat = 14;
+            string[] values = { "QC0001", "一号食堂", "粮油类", "面粉", "本地", "一级", null, "180", "袋", "10", "3", "" };
             for (int c = 0; c < headers.Length; c++)
             {
-                book.Worksheets[0].Cells[0, c].PutValue(headers[c]);
-                book.Worksheets[0].Cells[1, c].PutValue(values[c]);
+                (sheet.GetRow(0) ?? sheet.CreateRow(0)).CreateCell(c).SetCellValue(headers[c]);
+                NPOI.SS.UserModel.ICell cell = (sheet.GetRow(1) ?? sheet.CreateRow(1)).CreateCell(c);
+                if (values[c] != null) cell.SetCellValue(values[c]);
+                else { cell.SetCellValue(new DateTime(2026, 11, 20)); cell.CellStyle = date; }
             }
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "opening-" + Guid.NewGuid().ToString("N") + ".xls");
-            book.Save(path);
+            using (var file = System.IO.File.Create(path)) book.Write(file);
             return path;
         }
 
@@ -227,6 +235,7 @@ namespace EvnoLin.Tests
                 if (f is frmStockBalanceEdit edit)
                 {
                     Assert.Equal("一号食堂", Ui.Get<EvnoLin.Control.ComboBoxEdit>(edit, "cmbAddress").Text);
+                    Assert.Equal(new DateTime(2026, 11, 20), Ui.Grid(edit).Rows[0]["ProductionDate"]);
                     Ui.Get<SimpleButton>(edit, "btnOK").PerformClick();
                 }
                 else Ui.SaveAs(f, sheet);

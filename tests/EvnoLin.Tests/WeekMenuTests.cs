@@ -18,7 +18,7 @@ namespace EvnoLin.Tests
         static frmCustomerWeekMenu OpenPlans(out frmMain_Old menu) => StockTests.OpenScreen<frmCustomerWeekMenu>("btnWeekMenu", out menu);
 
         /// <summary>
-        /// A new plan as a user makes it: week number and dates, then 土豆丝 picked into the first lunch cell;
+        /// A new plan as a user makes it: week number and dates, then 土豆丝 picked into the first lunch cell by a double-click;
         /// the grid's row count before the pick goes to <paramref name="rows"/>.
         /// </summary>
         static Action<Form> NewPlan(string weekNo, DateTime from, DateTime to, Action<int> rows = null)
@@ -36,9 +36,11 @@ namespace EvnoLin.Tests
                 Ui.Get<EvnoLin.Control.DateEdit>(f, "EDate").DateTime = to;
                 GridView view = Ui.Get<GridView>(f, "gridView1");
                 rows?.Invoke(view.RowCount);
-                view.FocusedRowHandle = 0;
-                view.FocusedColumn = view.Columns["Lunch"];
-                Ui.Call(f, "btnBreakfast_ButtonClick", null, null);
+                // A double-click in the cell: its first click opens the cell's editor.
+                DataGridView grid = view.GridControl.DataGrid;
+                grid.CurrentCell = grid.Rows[0].Cells["Lunch"];
+                grid.BeginEdit(true);
+                Ui.Call(grid, "OnCellDoubleClick", new DataGridViewCellEventArgs(grid.CurrentCell.ColumnIndex, 0));
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             };
         }
