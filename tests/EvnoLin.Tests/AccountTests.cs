@@ -15,21 +15,6 @@ namespace EvnoLin.Tests
     [Collection("server")]
     public class AccountTests
     {
-        static void Press(Form form, string button, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
-        {
-            Ui.Run(() => Ui.Get<SimpleButton>(form, button).PerformClick(), answer, dialog);
-        }
-
-        static void Press(Form form, BarItem item, DialogResult answer = DialogResult.OK, Action<Form> dialog = null)
-        {
-            Ui.Run(() => item.PerformClick(), answer, dialog);
-        }
-
-        static void Tick(Form form, string column, object value)
-        {
-            foreach (DataRow r in Ui.Grid(form).Select(column + "='" + value + "'")) r["选择"] = true;
-        }
-
         [Fact]
         public void NoticesStayUntilViewedThenAreMarkedRead()
         {
@@ -64,7 +49,7 @@ namespace EvnoLin.Tests
             Ui.Get<EvnoLin.Control.TextEdit>(frm, "txtOldPwd").Text = oldPwd;
             Ui.Get<EvnoLin.Control.TextEdit>(frm, "txtPwd").Text = pwd;
             Ui.Get<EvnoLin.Control.TextEdit>(frm, "txtPwd1").Text = pwd1;
-            Press(frm, "btnOK");
+            Ui.Run(() => Ui.Get<SimpleButton>(frm, "btnOK").PerformClick());
             Assert.Equal(new[] { message }, Ui.Messages);
             frm.Close();
         }
@@ -79,7 +64,7 @@ namespace EvnoLin.Tests
             Ui.Get<EvnoLin.Control.TextEdit>(frm, "txtOldPwd").Text = "123456";
             Ui.Get<EvnoLin.Control.TextEdit>(frm, "txtPwd").Text = "n3w";
             Ui.Get<EvnoLin.Control.TextEdit>(frm, "txtPwd1").Text = "n3w";
-            Press(frm, "btnOK");
+            Ui.Run(() => Ui.Get<SimpleButton>(frm, "btnOK").PerformClick());
             Assert.Equal(new[] { "修改密码成功!" }, Ui.Messages);
             frm.Close();
             Ui.CloseMainMenu(menu);
@@ -98,12 +83,12 @@ namespace EvnoLin.Tests
             Assert.Equal(new[] { "Flat", "UltraFlat", "Style3D", "Office2003", "Windows XP" }, items.Take(5).Select(i => i.Caption));
 
             BarButtonItem style3D = items.Single(i => i.Caption == "Style3D");
-            Press(menu, style3D);
+            Ui.Run(() => style3D.PerformClick());
             Assert.Equal(LookAndFeelStyle.Style3D, UserLookAndFeel.Default.Style);
             Assert.Equal(new[] { "Style3D" }, items.Where(i => i.Down).Select(i => i.Caption));
 
             BarButtonItem skin = items.Single(i => i.Caption == "Black");
-            Press(menu, skin);
+            Ui.Run(() => skin.PerformClick());
             Assert.Equal("Black", UserLookAndFeel.Default.SkinName);
             Assert.Equal(new[] { "Black" }, items.Where(i => i.Down).Select(i => i.Caption));
             Ui.CloseMainMenu(menu);
@@ -125,13 +110,13 @@ namespace EvnoLin.Tests
             StartTests.Login("T001", "123456");
             frmMain_Old menu = StartTests.OpenMenu();
             var frm = StartTests.Open<frmCustomerUser>(menu, "btnCustomerUser");
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnAddNew"), dialog: f => FillUser(f, "T001-B", "食堂乙", "pw1"));
+            Ui.Press(frm, "btnAddNew", dialog: f => FillUser(f, "T001-B", "食堂乙", "pw1"));
             Assert.Empty(Ui.Errors);
             Assert.Equal(new[] { "保存成功!" }, Ui.Messages);
             Assert.Single(Ui.Grid(frm).Select("AddressUserNo='T001-B'"));
 
-            Tick(frm, "AddressUserNo", "T001-B");
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnModify"), dialog: f =>
+            Ui.Tick(frm, "AddressUserNo", "T001-B");
+            Ui.Press(frm, "btnModify", dialog: f =>
             {
                 Assert.Equal("食堂乙", Ui.Get<EvnoLin.Control.TextEdit>(f, "txtUserName").Text);
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtUserName").Text = "食堂丙";
@@ -143,11 +128,11 @@ namespace EvnoLin.Tests
             Assert.Equal("食堂丙", LoginInfo.UserName);
             StartTests.Login("T001", "123456");
 
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnAddNew"), dialog: f => FillUser(f, "T001-B", "重复", "pw2"));
+            Ui.Press(frm, "btnAddNew", dialog: f => FillUser(f, "T001-B", "重复", "pw2"));
             Assert.Contains("账号T001-B已存在!", Ui.Messages);
 
-            Tick(frm, "AddressUserNo", "T001-B");
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnDelete"), DialogResult.Yes);
+            Ui.Tick(frm, "AddressUserNo", "T001-B");
+            Ui.Press(frm, "btnDelete", DialogResult.Yes);
             Assert.Empty(Ui.Grid(frm).Select("AddressUserNo='T001-B'"));
             DataTable log = new APIService().SysLog_Query("T001", "", "", "子账号管理", "全部");
             Assert.Equal(new[] { "删除用户：T001-B", "编辑用户：T001-B", "新增用户：T001-B" }, log.Rows.Cast<DataRow>().Select(r => r["Remark"]));
@@ -169,12 +154,12 @@ namespace EvnoLin.Tests
             var frm = StartTests.Open<frmSysLog>(menu, "btnSysLog");
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbModule").Text = "系统日志测试";
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbOperation").Text = "导出";
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnSearch"));
+            Ui.Press(frm, "btnSearch");
             Assert.Equal(new[] { "日志二" }, Ui.Grid(frm).Rows.Cast<DataRow>().Select(r => r["Remark"]));
 
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbOperation").Text = "全部";
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = DateTime.Now.AddDays(1);
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnSearch"));
+            Ui.Press(frm, "btnSearch");
             Assert.Empty(Ui.Grid(frm).Rows);
             frm.Close();
             Ui.CloseMainMenu(menu);
@@ -188,20 +173,19 @@ namespace EvnoLin.Tests
             var frm = StartTests.Open<frmOptions>(menu, "btnOptions");
             var address = Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbAddress");
             var lunch = Ui.Get<EvnoLin.Control.TextEdit>(frm, "txtLunchNum");
-            var save = Ui.Get<BarButtonItem>(frm, "btnSave");
 
             address.Text = "一号食堂";
             lunch.Text = "801";
-            Press(frm, save);
+            Ui.Press(frm, "btnSave");
             Assert.Equal(new[] { "设置人数超过授权人数，当前授权最大人数为:800" }, Ui.Messages);
             lunch.Text = "800";
-            Press(frm, save);
+            Ui.Press(frm, "btnSave");
             Assert.Equal(new[] { "保存成功!" }, Ui.Messages);
             Assert.Equal("800", new APIService().GetOptionByName("T001", "一号食堂", "txtLunchNum"));
 
             address.Text = "二号食堂";
             lunch.Text = "1";
-            Press(frm, save);
+            Ui.Press(frm, "btnSave");
             Assert.Equal(new[] { "需要先授权用餐人数,请联系软件供应商!" }, Ui.Messages);
             Assert.Equal("", new APIService().GetOptionByName("T001", "二号食堂", "txtLunchNum"));
             frm.Close();
@@ -215,7 +199,7 @@ namespace EvnoLin.Tests
             frmMain_Old menu = StartTests.OpenMenu();
             var frm = StartTests.Open<frmUnitConver>(menu, "btnUnitConver");
             Assert.Equal("一号食堂", Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbAddress").Text);
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnAddNew"), dialog: f =>
+            Ui.Press(frm, "btnAddNew", dialog: f =>
             {
                 var product = Ui.Get<EvnoLin.Control.ComboBoxEdit>(f, "cmbProductName");
                 product.SelectedIndex = product.Properties.Items.IndexOf("鸡蛋");
@@ -228,15 +212,15 @@ namespace EvnoLin.Tests
             Assert.Equal(360m, egg["Rate"]);
 
             egg["Rate"] = 300m;
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnModify"));
+            Ui.Press(frm, "btnModify");
             Assert.Equal(new[] { "保存成功!" }, Ui.Messages);
             Assert.Equal(300m, new APIService().UnitConver_Query("鸡蛋", "T001", "一号食堂").Rows[0]["Rate"]);
 
-            Tick(frm, "ProductName", "鸡蛋");
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnDeleteConver"), DialogResult.Yes);
+            Ui.Tick(frm, "ProductName", "鸡蛋");
+            Ui.Press(frm, "btnDeleteConver", DialogResult.Yes);
             Assert.Empty(Ui.Grid(frm).Select("ProductName='鸡蛋'"));
 
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnUnConver"), dialog: f =>
+            Ui.Press(frm, "btnUnConver", dialog: f =>
             {
                 DataTable list = Ui.Get<GridView>(f, "gridView1").DataView.Table;
                 Assert.Contains("土豆", list.Rows.Cast<DataRow>().Select(r => r["ProductName"]));
@@ -257,13 +241,13 @@ namespace EvnoLin.Tests
             StartTests.Login("T001", "123456");
             frmMain_Old menu = StartTests.OpenMenu();
             var frm = StartTests.Open<frmCustomerCategory>(menu, "btnCustomerCategory");
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnSearch"));
+            Ui.Press(frm, "btnSearch");
             Assert.Equal(2, Ui.Grid(frm).Select("ProductName='土豆'").Length);
             Assert.Contains("土豆", Ui.Get<System.Collections.Generic.List<string>>(frm, "PrdList"));
 
             GridView view = Ui.Get<GridView>(frm, "gridView1");
             view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => (string)view.GetDataRow(i)["ProductName"] == "土豆");
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnModify"), dialog: f =>
+            Ui.Press(frm, "btnModify", dialog: f =>
             {
                 Assert.Contains("根茎类", Ui.Get<EvnoLin.Control.ComboBoxEdit>(f, "cmbCategory").Properties.Items);
                 Ui.Get<EvnoLin.Control.ComboBoxEdit>(f, "cmbCategory").Text = "蔬菜类";
@@ -282,7 +266,7 @@ namespace EvnoLin.Tests
             StartTests.Login("T001", "123456");
             frmMain_Old menu = StartTests.OpenMenu();
             var frm = StartTests.Open<frmLeadingGroup>(menu, "btnLeadingGroup");
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnAddNew"), dialog: f =>
+            Ui.Press(frm, "btnAddNew", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtName").Text = "周校长";
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPost").Text = "组长";
@@ -292,8 +276,8 @@ namespace EvnoLin.Tests
             DataRow member = Ui.Grid(frm).Select("Name='周校长'").Single();
             Assert.Equal("一号食堂", member["CustomerAddress"]);
 
-            Tick(frm, "Name", "周校长");
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnModify"), dialog: f =>
+            Ui.Tick(frm, "Name", "周校长");
+            Ui.Press(frm, "btnModify", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPost").Text = "副组长";
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
@@ -301,8 +285,8 @@ namespace EvnoLin.Tests
             Assert.Empty(Ui.Messages);
             Assert.Equal("副组长", Ui.Grid(frm).Select("Name='周校长'").Single()["Post"]);
 
-            Tick(frm, "Name", "周校长");
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnDelete"), DialogResult.Yes);
+            Ui.Tick(frm, "Name", "周校长");
+            Ui.Press(frm, "btnDelete", DialogResult.Yes);
             Assert.Empty(Ui.Grid(frm).Select("Name='周校长'"));
             Assert.Single(new APIService().SysLog_Query("T001", "", "", "食堂领导小组", "删除").Rows);
             frm.Close();
@@ -317,7 +301,7 @@ namespace EvnoLin.Tests
             var frm = StartTests.Open<frmReceiptLog>(menu, "btnReceiptLog");
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "EDate").DateTime = new DateTime(2026, 11, 3);
-            Press(frm, Ui.Get<BarButtonItem>(frm, "btnSearch"));
+            Ui.Press(frm, "btnSearch");
             Assert.Equal(new[] { "土豆价格由 1.5 改为 1.6", "土豆数量由 90 改为 100", "新增备注" }, Ui.Grid(frm).Rows.Cast<DataRow>().Select(r => r["LogDesc"]));
             frm.Close();
             Ui.CloseMainMenu(menu);

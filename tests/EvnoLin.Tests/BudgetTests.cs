@@ -15,11 +15,11 @@ namespace EvnoLin.Tests
         /// <summary>The budget screen at 一号食堂 and week 46, that meal ticked.</summary>
         static frmMenuBudget OpenWeek46(out frmMain_Old menu)
         {
-            frmMenuBudget frm = StockTests.OpenScreen<frmMenuBudget>("btnMenuBudget", out menu);
+            frmMenuBudget frm = StartTests.OpenScreen<frmMenuBudget>("btnMenuBudget", out menu);
             Ui.Run(() => Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbAddress").Text = "一号食堂");
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbWeekNo").Text = "46";
             Ui.Press(frm, "btnSearch");
-            StockTests.Tick(frm, "WeekMenuId", "W2026110901");
+            Ui.Tick(frm, "WeekMenuId", "W2026110901");
             return frm;
         }
 

@@ -38,26 +38,32 @@ namespace EvnoLin.Tests
             };
         }
 
-        internal static frmDelivery OpenNotes(out frmMain_Old menu)
-        {
-            StartTests.Login("T001", "123456");
-            menu = StartTests.OpenMenu();
-            return StartTests.Open<frmDelivery>(menu, "btnDelivery");
-        }
-
         /// <summary>Makes a one-line note of eggs through the program and ticks it; returns its system number.</summary>
         internal static string TickedEggNote(frmDelivery frm, string quantity)
         {
             Ui.Press(frm, "btnAddNew", DialogResult.No, NewNote(("鸡蛋", "禽蛋类", quantity)));
             string id = (string)Ui.Grid(frm).Select("Amount=" + (90 * decimal.Parse(quantity)), "DeliveryId DESC").First()["DeliveryId"];
-            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            Ui.Tick(frm, "DeliveryId", id);
             return id;
+        }
+
+        /// <summary>Makes a one-line note of a box of eggs through 出库单, checks the screen a menu button opens, then deletes the note.</summary>
+        internal static void WithEggNote<T>(string button, Action<T, string> check) where T : Form
+        {
+            frmDelivery notes = StartTests.OpenScreen<frmDelivery>("btnDelivery", out frmMain_Old menu);
+            string id = TickedEggNote(notes, "1");
+            T frm = StartTests.Open<T>(menu, button);
+            check(frm, id);
+            frm.Close();
+            Ui.Press(notes, "btnDelete", DialogResult.Yes);
+            notes.Close();
+            Ui.CloseMainMenu(menu);
         }
 
         [Fact]
         public void ANewNoteTakesItsLinesOutOfStockSplitByCategoryAndItsDeletionPutsThemBack()
         {
-            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            frmDelivery frm = StartTests.OpenScreen<frmDelivery>("btnDelivery", out frmMain_Old menu);
             decimal potatoes = Stock("土豆"), eggs = Stock("鸡蛋");
             var before = Ui.Grid(frm).Rows.Cast<DataRow>().Select(r => (string)r["DeliveryId"]).ToList();
 
@@ -73,7 +79,7 @@ namespace EvnoLin.Tests
             Assert.Equal(potatoes - 100, Stock("土豆"));
             Assert.Equal(eggs - 1, Stock("鸡蛋"));
 
-            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = notes.Any(n => n["DeliveryId"].Equals(r["DeliveryId"]));
+            Ui.Tick(frm, "DeliveryId", notes.Select(n => (string)n["DeliveryId"]).ToArray());
             Ui.Run(() => Ui.Get<BarButtonItem>(frm, "btnDelete").PerformClick(), DialogResult.Yes);
             Assert.Equal(new[] { "是否删除选中记录?", "操作成功!" }, Ui.Messages);
             Assert.Equal(before.Count, Ui.Grid(frm).Rows.Count);
@@ -91,7 +97,7 @@ namespace EvnoLin.Tests
             DataTable range = api.GetEmptyTable("BillPrintNum");
             range.Rows.Add(null, "T001", "一号食堂", "出库单", 1, 10, 0, true, "测试中学", DateTime.Now);
             api.BillPrintNum_Add(range);
-            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            frmDelivery frm = StartTests.OpenScreen<frmDelivery>("btnDelivery", out frmMain_Old menu);
             string id = TickedEggNote(frm, "1");
             string[] pages = Ui.Printed(() => Ui.Press(frm, "btnPrint", dialog: f =>
             {
@@ -110,7 +116,7 @@ namespace EvnoLin.Tests
             Assert.True((bool)saved["IsPrint"]);
             Assert.Equal("0000002", api.BillPrintNum_GetUseNum("T001", "一号食堂", "出库单").Rows[0]["Num"].ToString().PadLeft(7, '0'));
 
-            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            Ui.Tick(frm, "DeliveryId", id);
             Ui.Press(frm, "btnModifyDeliveryPrintId", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N700001";
@@ -118,7 +124,7 @@ namespace EvnoLin.Tests
             });
             Assert.Equal("N700001", api.Delivery_QueryByDeliveryId(id).Tables[0].Rows[0]["PrintDeliveryId"]);
             // A note numbered N… is printed again on the numbered layout, padded to eight lines, with no number asked.
-            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            Ui.Tick(frm, "DeliveryId", id);
             page = Assert.Single(Ui.Printed(() => Ui.Press(frm, "btnPrint", dialog: f => throw new Exception("asked for a number: " + f.Text))));
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
             Assert.StartsWith("学校出库单（编号票据）", page);
@@ -130,7 +136,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void AnEditedNoteIsSavedAgainWithinTheStockItHoldsAndExported()
         {
-            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            frmDelivery frm = StartTests.OpenScreen<frmDelivery>("btnDelivery", out frmMain_Old menu);
             decimal eggs = Stock("鸡蛋");
             string id = TickedEggNote(frm, "1");
             // The note holds 1 box: it may take the stock left plus that box, and no more.
@@ -143,7 +149,10 @@ namespace EvnoLin.Tests
             Assert.Equal(eggs * 90, Ui.Grid(frm).Select("DeliveryId='" + id + "'").Single()["Amount"]);
             Assert.Equal(0m, Stock("鸡蛋"));
 
-            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = id.Equals(r["DeliveryId"]);
+            Ui.Tick(frm, "DeliveryId");
+            Ui.Press(frm, "btnExport");
+            Assert.Equal(new[] { "请先选择要导出的记录!" }, Ui.Messages);
+            Ui.Tick(frm, "DeliveryId", id);
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "notes-" + Guid.NewGuid().ToString("N") + ".xls");
             Ui.Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
             Assert.Equal(new[] { "导出成功!" }, Ui.Messages);
@@ -160,7 +169,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void NineLinesAreSavedAsNotesOfEightAndOne()
         {
-            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            frmDelivery frm = StartTests.OpenScreen<frmDelivery>("btnDelivery", out frmMain_Old menu);
             var before = Ui.Grid(frm).Rows.Cast<DataRow>().Select(r => (string)r["DeliveryId"]).ToList();
             // Saved past the repeated-name question; printing is asked too and each number dialog is closed.
             Ui.Press(frm, "btnAddNew", DialogResult.Yes, f => { if (!(f is EvnoLin.Platform.CommForm.frmPurchaseId)) NewNote(("白菜", "蔬菜类", "5"))(f); });
@@ -169,7 +178,7 @@ namespace EvnoLin.Tests
             DataRow[] notes = Ui.Grid(frm).Select("", "DeliveryId").Where(r => !before.Contains((string)r["DeliveryId"])).ToArray();
             Assert.Equal(new[] { 40m, 5m }, notes.Select(r => (decimal)r["Amount"]));
             Assert.Equal(new[] { "_1", "_2" }, notes.Select(r => ((string)r["DeliveryId"]).Substring(13)));
-            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = notes.Any(n => n["DeliveryId"].Equals(r["DeliveryId"]));
+            Ui.Tick(frm, "DeliveryId", notes.Select(n => (string)n["DeliveryId"]).ToArray());
             Ui.Press(frm, "btnDelete", DialogResult.Yes);
             frm.Close();
             Ui.CloseMainMenu(menu);
@@ -178,7 +187,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void MenuMealsMergeIntoThePickedLotAndTheServerRefusesMoreThanTheLotHolds()
         {
-            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            frmDelivery frm = StartTests.OpenScreen<frmDelivery>("btnDelivery", out frmMain_Old menu);
             DataTable lines = null;
             Ui.Press(frm, "btnAddNew", DialogResult.No, f =>
             {
@@ -213,7 +222,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void CtrlSShowsBothNoteLayoutsInTheDesigner()
         {
-            frmDelivery frm = OpenNotes(out frmMain_Old menu);
+            frmDelivery frm = StartTests.OpenScreen<frmDelivery>("btnDelivery", out frmMain_Old menu);
             Ui.Call(frm, "frmDelivery_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
             foreach (string button in new[] { "btnPost", "btnPrintDesign2" })
             {

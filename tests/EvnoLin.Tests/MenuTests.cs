@@ -39,7 +39,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void ADishNeedsANameAndAnIngredientWhichIsPricedFromTheLatestReceiptAndIsEditedAndDeleted()
         {
-            frmCustomerMenu frm = StockTests.OpenScreen<frmCustomerMenu>("btnCustomeMenu", out frmMain_Old menu);
+            frmCustomerMenu frm = StartTests.OpenScreen<frmCustomerMenu>("btnCustomeMenu", out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", dialog: f =>
             {
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
@@ -51,7 +51,7 @@ namespace EvnoLin.Tests
             DataRow egg = Ingredients(frm, "番茄蛋").Single();
             Assert.Equal(new object[] { "禽蛋类", "箱", 90m, 45m }, new[] { egg["Category"], egg["Unit"], egg["UnitPrice"], egg["Amount"] });
 
-            StockTests.Tick(frm, "MenuName", "番茄蛋");
+            Ui.Tick(frm, "MenuName", "番茄蛋");
             Ui.Press(frm, "btnModify", dialog: f =>
             {
                 Ui.EditCell(Ui.Get<GridView>(f, "gridView1"), 0, "Quantity", "1");
@@ -59,7 +59,7 @@ namespace EvnoLin.Tests
             });
             Assert.Equal(90m, Ui.Grid(frm).Select("MenuName='番茄蛋'").Single()["Amount"]);
 
-            StockTests.Tick(frm, "MenuName", "番茄蛋");
+            Ui.Tick(frm, "MenuName", "番茄蛋");
             Ui.Press(frm, "btnDelete", DialogResult.Yes);
             Assert.Equal(new[] { "是否删除选中记录?", "操作成功!" }, Ui.Messages);
             Assert.Empty(Ui.Grid(frm).Select("MenuName='番茄蛋'"));
@@ -71,8 +71,8 @@ namespace EvnoLin.Tests
         [Fact]
         public void ACopiedDishKeepsTheIngredients()
         {
-            frmCustomerMenu frm = StockTests.OpenScreen<frmCustomerMenu>("btnCustomeMenu", out frmMain_Old menu);
-            StockTests.Tick(frm, "MenuName", "土豆丝");
+            frmCustomerMenu frm = StartTests.OpenScreen<frmCustomerMenu>("btnCustomeMenu", out frmMain_Old menu);
+            Ui.Tick(frm, "MenuName", "土豆丝");
             Ui.Press(frm, "btnPrint", dialog: f =>
             {
                 Assert.Equal("土豆丝", Ui.Get<EvnoLin.Control.TextEdit>(f, "txtMenuName").Text);
@@ -81,7 +81,7 @@ namespace EvnoLin.Tests
             Assert.Equal(Ingredients(frm, "土豆丝").Select(r => r["ProductName"] + " " + r["Quantity"]), Ingredients(frm, "炒土豆丝").Select(r => r["ProductName"] + " " + r["Quantity"]));
             Assert.Single(Ui.Grid(frm).Select("MenuName='土豆丝'"));
 
-            StockTests.Tick(frm, "MenuName", "炒土豆丝");
+            Ui.Tick(frm, "MenuName", "炒土豆丝");
             Ui.Press(frm, "btnDelete", DialogResult.Yes);
             frm.Close();
             Ui.CloseMainMenu(menu);
@@ -90,7 +90,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void IngredientPricesFollowANewReceiptAndAnIngredientIsReplacedInTheDishes()
         {
-            frmReceipt receipts = ReceiptTests.OpenReceipts(out frmMain_Old menu);
+            frmReceipt receipts = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             var before = Ui.Grid(receipts).Rows.Cast<DataRow>().Select(r => (string)r["ReceiptId"]).ToList();
             Ui.Press(receipts, "btnAddNew", DialogResult.No, ReceiptTests.NewReceipt("2", ("土豆", "10")));
             string receipt = Ui.Grid(receipts).Rows.Cast<DataRow>().Select(r => (string)r["ReceiptId"]).Single(r => !before.Contains(r));
@@ -115,7 +115,7 @@ namespace EvnoLin.Tests
             Assert.Equal(0.2m, new APIService().CustomerMenu_Query("土豆丝", "T001", "一号食堂").Tables[0].Rows[0]["Amount"]);
             frm.Close();
 
-            ReceiptTests.Tick(receipts, receipt);
+            Ui.Tick(receipts, "ReceiptId", receipt);
             Ui.Press(receipts, "btnDelete", DialogResult.Yes);
             receipts.Close();
             // The dishes go back to the price of the receipts left.

@@ -45,20 +45,21 @@ namespace EvnoLin.Tests
 
         static frmPurchasePlan OpenPlans(out frmMain_Old menu)
         {
-            frmPurchasePlan plans = StockTests.OpenScreen<frmPurchasePlan>("btnPurchasePlan", out menu);
+            frmPurchasePlan plans = StartTests.OpenScreen<frmPurchasePlan>("btnPurchasePlan", out menu);
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(plans, "cmbAddress").Text = "一号食堂";
             return plans;
         }
 
         static void DeletePlan(frmPurchasePlan plans, string weekMenuId = "W2026110901")
         {
-            StockTests.Tick(plans, "WeekMenuId", weekMenuId);
+            Ui.Tick(plans, "WeekMenuId", weekMenuId);
             Ui.Press(plans, "btnDelete", DialogResult.Yes);
         }
 
         [Fact]
-        public void TheCheckAddsUpTheMovesByKindCategoryAndPurchaseTypeDropsEmptyColumnsAndExports() => ReportTests.WithEggIssued<frmProductCheck>("btnProductCheck", frm =>
+        public void TheCheckAddsUpTheMovesByKindCategoryAndPurchaseTypeDropsEmptyColumnsAndExports() => DeliveryTests.WithEggNote<frmProductCheck>("btnProductCheck", (frm, id) =>
         {
+            ReportTests.SinceNovember(frm);
             var view = Ui.Get<EvnoLin.Control.Grid.BandGridControl>(frm, "gridControl1").bandedGridView1;
             DataTable check = view.DataView.Table;
             DataRow issues = check.Select("科目='仓库出库'").Single();
@@ -100,7 +101,7 @@ namespace EvnoLin.Tests
             Ui.Press(plans, "btnSearch");
             Assert.Equal("未订货", Ui.Grid(plans).Rows.Cast<DataRow>().Single()["OrderState"]);
 
-            StockTests.Tick(plans, "WeekMenuId", "W2026110901");
+            Ui.Tick(plans, "WeekMenuId", "W2026110901");
             Ui.Press(plans, "btnModify", dialog: f =>
             {
                 GridView lines = Ui.Get<GridView>(f, "gridView1");
@@ -110,13 +111,13 @@ namespace EvnoLin.Tests
             Assert.Equal(900m, Ui.Grid(plans, "gridView2").Select("ProductName='鸡蛋'").Single()["Amount"]);
 
             // 测试供应商 offers neither product: both lines come back and the plan stays unordered.
-            StockTests.Tick(plans, "WeekMenuId", "W2026110901");
+            Ui.Tick(plans, "WeekMenuId", "W2026110901");
             DataTable refused = null;
             Ui.Press(plans, "btnSubmitOrder", DialogResult.Yes, f => refused = Ui.Grid(f).Copy());
             Assert.Equal(new[] { "土豆", "鸡蛋" }, refused.Rows.Cast<DataRow>().Select(r => r["ProductName"]).OrderBy(p => p));
             Assert.Equal("未订货", new APIService().PurchasePlan_QueryById("W2026110901").Tables[0].Rows[0]["OrderState"]);
 
-            StockTests.Tick(plans, "WeekMenuId", "W2026110901");
+            Ui.Tick(plans, "WeekMenuId", "W2026110901");
             string page = Assert.Single(Ui.Printed(() => Ui.Press(plans, "btnPrint")));
             Assert.Contains("鸡蛋 | 本地 | 一级 | 箱 | 90 | 10 | 900 | 1 |", page);
             Assert.Contains("合计金额：1156元    大写：壹仟壹佰伍拾陆元整", page);
@@ -140,7 +141,7 @@ namespace EvnoLin.Tests
         {
             frmPurchasePlan plans = OpenPlans(out frmMain_Old menu);
             NewPlan(plans, weekMenuId: "W2026112301");
-            StockTests.Tick(plans, "WeekMenuId", "W2026112301");
+            Ui.Tick(plans, "WeekMenuId", "W2026112301");
             // Submitted, and the shop page not opened.
             Ui.Run(() => Ui.Get<BarButtonItem>(plans, "btnSubmitOrder").PerformClick(), answers: new[] { DialogResult.Yes, DialogResult.No });
             Assert.Equal(new[] { "是否提交选中记录?", "操作成功，商品已提交到购物车，是否前往购物车查看？" }, Ui.Messages);

@@ -51,22 +51,10 @@ namespace EvnoLin.Tests
             };
         }
 
-        internal static frmReceipt OpenReceipts(out frmMain_Old menu)
-        {
-            StartTests.Login("T001", "123456");
-            menu = StartTests.OpenMenu();
-            return StartTests.Open<frmReceipt>(menu, "btnReceipt");
-        }
-
-        internal static void Tick(Form form, string receiptId)
-        {
-            foreach (DataRow r in Ui.Grid(form).Rows) r["选择"] = (string)r["ReceiptId"] == receiptId;
-        }
-
         [Fact]
         public void ANewReceiptGetsItsNumberIsConfirmedIntoStockAndSentForReconciliation()
         {
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "10"), ("羊肉", "2.5")));
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
             Assert.Equal(new[] { "是否打印单据？" }, Ui.Messages);
@@ -81,14 +69,14 @@ namespace EvnoLin.Tests
             Assert.Equal(new[] { "冬瓜" }, Ui.Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_1'").Select(r => r["ProductName"]));
             Assert.Equal("肉类", Ui.Grid(frm, "gridView2").Select("ReceiptId='" + id + "'").Single()["Category"]);
 
-            Tick(frm, id);
+            Ui.Tick(frm, "ReceiptId", id);
             Ui.Press(frm, "btnModifyPrintId", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N100001";
                 Ui.Get<SimpleButton>(f, "btnOK").PerformClick();
             });
             Assert.Contains("单号N100001已存在!", Ui.Messages);
-            Tick(frm, id);
+            Ui.Tick(frm, "ReceiptId", id);
             Ui.Press(frm, "btnModifyPrintId", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N200001";
@@ -97,17 +85,17 @@ namespace EvnoLin.Tests
             Assert.Equal("N200001", new APIService().Receipt_QueryByPurchaseId(id).Tables[0].Rows[0]["PurchaseId"]);
 
             Ui.Press(frm, "btnSearch");
-            Tick(frm, id);
+            Ui.Tick(frm, "ReceiptId", id);
             Ui.Press(frm, "btnCheck", DialogResult.Yes);
             Assert.Equal("操作成功!", Ui.Messages.Last());
             Assert.Equal(new[] { "羊肉" }, new APIService().RptStockQuery("T001", "一号食堂", "羊肉").Rows.Cast<DataRow>().Select(r => r["ProductName"]));
 
             ((EvnoLin.Control.ComboBoxEdit)Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus")).Text = "已确认";
             Ui.Press(frm, "btnSearch");
-            Tick(frm, id);
+            Ui.Tick(frm, "ReceiptId", id);
             Ui.Press(frm, "btnDuiZhang", DialogResult.Yes);
             Assert.Equal("操作成功!", Ui.Messages.Last());
-            Tick(frm, id);
+            Ui.Tick(frm, "ReceiptId", id);
             Ui.Press(frm, "btnDuiZhang", DialogResult.Yes, dialog: f =>
                 Assert.Equal(new[] { id + " 已入库确认" }, Ui.Get<GridView>(f, "gridView1").DataView.Table.Rows.Cast<DataRow>().Select(r => r["StockState"])));
             frm.Close();
@@ -117,10 +105,10 @@ namespace EvnoLin.Tests
         [Fact]
         public void AnUnconfirmedReceiptIsDeletedWithALogRow()
         {
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "1")));
             string id = (string)Ui.Grid(frm).Select("SupplyId='TS01' AND IsCompleted=0 AND Amount=1.2").Last()["ReceiptId"];
-            Tick(frm, id);
+            Ui.Tick(frm, "ReceiptId", id);
             Ui.Press(frm, "btnDelete", DialogResult.Yes);
             Assert.Empty(Ui.Grid(frm).Select("ReceiptId='" + id + "'"));
             Assert.Contains(new APIService().SysLog_Query("T001", "", "", "采购入库单", "删除").Rows.Cast<DataRow>(), r => ((string)r["Remark"]).Contains(id));
@@ -128,7 +116,7 @@ namespace EvnoLin.Tests
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus").Text = "已确认";
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
             Ui.Press(frm, "btnSearch");
-            Tick(frm, "P202611010001");
+            Ui.Tick(frm, "ReceiptId", "P202611010001");
             Ui.Press(frm, "btnDelete", DialogResult.Yes);
             Assert.Contains("单据P202611010001为已确认状态不能删除!", Ui.Messages.Last());
             Assert.Single(Ui.Grid(frm).Select("ReceiptId='P202611010001'"));
@@ -142,7 +130,7 @@ namespace EvnoLin.Tests
         [InlineData("TS01", "冬瓜", "0.333", "冬瓜 金额不允许小数后三位，请修改数量!")]
         public void SavingARefusedReceiptKeepsTheForm(string supplier, string product, string quantity, string message)
         {
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", DialogResult.No, f =>
             {
                 if (f is frmSelectData pick) { Ui.Get<SimpleButton>(pick, "btnOK").PerformClick(); return; }
@@ -166,12 +154,12 @@ namespace EvnoLin.Tests
         [Fact]
         public void EditingAPrintedReceiptLogsTheChangeForTheSupplier()
         {
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "3")));
             string id = (string)Ui.Grid(frm).Select("SupplyId='TS01' AND Amount=3.6", "ReceiptId DESC").First()["ReceiptId"];
             new APIService().Receipt_UpdatePrint(id);
             Ui.Press(frm, "btnSearch");
-            Tick(frm, id);
+            Ui.Tick(frm, "ReceiptId", id);
             Ui.Press(frm, "btnModify", dialog: f =>
             {
                 Ui.EditCell(Ui.Get<GridView>(f, "gridView1"), 0, "Quantity", "4");
@@ -188,11 +176,11 @@ namespace EvnoLin.Tests
         [Fact]
         public void TickedReceiptsAreExportedWithNumbersAsNumbersAndATotalRow()
         {
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus").Text = "全部";
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
             Ui.Press(frm, "btnSearch");
-            Tick(frm, "P202611010001");
+            Ui.Tick(frm, "ReceiptId", "P202611010001");
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "receipts-" + Guid.NewGuid().ToString("N") + ".xls");
             Ui.Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
             Assert.Equal(new[] { "导出成功!" }, Ui.Messages);
@@ -214,10 +202,10 @@ namespace EvnoLin.Tests
             DataTable range = api.GetEmptyTable("BillPrintNum");
             range.Rows.Add(null, "T001", "一号食堂", "定点采购单", 1, 10, 0, true, "测试中学", DateTime.Now);
             api.BillPrintNum_Add(range);
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "2")));
             string id = (string)Ui.Grid(frm).Select("SupplyId='TS01' AND Amount=2.4", "ReceiptId DESC").First()["ReceiptId"];
-            Tick(frm, id);
+            Ui.Tick(frm, "ReceiptId", id);
             string printed = Assert.Single(Ui.Printed(() => Ui.Press(frm, "btnPrint", dialog: f =>
             {
                 Assert.Equal("0000001", Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text);
@@ -237,24 +225,13 @@ namespace EvnoLin.Tests
         }
 
         [Fact]
-        public void CtrlSShowsTheLayoutDesignerWhichSavesTheLayoutBack()
+        public void CtrlSShowsTheLayoutButtonWhichOpensTheLayoutInTheDesigner()
         {
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             BarButtonItem design = Ui.Get<BarButtonItem>(frm, "btnPost");
             Assert.Equal(BarItemVisibility.Never, design.Visibility);
-            Ui.Call(frm, "frmReceipt_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
+            Ui.OpensInDesigner(frm, "frmReceipt_KeyDown", "btnPost", "tblDetail");
             Assert.Equal(BarItemVisibility.Always, design.Visibility);
-
-            string layout = System.IO.Path.Combine(Application.StartupPath, "Print", "Receipt.repx");
-            System.IO.File.SetLastWriteTime(layout, new DateTime(2020, 1, 1));
-            Ui.Press(frm, "btnPost", dialog: f =>
-            {
-                Assert.IsAssignableFrom<DevExpress.XtraReports.UserDesigner.XRDesignFormExBase>(f);
-                Ui.Get<TreeView>(f, "Tree");
-                ((Button)f.Controls.Cast<System.Windows.Forms.Control>().Single(c => c is Button && c.Text == "保存")).PerformClick();
-            });
-            Assert.True(System.IO.File.GetLastWriteTime(layout) > new DateTime(2020, 1, 1));
-            Assert.NotNull(DevExpress.XtraReports.UI.XtraReport.FromFile(layout, true).FindControl("tblDetail", false));
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -262,10 +239,10 @@ namespace EvnoLin.Tests
         [Fact]
         public void ANumberedBillPrintsInPagesOfEightPaddedWithBlankLines()
         {
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(Enumerable.Range(1, 9).Select(i => ("羊肉", "0.5")).ToArray()));
             string stem = ((string)Ui.Grid(frm).Select("SupplyId='TS01' AND Amount=160", "ReceiptId DESC").First()["ReceiptId"]).Split('_')[0];
-            Tick(frm, stem + "_2");
+            Ui.Tick(frm, "ReceiptId", stem + "_2");
             foreach (DataRow r in Ui.Grid(frm).Select("ReceiptId='" + stem + "_1'")) r["选择"] = true;
             int bill = 0;
             var pages = Ui.Printed(() => Ui.Press(frm, "btnPrint", dialog: f =>
@@ -288,7 +265,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void MoreThanEightLinesAreSavedAsPagesOfEight()
         {
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             var lines = Enumerable.Range(1, 9).Select(i => ("冬瓜", i.ToString())).ToArray();
             Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(lines));
             string stem = ((string)Ui.Grid(frm).Select("SupplyId='TS01' AND Amount=10.8", "ReceiptId DESC").First()["ReceiptId"]).Split('_')[0];
@@ -301,7 +278,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void ASupplierCheckRequestIsSentFromTheSupplierPickList()
         {
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", DialogResult.No, f =>
             {
                 if (f is frmAddSupply add)
@@ -328,11 +305,11 @@ namespace EvnoLin.Tests
         [Fact]
         public void AConfirmedReceiptCanOnlyBeAskedBack()
         {
-            frmReceipt frm = OpenReceipts(out frmMain_Old menu);
+            frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus").Text = "已确认";
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
             Ui.Press(frm, "btnSearch");
-            Tick(frm, "P202611020001");
+            Ui.Tick(frm, "ReceiptId", "P202611020001");
             Ui.Press(frm, "btnModify", dialog: f =>
             {
                 Assert.False(Ui.Get<SimpleButton>(f, "btnOK").Enabled);

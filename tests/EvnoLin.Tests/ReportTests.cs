@@ -17,21 +17,13 @@ namespace EvnoLin.Tests
     [Collection("server")]
     public class ReportTests
     {
-        /// <summary>Makes the note of one box of eggs, opens a report screen from the menu with the period set, checks it, deletes the note.</summary>
-        internal static void WithEggIssued<T>(string button, Action<T> check) where T : Form
+        /// <summary>Queries a report screen for 一号食堂 from 2026-11-02 to today.</summary>
+        internal static void SinceNovember(Form frm)
         {
-            frmDelivery notes = DeliveryTests.OpenNotes(out frmMain_Old menu);
-            DeliveryTests.TickedEggNote(notes, "1");
-            T frm = StartTests.Open<T>(menu, button);
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbAddress").Text = "一号食堂";
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 2);
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "EDate").DateTime = DateTime.Today;
             Ui.Press(frm, "btnSearch");
-            check(frm);
-            frm.Close();
-            Ui.Press(notes, "btnDelete", DialogResult.Yes);
-            notes.Close();
-            Ui.CloseMainMenu(menu);
         }
 
         /// <summary>Opens the ledger of a product from the list as a double-click does; returns the non-modal detail screen.</summary>
@@ -44,8 +36,9 @@ namespace EvnoLin.Tests
         }
 
         [Fact]
-        public void TheLedgerRunsTheBalanceOnFromTheOpeningStockAndPrintsThePickedLayout() => WithEggIssued<frmTaiZhang>("btnTaiZhang", list =>
+        public void TheLedgerRunsTheBalanceOnFromTheOpeningStockAndPrintsThePickedLayout() => DeliveryTests.WithEggNote<frmTaiZhang>("btnTaiZhang", (list, id) =>
         {
+            SinceNovember(list);
             DataRow eggs = Ui.Grid(list).Select("ProductName='鸡蛋'").Single();
             Assert.Equal(new object[] { 2m, 180m, 1m, 90m }, new[] { eggs["BQuantity"], eggs["BAmount"], eggs["EQuantity"], eggs["EAmount"] });
 
@@ -59,15 +52,16 @@ namespace EvnoLin.Tests
             ledger.Close();
 
             // 打印 on the list prints each ticked product's ledger on the 正本 layout without asking.
-            StockTests.Tick(list, "ProductName", "鸡蛋", "土豆");
+            Ui.Tick(list, "ProductName", "鸡蛋", "土豆");
             string[] pages = Ui.Printed(() => Ui.Press(list, "btnPrint"));
             Assert.Equal(2, pages.Length);
             Assert.All(pages, p => Assert.Contains("食品进货台账（正本）", p));
         });
 
         [Fact]
-        public void ALedgerPrintsInPagesOfSeventeenLinesAndStepsThroughTheProductsBothWays() => WithEggIssued<frmTaiZhang>("btnTaiZhang", list =>
+        public void ALedgerPrintsInPagesOfSeventeenLinesAndStepsThroughTheProductsBothWays() => DeliveryTests.WithEggNote<frmTaiZhang>("btnTaiZhang", (list, id) =>
         {
+            SinceNovember(list);
             frmTaiZhangDetail ledger = Ledger(list, Ui.Grid(list).Rows[0]["ProductName"].ToString());
             DataTable lines = Ui.Get<DataTable>(ledger, "PrintDT");
             DataRow first = Ui.Grid(ledger).Rows.Cast<DataRow>().First();
@@ -88,8 +82,9 @@ namespace EvnoLin.Tests
         });
 
         [Fact]
-        public void TheMonthlyReportAddsUpTheMovesOpensTheMovesOfAFigureAndPrintsAndExports() => WithEggIssued<frmMonthJCC>("tbnMonthJCC", frm =>
+        public void TheMonthlyReportAddsUpTheMovesOpensTheMovesOfAFigureAndPrintsAndExports() => DeliveryTests.WithEggNote<frmMonthJCC>("tbnMonthJCC", (frm, id) =>
         {
+            SinceNovember(frm);
             var view = Ui.Get<EvnoLin.Control.Grid.BandGridControl>(frm, "gridControl1").bandedGridView1;
             DataRow eggs = view.DataView.Table.Select("品名='鸡蛋'").Single();
             Assert.Equal(new object[] { 2m, 180m, 0m, 1m, 90m, 1m, 90m }, new[] { eggs["上月结存$数量"], eggs["上月结存$金额"], eggs["本月入库$数量"],

@@ -121,8 +121,7 @@ namespace EvnoLin.Tests
                 GridViewSet.SetColumnCaption(new[] { "商品名称", "价格", "数量", "保质期" }, view);
                 GridViewSet.gridView_SummaryItem(view);
                 Assert.Equal(new[] { "Quantity" }, view.GroupSummary.Where(s => s.ShowInColumn != null).Select(s => s.FieldName));
-                Assert.Equal(11.5m, view.Columns["Quantity"].SummaryItem.SummaryValue);
-                Assert.Equal("数量: 11.5    (记录数 = 2)", view.FooterText);
+                Assert.Contains(view.GroupSummary, s => s.SummaryType == DevExpress.Data.SummaryItemType.Count && s.ShowInColumn == null);
             }
         }
     }

@@ -39,6 +39,14 @@ namespace EvnoLin.Tests
             return Application.OpenForms.OfType<T>().Last();
         }
 
+        /// <summary>Logs in as T001 and opens a screen from the main menu.</summary>
+        internal static T OpenScreen<T>(string button, out frmMain_Old menu) where T : Form
+        {
+            Login("T001", "123456");
+            menu = OpenMenu();
+            return Open<T>(menu, button);
+        }
+
         [Fact]
         public void MainAccountLogsInAndSeesEveryButton()
         {

@@ -65,22 +65,10 @@ namespace EvnoLin.Tests
             };
         }
 
-        internal static T OpenScreen<T>(string button, out frmMain_Old menu) where T : Form
-        {
-            StartTests.Login("T001", "123456");
-            menu = StartTests.OpenMenu();
-            return StartTests.Open<T>(menu, button);
-        }
-
-        internal static void Tick(Form frm, string column, params string[] ids)
-        {
-            foreach (DataRow r in Ui.Grid(frm).Rows) r["选择"] = ids.Contains(r[column]);
-        }
-
         [Fact]
         public void NineLossLinesAreSavedAsSlipsOfEightAndOneWhichTakeTheirStockUntilDeleted()
         {
-            frmLosses frm = OpenScreen<frmLosses>("btnLosses", out frmMain_Old menu);
+            frmLosses frm = StartTests.OpenScreen<frmLosses>("btnLosses", out frmMain_Old menu);
             decimal cabbage = Stock("白菜");
             Ui.Press(frm, "btnAddNew", DialogResult.Yes, NewSlip("白菜", "P202611030001", "5"));
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
@@ -92,7 +80,7 @@ namespace EvnoLin.Tests
             Assert.Equal(cabbage - 45, Stock("白菜"));
 
             string[] ids = slips.Select(r => (string)r["LossesId"]).ToArray();
-            Tick(frm, "LossesId", ids);
+            Ui.Tick(frm, "LossesId", ids);
             Ui.Press(frm, "btnDelete", DialogResult.Yes);
             Assert.Equal(new[] { "是否删除选中记录?", "操作成功!" }, Ui.Messages);
             Assert.Empty(Ui.Grid(frm).Select("LossesId LIKE 'L" + DateTime.Today.ToString("yyyyMMdd") + "*'"));
@@ -106,7 +94,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void AnOverStockLossIsCappedWithItsAmountAndTheSlipIsEditedWithinItsOwnQuantityAndExported()
         {
-            frmLosses frm = OpenScreen<frmLosses>("btnLosses", out frmMain_Old menu);
+            frmLosses frm = StartTests.OpenScreen<frmLosses>("btnLosses", out frmMain_Old menu);
             decimal eggs = Stock("鸡蛋");
             Ui.Press(frm, "btnAddNew", DialogResult.No, NewSlip("鸡蛋", "P202611010001", (eggs + 5).ToString()));
             Assert.Equal(new[] { "当前库存" + eggs + "数量不足，请重新输入！", "备注不能为空!" }, Ui.Messages);
@@ -116,7 +104,7 @@ namespace EvnoLin.Tests
             Assert.Equal(0m, Stock("鸡蛋"));
 
             // The slip holds all the eggs: saved again with fewer, the rest goes back into stock.
-            Tick(frm, "LossesId", id);
+            Ui.Tick(frm, "LossesId", id);
             Ui.Press(frm, "btnModify", DialogResult.No, f =>
             {
                 Ui.EditCell(Ui.Get<GridView>(f, "gridView1"), 0, "Quantity", "1");
@@ -126,7 +114,7 @@ namespace EvnoLin.Tests
             Assert.Equal(90m, Ui.Grid(frm).Select("LossesId='" + id + "'").Single()["Amount"]);
             Assert.Equal(eggs - 1, Stock("鸡蛋"));
 
-            Tick(frm, "LossesId", id);
+            Ui.Tick(frm, "LossesId", id);
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "losses-" + Guid.NewGuid().ToString("N") + ".xls");
             Ui.Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
             Assert.Equal(new[] { "导出成功!" }, Ui.Messages);
@@ -142,7 +130,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void TheProductLedgerListsEachStockMoveInItsSeventeenColumns()
         {
-            frmProductIO frm = OpenScreen<frmProductIO>("btnProductIO", out frmMain_Old menu);
+            frmProductIO frm = StartTests.OpenScreen<frmProductIO>("btnProductIO", out frmMain_Old menu);
             Ui.Get<EvnoLin.Control.TextEdit>(frm, "txtGoodsName").Text = "鸡蛋";
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "BDate").DateTime = new DateTime(2026, 11, 1);
             Ui.Get<EvnoLin.Control.DateEdit>(frm, "EDate").DateTime = new DateTime(2026, 11, 1);
@@ -160,7 +148,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void ABalanceTakenFromStockIsCountedEditedExportedAndDeleted()
         {
-            frmStockBalance frm = OpenScreen<frmStockBalance>("btnStockBalance", out frmMain_Old menu);
+            frmStockBalance frm = StartTests.OpenScreen<frmStockBalance>("btnStockBalance", out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", dialog: f =>
             {
                 Ui.Get<SimpleButton>(f, "btnGetStock").PerformClick();
@@ -175,7 +163,7 @@ namespace EvnoLin.Tests
             Assert.Contains(lines, r => "白菜".Equals(r["ProductName"]));
             Assert.Equal(90m, lines.Single(r => "鸡蛋".Equals(r["ProductName"]))["Amount"]);
 
-            Tick(frm, "BalanceId", id);
+            Ui.Tick(frm, "BalanceId", id);
             Ui.Press(frm, "btnModify", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.MemoEdit>(f, "txtRemark").Text = "月末盘点";
@@ -184,7 +172,7 @@ namespace EvnoLin.Tests
             Assert.Equal("月末盘点", Ui.Grid(frm).Select("BalanceId='" + id + "'").Single()["Remark"]);
             Assert.Equal(lines.Length, Ui.Grid(frm, "gridView2").Select("BalanceId='" + id + "'").Length);
 
-            Tick(frm, "BalanceId", id);
+            Ui.Tick(frm, "BalanceId", id);
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "balance-" + Guid.NewGuid().ToString("N") + ".xls");
             Ui.Press(frm, "btnExport", dialog: f => Ui.SaveAs(f, path));
             Assert.Equal(new[] { "导出成功!" }, Ui.Messages);
@@ -192,7 +180,7 @@ namespace EvnoLin.Tests
             Assert.Equal(new[] { "结存单号", id, "商品名称" }, new[] { cells[1, 0].StringValue, cells[2, 0].StringValue, cells[1, 4].StringValue });
             System.IO.File.Delete(path);
 
-            Tick(frm, "BalanceId", id);
+            Ui.Tick(frm, "BalanceId", id);
             Ui.Press(frm, "btnDelete", DialogResult.Yes);
             Assert.Equal(new[] { "是否删除选中记录?", "操作成功!\n" }, Ui.Messages);
             Assert.Empty(Ui.Grid(frm).Select("BalanceId='" + id + "'"));
@@ -223,7 +211,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void AnOpeningBalanceIsImportedAndOnceReviewedSetsTheStockAndIsNeitherReviewedNorDeletedAgain()
         {
-            frmStockBalance frm = OpenScreen<frmStockBalance>("btnStockBalance", out frmMain_Old menu);
+            frmStockBalance frm = StartTests.OpenScreen<frmStockBalance>("btnStockBalance", out frmMain_Old menu);
             string[] headers = { "采购单号", "食堂地址", "分类", "商品名称", "产地品牌生产商", "等级", "生产日期", "保质期", "单位", "数量", "价格", "备注" };
             string missing = OpeningSheet(headers.Take(11).ToArray());
             Ui.Press(frm, "btnBBalance", dialog: f => Ui.SaveAs(f, missing));
@@ -244,13 +232,13 @@ namespace EvnoLin.Tests
             string id = (string)Ui.Grid(frm, "gridView2").Select("ProductName='面粉'").Single()["BalanceId"];
             Assert.Equal(0m, Stock("面粉"));
 
-            Tick(frm, "BalanceId", id);
+            Ui.Tick(frm, "BalanceId", id);
             Ui.Press(frm, "btnCheck", DialogResult.Yes);
             Assert.Equal(new[] { "复核确认！\n共1个单据,合计金额：30元\n再次确认是否复核？", "操作成功!" }, Ui.Messages);
             Assert.Equal(10m, Stock("面粉"));
 
             Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbReCheck").Text = "全部";
-            Tick(frm, "BalanceId", id);
+            Ui.Tick(frm, "BalanceId", id);
             Ui.Press(frm, "btnCheck", DialogResult.Yes);
             Assert.Equal(new[] { "单据" + id + "已经复核不能再做复核操作!" }, Ui.Messages);
             Ui.Press(frm, "btnDelete", DialogResult.Yes);

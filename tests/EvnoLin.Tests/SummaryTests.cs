@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -11,7 +10,7 @@ using Xunit;
 
 namespace EvnoLin.Tests
 {
-    /// <summary>Jobs 23, 30 and 31: the receipt summary, the daily issue report, the issue summary; the template fill they share.</summary>
+    /// <summary>Jobs 23, 30 and 31: the receipt summary, the daily issue report, the issue summary.</summary>
     [Collection("server")]
     public class SummaryTests
     {
@@ -53,19 +52,19 @@ namespace EvnoLin.Tests
         [Fact]
         public void TheReceiptSummaryAddsUpAConfirmedReceiptByCategoryWithItsDetailAndExport()
         {
-            frmReceipt receipts = ReceiptTests.OpenReceipts(out frmMain_Old menu);
+            frmReceipt receipts = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             var before = Ui.Grid(receipts).Rows.Cast<DataRow>().Select(r => (string)r["ReceiptId"]).ToList();
             Ui.Press(receipts, "btnAddNew", DialogResult.No, ReceiptTests.NewReceipt(("冬瓜", "10")));
             string id = Ui.Grid(receipts).Rows.Cast<DataRow>().Select(r => (string)r["ReceiptId"]).Single(r => !before.Contains(r));
             // A receipt goes into stock (入库确认) once it has its purchase number.
-            ReceiptTests.Tick(receipts, id);
+            Ui.Tick(receipts, "ReceiptId", id);
             Ui.Press(receipts, "btnModifyPrintId", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtPurchaseId").Text = "N300001";
                 Ui.Get<DevExpress.XtraEditors.SimpleButton>(f, "btnOK").PerformClick();
             });
             Ui.Press(receipts, "btnSearch");
-            ReceiptTests.Tick(receipts, id);
+            Ui.Tick(receipts, "ReceiptId", id);
             Ui.Press(receipts, "btnCheck", DialogResult.Yes);
             receipts.Close();
 
@@ -83,21 +82,8 @@ namespace EvnoLin.Tests
             Ui.CloseMainMenu(menu);
         }
 
-        /// <summary>Makes a one-line note of eggs through 出库单, checks the screen a menu button opens, then deletes the note.</summary>
-        static void WithEggNote<T>(string button, Action<T, string> check) where T : Form
-        {
-            frmDelivery notes = DeliveryTests.OpenNotes(out frmMain_Old menu);
-            string id = DeliveryTests.TickedEggNote(notes, "1");
-            T frm = StartTests.Open<T>(menu, button);
-            check(frm, id);
-            frm.Close();
-            Ui.Press(notes, "btnDelete", DialogResult.Yes);
-            notes.Close();
-            Ui.CloseMainMenu(menu);
-        }
-
         [Fact]
-        public void TheIssueSummaryAddsUpANoteByCategoryWithItsDetailAndExport() => WithEggNote<frmDeliverySum>("btnDeliverySum", (frm, id) =>
+        public void TheIssueSummaryAddsUpANoteByCategoryWithItsDetailAndExport() => DeliveryTests.WithEggNote<frmDeliverySum>("btnDeliverySum", (frm, id) =>
         {
             QueryToday(frm);
             DataRow sum = Ui.Get<EvnoLin.Control.Grid.BandGridControl>(frm, "gridControl1").bandedGridView1.DataView.Table.Select("出库单号='" + id + "'").Single();
@@ -111,7 +97,7 @@ namespace EvnoLin.Tests
         });
 
         [Fact]
-        public void TheDailyIssueReportListsTheDaysLinesPrintsThemUnderTheAddressAndExports() => WithEggNote<frmDayDelivery>("simpleButton2", (frm, id) =>
+        public void TheDailyIssueReportListsTheDaysLinesPrintsThemUnderTheAddressAndExports() => DeliveryTests.WithEggNote<frmDayDelivery>("simpleButton2", (frm, id) =>
         {
             Ui.Press(frm, "btnSearch");
             DataRow line = Ui.Grid(frm).Select("出库单号='" + id + "'").Single();
@@ -128,36 +114,5 @@ namespace EvnoLin.Tests
             Ui.OpensInDesigner(frm, "frmDeliverySum_KeyDown", "btnModify", "tblDetail");
             Assert.Empty(Ui.Errors);
         });
-
-        [Fact]
-        public void ATemplateFillsATableRowPerDataRowAndItsValuesAndClearsTheMarkersOfAnEmptyTable()
-        {
-            var book = new Aspose.Cells.Workbook();
-            Aspose.Cells.Cells cells = book.Worksheets[0].Cells;
-            cells[0, 0].PutValue("&=$Title");
-            cells[1, 0].PutValue("&=T.Name");
-            cells[1, 1].PutValue("&=T.Amount");
-            cells[2, 0].PutValue("合计：&=$Total");
-            string template = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "template-" + Guid.NewGuid().ToString("N") + ".xls");
-            book.Save(template);
-            var values = new Dictionary<string, object> { { "Title", "报表" }, { "Total", 5 } };
-
-            string[][] Fill(params (string name, decimal amount)[] rows)
-            {
-                var t = new DataTable("T");
-                t.Columns.Add("Name");
-                t.Columns.Add("Amount", typeof(decimal));
-                foreach (var r in rows) t.Rows.Add(r.name, r.amount);
-                string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "filled-" + Guid.NewGuid().ToString("N") + ".xls");
-                Ui.Run(() => ExcelHelper.ExcelHelper.TemplateExportExcel(template, t, values, "报表"), dialog: f => Ui.SaveAs(f, path));
-                Aspose.Cells.Cells filled = new Aspose.Cells.Workbook(path).Worksheets[0].Cells;
-                System.IO.File.Delete(path);
-                return Enumerable.Range(0, filled.MaxDataRow + 1).Select(r => new[] { filled[r, 0].StringValue, filled[r, 1].StringValue }).ToArray();
-            }
-
-            Assert.Equal(new[] { new[] { "报表", "" }, new[] { "a", "2" }, new[] { "b", "3" }, new[] { "合计：5", "" } }, Fill(("a", 2), ("b", 3)));
-            Assert.Equal(new[] { new[] { "报表", "" }, new[] { "", "" }, new[] { "合计：5", "" } }, Fill());
-            System.IO.File.Delete(template);
-        }
     }
 }

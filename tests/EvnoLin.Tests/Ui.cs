@@ -123,6 +123,12 @@ namespace EvnoLin.Tests
             all.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
         }
 
+        /// <summary>Ticks (选择) the rows of a form's list whose column holds one of the values, and unticks the others.</summary>
+        public static void Tick(Form form, string column, params string[] values)
+        {
+            foreach (DataRow r in Grid(form).Rows) r["选择"] = values.Contains(r[column]);
+        }
+
         /// <summary>The table a form's grid view shows.</summary>
         public static DataTable Grid(Form form, string view = "gridView1") => Get<GridView>(form, view).DataView.Table;
 

@@ -15,7 +15,7 @@ namespace EvnoLin.Tests
     [Collection("server")]
     public class WeekMenuTests
     {
-        static frmCustomerWeekMenu OpenPlans(out frmMain_Old menu) => StockTests.OpenScreen<frmCustomerWeekMenu>("btnWeekMenu", out menu);
+        static frmCustomerWeekMenu OpenPlans(out frmMain_Old menu) => StartTests.OpenScreen<frmCustomerWeekMenu>("btnWeekMenu", out menu);
 
         /// <summary>
         /// A new plan as a user makes it: week number and dates, then 土豆丝 picked into the first lunch cell by a double-click;
@@ -83,7 +83,7 @@ namespace EvnoLin.Tests
         public void ACopiedPlanKeepsTheDishesOfEachDay()
         {
             frmCustomerWeekMenu frm = OpenPlans(out frmMain_Old menu);
-            StockTests.Tick(frm, "WeekMenuId", "W2026110201");
+            Ui.Tick(frm, "WeekMenuId", "W2026110201");
             Ui.Press(frm, "btnCopy", dialog: f =>
             {
                 Ui.Get<EvnoLin.Control.TextEdit>(f, "txtWeekNO").Text = "47";
@@ -94,7 +94,7 @@ namespace EvnoLin.Tests
             Func<DataRow, string> meals = d => d["DayOfWeek"] + " " + d["Lunch"] + " " + d["Dinner"];
             Assert.Equal(Days(frm, "W2026110201").Select(meals), Days(frm, copy).Select(meals));
 
-            StockTests.Tick(frm, "WeekMenuId", copy);
+            Ui.Tick(frm, "WeekMenuId", copy);
             Ui.Press(frm, "btnDelete", DialogResult.Yes);
             frm.Close();
             Ui.CloseMainMenu(menu);
@@ -106,7 +106,7 @@ namespace EvnoLin.Tests
             frmCustomerWeekMenu frm = OpenPlans(out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", dialog: NewPlan("4", new DateTime(2027, 1, 11), new DateTime(2027, 1, 11)));
             string id = (string)Ui.Grid(frm).Select("WeekNO=4").Single()["WeekMenuId"];
-            StockTests.Tick(frm, "WeekMenuId", id);
+            Ui.Tick(frm, "WeekMenuId", id);
             Ui.Press(frm, "btnDelete", DialogResult.Yes);
             Assert.Equal(new[] { "是否删除选中记录?", "操作成功!" }, Ui.Messages);
             Assert.Empty(Ui.Grid(frm).Select("WeekMenuId='" + id + "'"));
@@ -119,8 +119,8 @@ namespace EvnoLin.Tests
         [Fact]
         public void UpdatingTheDishIngredientsPricesThePlansDishesAtTheLatestReceipt()
         {
-            frmCustomerMenu dishes = StockTests.OpenScreen<frmCustomerMenu>("btnCustomeMenu", out frmMain_Old menu);
-            StockTests.Tick(dishes, "MenuName", "土豆丝");
+            frmCustomerMenu dishes = StartTests.OpenScreen<frmCustomerMenu>("btnCustomeMenu", out frmMain_Old menu);
+            Ui.Tick(dishes, "MenuName", "土豆丝");
             Ui.Press(dishes, "btnModify", dialog: f =>
             {
                 Ui.EditCell(Ui.Get<GridView>(f, "gridView1"), 0, "UnitPrice", "2");
@@ -130,7 +130,7 @@ namespace EvnoLin.Tests
 
             frmCustomerWeekMenu frm = StartTests.Open<frmCustomerWeekMenu>(menu, "btnWeekMenu");
             Assert.Equal(0.4m, Days(frm, "W2026110201")[0]["Amount"]);
-            StockTests.Tick(frm, "WeekMenuId", "W2026110201");
+            Ui.Tick(frm, "WeekMenuId", "W2026110201");
             Ui.Press(frm, "btnReflashMenu", DialogResult.Yes);
             Assert.Equal(new[] { "是否确定更新选中记录的菜品用料?", "更新成功!" }, Ui.Messages);
             Ui.Press(frm, "btnSearch");
@@ -144,7 +144,7 @@ namespace EvnoLin.Tests
         public void ThePublicNoticeIsExportedWithEachDaysDishesAndMainIngredients()
         {
             frmCustomerWeekMenu frm = OpenPlans(out frmMain_Old menu);
-            StockTests.Tick(frm, "WeekMenuId", "W2026110201");
+            Ui.Tick(frm, "WeekMenuId", "W2026110201");
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "notice-" + Guid.NewGuid().ToString("N") + ".xls");
             Ui.Press(frm, "btnExportPublic", dialog: f => Ui.SaveAs(f, path));
             Aspose.Cells.Cells cells = new Aspose.Cells.Workbook(path).Worksheets[0].Cells;
@@ -161,7 +161,7 @@ namespace EvnoLin.Tests
         public void TheMenuAndThePublicNoticePrintTheirNestedTablesAndBothOpenInTheDesigner()
         {
             frmCustomerWeekMenu frm = OpenPlans(out frmMain_Old menu);
-            StockTests.Tick(frm, "WeekMenuId", "W2026110201");
+            Ui.Tick(frm, "WeekMenuId", "W2026110201");
             string weekMenu = Assert.Single(Ui.Printed(() => Ui.Press(frm, "btnPrint")));
             // One row a day in the day cells, one row a plan row in the meal cells (an empty one prints nothing).
             Assert.Contains("四 / 五 | 2026-11-05 / 2026-11-06 |  | 土豆丝 / 土豆丝 | 土豆丝 |", weekMenu);
