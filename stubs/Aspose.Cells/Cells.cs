@@ -40,7 +40,6 @@ namespace Aspose.Cells
         readonly Workbook book;
         internal WorksheetCollection(Workbook book) { this.book = book; }
         public Worksheet this[int index] => new Worksheet(book, book.Book.GetSheetAt(index));
-        public int Count => book.Book.NumberOfSheets;
     }
 
     public class Worksheet
@@ -49,7 +48,6 @@ namespace Aspose.Cells
         internal readonly ISheet Sheet;
         public Workbook Workbook { get; }
         public Cells Cells { get; }
-        public string Name { get => Sheet.SheetName; set => Workbook.Book.SetSheetName(Workbook.Book.GetSheetIndex(Sheet), value); }
     }
 
     public class Cells

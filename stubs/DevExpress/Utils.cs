@@ -8,8 +8,6 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
     public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum HorzAlignment { Default, Near, Center, Far }
-    public enum VertAlignment { Default, Top, Center, Bottom }
 
     /// <summary>A display format: FormatString applied to values of the given kind.</summary>
     public class FormatInfo
@@ -30,15 +28,6 @@ namespace DevExpress.Utils
     {
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
-        public bool UseBackColor { get; set; }
-        public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
-    }
-
-    public class TextOptions
-    {
-        public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
     }
 
     /// <summary>Styling values; kept as given (no renderer).</summary>
@@ -47,10 +36,8 @@ namespace DevExpress.Utils
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
-        public TextOptions TextOptions { get; } = new TextOptions();
     }
 
     /// <summary>A small "please wait" window.</summary>
@@ -68,7 +55,6 @@ namespace DevExpress.Utils
             Show();
             Application.DoEvents();
         }
-        public void SetCaption(string caption) { Controls[0].Text = caption; Application.DoEvents(); }
     }
 }
 
@@ -86,8 +72,6 @@ namespace DevExpress.Utils.Controls { internal static class ControlsNamespace { 
 namespace DevExpress.Data
 {
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 }
 
 namespace DevExpress.LookAndFeel
@@ -99,28 +83,20 @@ namespace DevExpress.LookAndFeel
     public class UserLookAndFeel
     {
         public static readonly UserLookAndFeel Default = new UserLookAndFeel();
-        LookAndFeelStyle style = LookAndFeelStyle.Skin;
-        string skinName = "Caramel";
-        bool useWindowsXPTheme;
-        public event EventHandler StyleChanged;
-
-        public LookAndFeelStyle Style { get => style; set { style = value; Changed(); } }
-        public string SkinName { get => skinName; set { skinName = value; Changed(); } }
-        public bool UseWindowsXPTheme { get => useWindowsXPTheme; set { useWindowsXPTheme = value; Changed(); } }
-        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+        public string SkinName { get; set; } = "Caramel";
+        public bool UseWindowsXPTheme { get; set; }
 
         public ActiveLookAndFeelStyle ActiveStyle
         {
             get
             {
-                if (useWindowsXPTheme && Utils.WXPaint.Painter.ThemesEnabled) return ActiveLookAndFeelStyle.WindowsXP;
-                return (ActiveLookAndFeelStyle)Enum.Parse(typeof(ActiveLookAndFeelStyle), style.ToString());
+                if (UseWindowsXPTheme && Utils.WXPaint.Painter.ThemesEnabled) return ActiveLookAndFeelStyle.WindowsXP;
+                return (ActiveLookAndFeelStyle)Enum.Parse(typeof(ActiveLookAndFeelStyle), Style.ToString());
             }
         }
-        public string ActiveSkinName => skinName;
 
-        public void SetSkinStyle(string name) { skinName = name; style = LookAndFeelStyle.Skin; useWindowsXPTheme = false; Changed(); }
-        void Changed() => StyleChanged?.Invoke(this, EventArgs.Empty);
+        public void SetSkinStyle(string name) { SkinName = name; Style = LookAndFeelStyle.Skin; UseWindowsXPTheme = false; }
     }
 }
 

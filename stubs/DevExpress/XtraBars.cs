@@ -16,7 +16,6 @@ namespace DevExpress.XtraBars
     public enum BarLinkUserDefines { None, PaintStyle, Caption, Width }
     public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
     public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
-    public enum BarCanDockStyle { All, Top, Bottom, Left, Right, Floating, Standalone }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -43,7 +42,6 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
         public object Tag { get; set; }
         public string Hint { get; set; }
-        public Shortcut ItemShortcut { get; set; }
         public string Caption { get => caption; set { caption = value ?? ""; OnChanged(); } }
         public int ImageIndex { get => imageIndex; set { imageIndex = value; OnChanged(); } }
         public bool Enabled { get => enabled; set { enabled = value; OnChanged(); } }
@@ -91,7 +89,6 @@ namespace DevExpress.XtraBars
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
         public BarButtonStyle ButtonStyle { get; set; }
-        public PopupMenu DropDownControl { get; set; }
         public bool Down { get => down; set { down = value; OnChanged(); } }
 
         internal override void Apply(ToolStripItem v)
@@ -163,7 +160,6 @@ namespace DevExpress.XtraBars
         public int DockCol { get; set; }
         public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; } = BarDockStyle.Top;
-        public BarCanDockStyle CanDockStyle { get; set; }
         public LinkCollection LinksPersistInfo { get; } = new LinkCollection();
         public BarOptions OptionsBar { get; } = new BarOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -190,12 +186,8 @@ namespace DevExpress.XtraBars
 
     public class BarOptions
     {
-        public bool AllowQuickCustomization { get; set; }
-        public bool DrawDragBorder { get; set; }
         public bool UseWholeRow { get; set; }
         public bool MultiLine { get; set; }
-        public bool DisableClose { get; set; }
-        public bool DisableCustomization { get; set; }
     }
 
     public class BarItems : Collection<BarItem>
@@ -214,16 +206,10 @@ namespace DevExpress.XtraBars
         public BarManager() { Items = new BarItems(this); }
         public BarManager(IContainer container) : this() { container?.Add(this); }
         public BarItems Items { get; }
-        public List<Bar> Bars { get; } = new ListWithAdd<Bar>();
+        public List<Bar> Bars { get; } = new List<Bar>();
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
         public int MaxItemId { get; set; }
         public Bar MainMenu { get; set; }
-        public Bar StatusBar { get; set; }
-        public bool AllowCustomization { get; set; }
-        public bool AllowQuickCustomization { get; set; }
-        public bool AllowShowToolbarsPopup { get; set; }
-        public object DockManager { get; set; }
-        public object Controller { get; set; }
 
         public object Images
         {
@@ -249,15 +235,12 @@ namespace DevExpress.XtraBars
 
         public void BeginInit() { }
         public void EndInit() { foreach (Bar b in Bars) { b.Strip.ImageList = images; b.Rebuild(); Place(b); } }
-
-        class ListWithAdd<T> : List<T> { }
     }
 
     /// <summary>The strip along one side of a form where bars sit.</summary>
     public class BarDockControl : Panel
     {
         public BarDockControl() { Height = 0; Width = 0; }
-        public bool CausesValidation2 { get; set; }
     }
 
     /// <summary>A context menu built from its links.</summary>
@@ -278,7 +261,6 @@ namespace DevExpress.XtraBars
             Menu.Show(screenPoint);
         }
 
-        public void HidePopup() => Menu?.Close();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -287,15 +269,10 @@ namespace DevExpress.XtraBars
 namespace DevExpress.XtraBars.Docking
 {
     public enum DockVisibility { Visible, Hidden, AutoHide }
-    public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
 
     public class DockPanelOptions
     {
         public bool ShowCloseButton { get; set; } = true;
-        public bool ShowAutoHideButton { get; set; } = true;
-        public bool ShowMaximizeButton { get; set; }
-        public bool FloatOnDblClick { get; set; }
-        public bool AllowFloating { get; set; }
     }
 
     /// <summary>The panel's client area.</summary>
@@ -310,9 +287,7 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelOptions Options { get; } = new DockPanelOptions();
         public override string Text { get => caption.Text; set => caption.Text = value; }
         public Guid ID { get; set; }
-        public Size OriginalSize { get; set; }
         public DockVisibility Visibility { get => visibility; set { visibility = value; Visible = value != DockVisibility.Hidden; } }
-        public Point FloatLocation { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
@@ -322,8 +297,6 @@ namespace DevExpress.XtraBars.Docking
         public DockManager(IContainer container) { container?.Add(this); }
         public System.Windows.Forms.Control Form { get; set; }
         public object MenuManager { get; set; }
-        public List<DockPanel> RootPanels { get; } = new List<DockPanel>();
-        public string[] TopZIndexControls { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }

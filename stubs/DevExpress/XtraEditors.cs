@@ -176,7 +176,6 @@ namespace DevExpress.XtraEditors.Mask
     {
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
-        public bool UseMaskAsDisplayFormat { get; set; }
     }
 }
 
@@ -225,18 +224,11 @@ namespace DevExpress.XtraEditors.Repository
         public string Name { get; set; }
         public bool ReadOnly { get => readOnly; set { readOnly = value; (Owner as BaseEdit)?.ApplyProperties(); } }
         public bool AutoHeight { get; set; } = true;
-        public bool AllowFocused { get; set; } = true;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
-        public string NullText { get; set; }
-        public int MaxLength { get; set; }
         internal System.Windows.Forms.Control Owner { get; set; }
-        public event EventHandler EditValueChanged;
-        public event KeyEventHandler KeyDown;
-        internal void RaiseEditValueChanged(object sender, EventArgs e) => EditValueChanged?.Invoke(sender, e);
-        internal void RaiseKeyDown(object sender, KeyEventArgs e) => KeyDown?.Invoke(sender, e);
         public void BeginInit() { }
         public void EndInit() { (Owner as BaseEdit)?.ApplyProperties(); }
     }

@@ -53,8 +53,6 @@ namespace DevExpress.XtraGrid.Views.Base
         bool editable = true;
         public bool Editable { get => editable; set { editable = value; Owner?.ApplyEditable(); } }
         public bool ReadOnly { get; set; }
-        public bool AutoPopulateColumns { get; set; } = true;
-        public bool AllowIncrementalSearch { get; set; }
     }
 
     public class ViewOptionsView
@@ -65,23 +63,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowGroupPanel { get; set; } = true;
         public bool ColumnAutoWidth { get; set; } = true;
         public bool AllowCellMerge { get; set; }
-        public bool ShowIndicator { get; set; } = true;
-        public bool ShowAutoFilterRow { get; set; }
-        public bool EnableAppearanceEvenRow { get; set; }
-        public bool EnableAppearanceOddRow { get; set; }
-        public bool ShowBands { get; set; } = true;
     }
 
     public class ViewOptionsNavigation
     {
         public bool EnterMoveNextColumn { get; set; }
-        public bool AutoFocusNewRow { get; set; }
-    }
-
-    public class ViewOptionsSelection
-    {
-        public bool MultiSelect { get; set; }
-        public bool EnableAppearanceFocusedCell { get; set; } = true;
     }
 
     public abstract class BaseView : Component, ISupportInitialize
@@ -111,7 +97,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public ViewOptionsBehavior OptionsBehavior { get; }
         public ViewOptionsView OptionsView { get; }
         public ViewOptionsNavigation OptionsNavigation { get; } = new ViewOptionsNavigation();
-        public ViewOptionsSelection OptionsSelection { get; } = new ViewOptionsSelection();
         public ScrollVisibility HorzScrollVisibility { get; set; }
         public ScrollVisibility VertScrollVisibility { get; set; }
         public string GroupPanelText { get; set; }
@@ -357,7 +342,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void BestFitColumns() { Grid?.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells); }
         public void RefreshData() { Grid?.Refresh(); UpdateFooter(); }
-        public void PopulateColumns() { Columns.Clear(); Bind(); }
 
         internal object ComputeSummary(SummaryItemType type, string field)
         {
@@ -412,7 +396,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -492,15 +475,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 }
 
-namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
-{
-    /// <summary>Where a point falls in a grid view.</summary>
-    public class GridHitInfo
-    {
-        public int RowHandle { get; internal set; } = -1;
-        public bool InRow => RowHandle >= 0;
-    }
-}
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo { internal static class ViewInfoNamespace { } }
 
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {

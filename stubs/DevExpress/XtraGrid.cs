@@ -36,7 +36,6 @@ namespace DevExpress.XtraGrid
         }
 
         public object MenuManager { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
         public List<BaseView> ViewCollection { get; } = new ViewList();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public LookAndFeel.UserLookAndFeel LookAndFeel => DevExpress.LookAndFeel.UserLookAndFeel.Default;
@@ -58,7 +57,6 @@ namespace DevExpress.XtraGrid
 
         public void BeginInit() { }
         public void EndInit() { }
-        public void RefreshDataSource() => mainView?.Bind();
 
         class ViewList : List<BaseView> { }
     }
@@ -88,8 +86,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get => allowEdit; set { allowEdit = value; Owner?.Apply(); } }
         public bool ReadOnly { get; set; }
         public DefaultBoolean AllowMerge { get; set; } = DefaultBoolean.Default;
-        public bool AllowSort { get; set; } = true;
-        public bool AllowFocus { get; set; } = true;
     }
 
     public class GridSummaryItem
@@ -123,14 +119,9 @@ namespace DevExpress.XtraGrid.Columns
         public string Name { get; set; }
         public string FieldName { get; set; }
         public Type ColumnType { get; internal set; } = typeof(object);
-        public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
         public OptionsColumn OptionsColumn { get; }
         public GridSummaryItem SummaryItem { get; }
         public FormatInfo DisplayFormat { get; }
-        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
-        public ColumnSortOrder SortOrder { get; set; }
-        public UnboundColumnType UnboundType { get; set; }
         public object Tag { get; set; }
 
         public string Caption { get => caption ?? FieldName; set { caption = value; Apply(); } }
@@ -166,8 +157,6 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnCollection : Collection<GridColumn>
     {
         public GridColumn this[string fieldName] => this.FirstOrDefault(c => c.FieldName == fieldName);
-        public GridColumn ColumnByFieldName(string fieldName) => this[fieldName];
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName }; Add(c); return c; }
     }
 }
