@@ -1,3 +1,4 @@
+// Part of the stand-in for the server behind APIService.asmx.
 using System.Data;
 
 namespace APIServer;

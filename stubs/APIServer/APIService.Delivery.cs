@@ -1,3 +1,4 @@
+// Part of the stand-in for the server behind APIService.asmx.
 using System.Data;
 using Microsoft.Data.Sqlite;
 
@@ -38,37 +39,58 @@ public partial class APIService
     }
 
     /// <summary>
-    /// One note with its lines; StockQuantity is what the line may take: the lot's stock plus the line's own
+    /// The documents whose lines go out of stock (issue notes, loss slips), by table (lines in table + "Detail"): id and date
+    /// columns, the stored number kept on update, the stock move they write and the purchase number of its rows.
+    /// </summary>
+    static readonly Dictionary<string, (string Id, string Date, string Number, string Move, string PurchaseId)> OutOfStock = new()
+    {
+        ["Delivery"] = ("DeliveryId", "DeliveryDate", "PrintDeliveryId", "仓库出库", "l.PurchaseId"),
+        ["Losses"] = ("LossesId", "LossesDete", null, "报损", "NULL"),
+    };
+
+    /// <summary>
+    /// One such document with its lines; StockQuantity is what a line may take: the lot's stock plus the line's own
     /// quantity, which the stock already lacks.
     /// </summary>
-    public DataSet Delivery_QueryByDeliveryId(string deliveryId)
+    static DataSet OutOfStockBill(string table, string lineColumns, string id)
     {
-        return Db.Set(Db.Query("SELECT d.*, c.CustomerName FROM Delivery d LEFT JOIN Customer c ON c.CustomerId = d.CustomerId WHERE d.DeliveryId = @p0", deliveryId).Named("Delivery"),
-            Db.Query($@"SELECT {DeliveryLineColumns}, l.Quantity + IFNULL((SELECT SUM(s.Quantity) FROM Stock s WHERE s.CustomerId = d.CustomerId
-                    AND s.CustomerAddress = d.CustomerAddress AND {SameLot}), 0) AS StockQuantity
-                FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId WHERE l.DeliveryId = @p0 ORDER BY l.Id", deliveryId).Named("DeliveryDetail"));
+        string key = OutOfStock[table].Id;
+        return Db.Set(Db.Query($"SELECT o.*, c.CustomerName FROM {table} o LEFT JOIN Customer c ON c.CustomerId = o.CustomerId WHERE o.{key} = @p0", id).Named(table),
+            Db.Query($@"SELECT {lineColumns}, l.Quantity + IFNULL((SELECT SUM(s.Quantity) FROM Stock s WHERE s.CustomerId = o.CustomerId
+                    AND s.CustomerAddress = o.CustomerAddress AND {SameLot}), 0) AS StockQuantity
+                FROM {table}Detail l JOIN {table} o ON o.{key} = l.{key} WHERE l.{key} = @p0 ORDER BY l.Id", id).Named(table + "Detail"));
     }
+
+    /// <summary>Saves such a document, new or edited (its lines replaced by the sent ones), its lines taken out of stock; returns its id.</summary>
+    static string SaveOutOfStock(DataSet ds, string table, bool update)
+    {
+        var b = OutOfStock[table];
+        return SaveBill(ds, table, b.Id, b.Number, update, (con, tx, id) => DeleteOutOfStock(con, tx, table, id),
+            (con, tx, id) => Db.Execute(con, tx, StockInsert + $@"
+                SELECT o.{b.Id}, @p1, o.{b.Date}, l.ReceiptId, {b.PurchaseId}, o.CustomerId, o.CustomerAddress, l.Category, l.ProductName, l.ProductDesc, l.Grade,
+                    l.ProductionDate, l.ShelfLife, l.Unit, l.UnitPrice, -l.Quantity, -l.Amount FROM {table}Detail l JOIN {table} o ON o.{b.Id} = l.{b.Id} WHERE o.{b.Id} = @p0", id, b.Move));
+    }
+
+    /// <summary>Takes such a document away; what it took goes back into stock.</summary>
+    static void DeleteOutOfStock(SqliteConnection con, SqliteTransaction tx, string table, string id)
+    {
+        var b = OutOfStock[table];
+        Db.Execute(con, tx, "DELETE FROM Stock WHERE BillId = @p0 AND BillType = @p1", id, b.Move);
+        Db.Execute(con, tx, $"DELETE FROM {table}Detail WHERE {b.Id} = @p0", id);
+        Db.Execute(con, tx, $"DELETE FROM {table} WHERE {b.Id} = @p0", id);
+    }
+
+    /// <summary>One note with its lines and the stock each may take.</summary>
+    public DataSet Delivery_QueryByDeliveryId(string deliveryId) => OutOfStockBill("Delivery", DeliveryLineColumns, deliveryId);
 
     /// <summary>Saves a new note (tables Delivery and DeliveryDetail), its lines taken out of stock; returns its system number.</summary>
-    public string Delivery_Add(XmlDataSet ds) => SaveDelivery(ds.Set, false);
+    public string Delivery_Add(XmlDataSet ds) => SaveOutOfStock(ds.Set, "Delivery", false);
 
     /// <summary>Saves an edited note: its lines replaced (the sent ones are all of them), its print number kept.</summary>
-    public void Delivery_Update(XmlDataSet ds) => SaveDelivery(ds.Set, true);
-
-    static string SaveDelivery(DataSet ds, bool update) => SaveBill(ds, "Delivery", "DeliveryId", "PrintDeliveryId", update, DeleteDelivery,
-        (con, tx, id) => Db.Execute(con, tx, StockInsert + @"
-            SELECT d.DeliveryId, '仓库出库', d.DeliveryDate, l.ReceiptId, l.PurchaseId, d.CustomerId, d.CustomerAddress, l.Category, l.ProductName, l.ProductDesc, l.Grade,
-                l.ProductionDate, l.ShelfLife, l.Unit, l.UnitPrice, -l.Quantity, -l.Amount FROM DeliveryDetail l JOIN Delivery d ON d.DeliveryId = l.DeliveryId WHERE d.DeliveryId = @p0", id));
-
-    static void DeleteDelivery(SqliteConnection con, SqliteTransaction tx, string id)
-    {
-        Db.Execute(con, tx, "DELETE FROM Stock WHERE BillId = @p0 AND BillType = '仓库出库'", id);
-        Db.Execute(con, tx, "DELETE FROM DeliveryDetail WHERE DeliveryId = @p0", id);
-        Db.Execute(con, tx, "DELETE FROM Delivery WHERE DeliveryId = @p0", id);
-    }
+    public void Delivery_Update(XmlDataSet ds) => SaveOutOfStock(ds.Set, "Delivery", true);
 
     /// <summary>Deletes a note; what it took goes back into stock.</summary>
-    public void Delivery_Delete(string deliveryId) => DeleteBill(DeleteDelivery, deliveryId);
+    public void Delivery_Delete(string deliveryId) => DeleteBill((con, tx, id) => DeleteOutOfStock(con, tx, "Delivery", id), deliveryId);
 
     public void Delivery_UpdatePrint(string deliveryId) => Db.Execute("UPDATE Delivery SET IsPrint = 1 WHERE DeliveryId = @p0", deliveryId);
 

@@ -1,3 +1,4 @@
+// Part of the stand-in for the server behind APIService.asmx.
 using System.Data;
 using Microsoft.Data.Sqlite;
 
@@ -38,35 +39,17 @@ public partial class APIService
         return Db.Set(slips.Named("Losses"), lines.Named("LossesDetail"));
     }
 
-    /// <summary>One slip with its lines; StockQuantity is the lot's stock plus the line's own quantity, which the stock already lacks.</summary>
-    public DataSet Losses_QueryByLossesId(string lossesId)
-    {
-        return Db.Set(Db.Query("SELECT o.*, c.CustomerName FROM Losses o LEFT JOIN Customer c ON c.CustomerId = o.CustomerId WHERE o.LossesId = @p0", lossesId).Named("Losses"),
-            Db.Query($@"SELECT {LossesLineColumns}, l.Quantity + IFNULL((SELECT SUM(s.Quantity) FROM Stock s WHERE s.CustomerId = o.CustomerId
-                    AND s.CustomerAddress = o.CustomerAddress AND {SameLot}), 0) AS StockQuantity
-                FROM LossesDetail l JOIN Losses o ON o.LossesId = l.LossesId WHERE l.LossesId = @p0 ORDER BY l.Id", lossesId).Named("LossesDetail"));
-    }
+    /// <summary>One slip with its lines and the stock each may take.</summary>
+    public DataSet Losses_QueryByLossesId(string lossesId) => OutOfStockBill("Losses", LossesLineColumns, lossesId);
 
     /// <summary>Saves a new slip (tables Losses and LossesDetail), its quantities taken out of stock; returns its id.</summary>
-    public string Losses_Add(XmlDataSet ds) => SaveLosses(ds.Set, false);
+    public string Losses_Add(XmlDataSet ds) => SaveOutOfStock(ds.Set, "Losses", false);
 
     /// <summary>Saves an edited slip: its lines replaced by the sent ones.</summary>
-    public void Losses_Update(XmlDataSet ds) => SaveLosses(ds.Set, true);
-
-    static string SaveLosses(DataSet ds, bool update) => SaveBill(ds, "Losses", "LossesId", null, update, DeleteLosses,
-        (con, tx, id) => Db.Execute(con, tx, StockInsert + @"
-            SELECT o.LossesId, '报损', o.LossesDete, l.ReceiptId, NULL, o.CustomerId, o.CustomerAddress, l.Category, l.ProductName, l.ProductDesc, l.Grade,
-                l.ProductionDate, l.ShelfLife, l.Unit, l.UnitPrice, -l.Quantity, -l.Amount FROM LossesDetail l JOIN Losses o ON o.LossesId = l.LossesId WHERE o.LossesId = @p0", id));
-
-    static void DeleteLosses(SqliteConnection con, SqliteTransaction tx, string id)
-    {
-        Db.Execute(con, tx, "DELETE FROM Stock WHERE BillId = @p0 AND BillType = '报损'", id);
-        Db.Execute(con, tx, "DELETE FROM LossesDetail WHERE LossesId = @p0", id);
-        Db.Execute(con, tx, "DELETE FROM Losses WHERE LossesId = @p0", id);
-    }
+    public void Losses_Update(XmlDataSet ds) => SaveOutOfStock(ds.Set, "Losses", true);
 
     /// <summary>Deletes a slip; what it took goes back into stock.</summary>
-    public void Losses_Delete(string lossesId) => DeleteBill(DeleteLosses, lossesId);
+    public void Losses_Delete(string lossesId) => DeleteBill((con, tx, id) => DeleteOutOfStock(con, tx, "Losses", id), lossesId);
 
     const string BalanceLineColumns = "l.Id, l.BalanceId, l.Category, l.ProductName, l.ProductDesc, l.Grade, l.ProductionDate, l.ShelfLife, l.Unit, l.UnitPrice, l.Quantity, l.Amount, l.Remark, l.ReceiptId, l.PurchaseId";
 
