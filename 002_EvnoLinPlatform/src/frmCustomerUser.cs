@@ -12,6 +12,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using EvnoLin.Common;
 using EvnoLin.Control.Form;
+using Message = EvnoLin.Common.Message;
 
 #endregion
 
@@ -305,7 +306,7 @@ namespace EvnoLin.Platform
             // Editing needs exactly one ticked row; zero or several are refused.
             if (rows.Length != 1)
             {
-                EvnoLin.Common.Message.ShowMessage("请勾选一条记录或者双击需要编辑的记录!");
+                Message.ShowMessage("请勾选一条记录或者双击需要编辑的记录!");
                 return;
             }
 
@@ -336,7 +337,7 @@ namespace EvnoLin.Platform
             }
             else
             {
-                EvnoLin.Common.Message.ShowMessage("没有当前食堂地址的编辑权限!");
+                Message.ShowMessage("没有当前食堂地址的编辑权限!");
             }
         }
 
@@ -348,12 +349,12 @@ namespace EvnoLin.Platform
             DataRow[] rows = dt.Select("选择=1");
             if (rows.Length == 0)
             {
-                EvnoLin.Common.Message.ShowMessage("请先选择要删除的记录!");
+                Message.ShowMessage("请先选择要删除的记录!");
                 return;
             }
 
             // Only an explicit No cancels; any other result goes on to delete.
-            if (EvnoLin.Common.Message.ShowComfirm("是否删除选中记录?") == DialogResult.No)
+            if (Message.ShowComfirm("是否删除选中记录?") == DialogResult.No)
                 return;
             foreach (DataRow dr in rows)
             {
@@ -392,12 +393,12 @@ namespace EvnoLin.Platform
                 }
                 else
                 {
-                    EvnoLin.Common.Message.ShowMessage("没有当前食堂地址的编辑权限!");
+                    Message.ShowMessage("没有当前食堂地址的编辑权限!");
                 }
             }
 
             // This is shown even when some rows were refused for lack of permission.
-            EvnoLin.Common.Message.ShowMessage("操作成功!");
+            Message.ShowMessage("操作成功!");
 
             GetData();
         }
@@ -435,7 +436,7 @@ namespace EvnoLin.Platform
                 }
                 else
                 {
-                    EvnoLin.Common.Message.ShowMessage("没有当前食堂地址的编辑权限!");
+                    Message.ShowMessage("没有当前食堂地址的编辑权限!");
                 }                
             }
         }

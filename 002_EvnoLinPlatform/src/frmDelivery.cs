@@ -756,7 +756,7 @@ namespace EvnoLin.Platform
 
             if (drs.Length == 0)
             {
-                Message.ShowMessage("请先选择要删除的记录!");
+                Message.ShowMessage("请先选择要导出的记录!");
                 return;
             }
 

@@ -10,7 +10,7 @@ namespace EvnoLin.Common
     /// </summary>
     public class DataConverter
     {
-        public static new string ToString(object value)
+        public static string ToString(object value)
         {
             if (value == null || value == DBNull.Value) return "";
             return value.ToString();
