@@ -239,10 +239,12 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             if (row < 0 || col < 0) return;
             GridColumn c = Columns[Grid.Columns[col].Name];
-            // The click that opened the cell's editor is over: the picked value is written to the row, not under the editor.
-            Grid.EndEdit();
             if (c?.ColumnEdit is RepositoryItemButtonEdit b && !(b is RepositoryItemComboBox) && !(b is RepositoryItemDateEdit))
+            {
+                // The click that opened the cell's editor is over: the picked value is written to the row, not under the editor.
+                Grid.EndEdit();
                 b.RaiseButtonClick(this, new XtraEditors.Controls.ButtonPressedEventArgs(b.Buttons.FirstOrDefault() ?? new XtraEditors.Controls.EditorButton()));
+            }
         }
 
         internal virtual void HookPaint(DataGridView g) { }
