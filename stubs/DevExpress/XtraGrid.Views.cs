@@ -172,8 +172,8 @@ namespace DevExpress.XtraGrid.Views.Base
                     dv.ListChanged += (o, e) => { if (summed == o) UpdateFooter(); };
                     // The grid moves its current cell while it takes a row away: the editor is closed first (its value
                     // would go to the row being taken) and the focus is told once the row is gone.
-                    dv.Table.RowDeleting += (o, e) => { removing = true; if (Grid?.IsCurrentCellInEditMode == true) Grid.CancelEdit(); };
-                    dv.Table.RowDeleted += (o, e) => { removing = false; RaiseFocusIfChanged(); };
+                    dv.Table.RowDeleting += (o, e) => { if (summed.Table != o) return; removing = true; if (Grid?.IsCurrentCellInEditMode == true) Grid.CancelEdit(); };
+                    dv.Table.RowDeleted += (o, e) => { if (summed.Table != o) return; removing = false; RaiseFocusIfChanged(); };
                 }
                 g.AllowUserToAddRows = false;
                 ApplyEditable();

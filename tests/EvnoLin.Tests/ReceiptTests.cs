@@ -242,8 +242,7 @@ namespace EvnoLin.Tests
             frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
             Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(Enumerable.Range(1, 9).Select(i => ("羊肉", "0.5")).ToArray()));
             string stem = ((string)Ui.Grid(frm).Select("SupplyId='TS01' AND Amount=160", "ReceiptId DESC").First()["ReceiptId"]).Split('_')[0];
-            Ui.Tick(frm, "ReceiptId", stem + "_2");
-            foreach (DataRow r in Ui.Grid(frm).Select("ReceiptId='" + stem + "_1'")) r["选择"] = true;
+            Ui.Tick(frm, "ReceiptId", stem + "_2", stem + "_1");
             int bill = 0;
             var pages = Ui.Printed(() => Ui.Press(frm, "btnPrint", dialog: f =>
             {
