@@ -741,6 +741,7 @@ namespace EvnoLin.Platform
                     dr["ShelfLife"] = dt.Rows[0]["ShelfLife"];
                     dr["Unit"] = dt.Rows[0]["Unit"];
                     dr["UnitPrice"] = dt.Rows[0]["UnitPrice"];
+                    dr["Amount"] = DataConverter.ToDecimal(dr["Quantity"]) * DataConverter.ToDecimal(dr["UnitPrice"]);
                     dr["Category"] = dt.Rows[0]["Category"];
                     // Only some lookup results return a warehouse column; without one, the
                     // warehouse is left empty.

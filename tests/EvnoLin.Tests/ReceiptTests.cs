@@ -40,8 +40,11 @@ namespace EvnoLin.Tests
                 for (int i = 0; i < lines.Length; i++)
                 {
                     while (view.RowCount <= i) view.AddNewRow();
-                    Ui.EditCell(view, i, "ProductName", lines[i].product);
+                    // "冬瓜>羊肉": the line's product is changed after its quantity is typed.
+                    string[] products = lines[i].product.Split('>');
+                    Ui.EditCell(view, i, "ProductName", products[0]);
                     Ui.EditCell(view, i, "Quantity", lines[i].quantity);
+                    if (products.Length > 1) Ui.EditCell(view, i, "ProductName", products[1]);
                     if (price == null) continue;
                     Ui.EditCell(view, i, "UnitPrice", price);
                     // The product cell opened again and left as it was keeps the typed price.
@@ -55,7 +58,7 @@ namespace EvnoLin.Tests
         public void ANewReceiptGetsItsNumberIsConfirmedIntoStockAndSentForReconciliation()
         {
             frmReceipt frm = StartTests.OpenScreen<frmReceipt>("btnReceipt", out frmMain_Old menu);
-            Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "10"), ("羊肉", "2.5")));
+            Ui.Press(frm, "btnAddNew", DialogResult.No, NewReceipt(("冬瓜", "10"), ("冬瓜>羊肉", "2.5")));
             Assert.True(Ui.Errors.Count == 0, string.Join("\n", Ui.Errors));
             Assert.Equal(new[] { "是否打印单据？" }, Ui.Messages);
             // The lines go to two warehouses (蔬菜库, 冷库), so the receipt is saved as two, _1 and _2.
@@ -67,7 +70,10 @@ namespace EvnoLin.Tests
             Assert.Equal(100m, receipt["Amount"]);
             Assert.Equal("冷库", receipt["Warehouse"]);
             Assert.Equal(new[] { "冬瓜" }, Ui.Grid(frm, "gridView2").Select("ReceiptId='" + stem + "_1'").Select(r => r["ProductName"]));
-            Assert.Equal("肉类", Ui.Grid(frm, "gridView2").Select("ReceiptId='" + id + "'").Single()["Category"]);
+            DataRow line = Ui.Grid(frm, "gridView2").Select("ReceiptId='" + id + "'").Single();
+            Assert.Equal("肉类", line["Category"]);
+            // 2.5 × 40: the amount follows the price refilled when 冬瓜 became 羊肉.
+            Assert.Equal((2.5m, 40m, 100m), (Convert.ToDecimal(line["Quantity"]), Convert.ToDecimal(line["UnitPrice"]), Convert.ToDecimal(line["Amount"])));
 
             Ui.Tick(frm, "ReceiptId", id);
             Ui.Press(frm, "btnModifyPrintId", dialog: f =>
