@@ -329,7 +329,7 @@ namespace EvnoLin.Platform
                 {
                     foreach (DataRow dr in dtdelivery.Rows)
                     {
-                        string filter = " ProductName='" + dr["ProductName"] + "' AND ProductDesc='" + dr["ProductDesc"] + "' AND Grade='" + dr["Grade"] + "' AND ProductionDate='" + dr["ProductionDate"] + "' AND Unit='" + dr["Unit"] + "'";
+                        string filter = " ProductName='" + dr["ProductName"].ToString().Replace("'", "''") + "' AND ProductDesc='" + dr["ProductDesc"].ToString().Replace("'", "''") + "' AND Grade='" + dr["Grade"].ToString().Replace("'", "''") + "' AND ProductionDate='" + dr["ProductionDate"] + "' AND Unit='" + dr["Unit"].ToString().Replace("'", "''") + "'";
 
                         DataRow[] drMatch = dtDetail.Select(filter);
                         if (drMatch.Length == 0)

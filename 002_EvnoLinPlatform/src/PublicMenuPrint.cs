@@ -111,9 +111,10 @@ namespace EvnoLin.Platform
                     }
                     // Integer division keeps a gap of 2 per column. For example, a width of 700
                     // with 5 dishes gives (700 - 10) / 5 = 138.
-                    int cellWidth = (xrDayOfWeek.Width - MaxLineCount * 2) / MaxLineCount;
+                    // With no dish on any day there are no columns to size.
+                    int cellWidth = MaxLineCount == 0 ? 0 : (xrDayOfWeek.Width - MaxLineCount * 2) / MaxLineCount;
 
-                    foreach (DataRow dr in gTable1.Rows)
+                    foreach (DataRow dr in gRows1)
                     {
 
 

@@ -57,9 +57,9 @@ namespace EvnoLin.Platform
         ///  <returns></returns>  
         public static DataTable Decompress2DataTable(byte[] byt)
         {
-            if (!Directory.Exists(@"C:\Documents and Settings\Administrator\Local Settings\Temp"))
+            if (!Directory.Exists(Path.GetTempPath()))
             {
-                Directory.CreateDirectory(@"C:\Documents and Settings\Administrator\Local Settings\Temp");
+                Directory.CreateDirectory(Path.GetTempPath());
             }
             if (byt == null)
                 return null;
@@ -77,9 +77,9 @@ namespace EvnoLin.Platform
 
         public static DataSet Decompress2DataSet(byte[] byt)
         {
-            if (!Directory.Exists(@"C:\Documents and Settings\Administrator\Local Settings\Temp"))
+            if (!Directory.Exists(Path.GetTempPath()))
             {
-                Directory.CreateDirectory(@"C:\Documents and Settings\Administrator\Local Settings\Temp");
+                Directory.CreateDirectory(Path.GetTempPath());
             }
             if (byt == null)
                 return null;

@@ -121,9 +121,13 @@ namespace EvnoLin.Platform
                     }
                     else
                     {
-                        // The supplier is already linked to this customer, so only the message is
-                        // shown and the fields are left as they were.
+                        // The supplier is already linked to this customer: the message is shown and
+                        // the name is cleared and the fields locked, so it cannot be submitted again.
                         Message.ShowMessage("此供应商已在您的供应商信息里有不能重复添加！");
+                        this.txtSupplyName.Text = "";
+                        this.txtSupplyName.Enabled = false;
+                        this.txtContact.Enabled = false;
+                        this.txtPhone.Enabled = false;
                     }
                 }
                 else

@@ -311,11 +311,11 @@ namespace EvnoLin.Platform
             }
 
             bool IsCanEdit = true;
-            // Reads the addresses shown in gridView2, which belong to the focused row, not to the
-            // ticked row. An empty list passes.
-            for (int i = 0; i < gridView2.RowCount; i++)
+            // Reads the addresses of the ticked row. An empty list passes.
+            DataRow[] addrs = dsMain.Tables[1].Select("CustomerUserId='" + rows[0]["CustomerUserId"].ToString() + "'");
+            for (int i = 0; i < addrs.Length; i++)
             {
-                DataRow dr = gridView2.GetDataRow(i);
+                DataRow dr = addrs[i];
                 if (!UsersRole.CheckEditRoleAndMain(dr["Address"].ToString()))
                 {
                     IsCanEdit = false;
@@ -359,11 +359,11 @@ namespace EvnoLin.Platform
             foreach (DataRow dr in rows)
             {
                 bool IsCanEdit = true;
-                // gridView2 does not change inside this loop, so every ticked row gets the same
-                // permission result.
-                for (int i = 0; i < gridView2.RowCount; i++)
+                // Each ticked row is judged by its own addresses.
+                DataRow[] addrs = dsMain.Tables[1].Select("CustomerUserId='" + dr["CustomerUserId"].ToString() + "'");
+                for (int i = 0; i < addrs.Length; i++)
                 {
-                    DataRow dr2 = gridView2.GetDataRow(i);
+                    DataRow dr2 = addrs[i];
                     if (!UsersRole.CheckEditRoleAndMain(dr2["Address"].ToString()))
                     {
                         IsCanEdit = false;

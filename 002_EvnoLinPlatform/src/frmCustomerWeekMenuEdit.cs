@@ -154,7 +154,7 @@ namespace EvnoLin.Platform
 
                 // The first picked dish goes into the focused cell unless that day already has it
                 // in this meal column.
-                System.Data.DataRow[] drs = ((System.Data.DataTable)gridControl1.DataSource).Select(Field + "='" + frm.drs[0]["MenuName"] + "' AND DayOfWeek='"+week+"' AND MenuDate='"+menuDate+"'");
+                System.Data.DataRow[] drs = ((System.Data.DataTable)gridControl1.DataSource).Select(Field + "='" + frm.drs[0]["MenuName"].ToString().Replace("'", "''") + "' AND DayOfWeek='"+week+"' AND MenuDate='"+menuDate+"'");
                 if (drs.Length == 0) row[Field] = frm.drs[0]["MenuName"];
                 // Each further pick fills the first empty cell of the same column on the same day,
                 // skipping names the day already has. When no empty cell is left, the remaining
@@ -166,7 +166,7 @@ namespace EvnoLin.Platform
                     {
                         foreach (System.Data.DataRow addRow in newDrs)
                         {
-                            System.Data.DataRow[] checkDrs = ((System.Data.DataTable)gridControl1.DataSource).Select(Field + "='" + frm.drs[i]["MenuName"] + "' AND DayOfWeek='" + week + "' AND MenuDate='" + menuDate + "'");
+                            System.Data.DataRow[] checkDrs = ((System.Data.DataTable)gridControl1.DataSource).Select(Field + "='" + frm.drs[i]["MenuName"].ToString().Replace("'", "''") + "' AND DayOfWeek='" + week + "' AND MenuDate='" + menuDate + "'");
                             if (string.IsNullOrEmpty(addRow[Field].ToString()) && checkDrs.Length == 0)
                             {
                                 addRow[Field] = frm.drs[i]["MenuName"].ToString();
@@ -587,7 +587,7 @@ namespace EvnoLin.Platform
                     // Days past the end of the old table stay blank.
                     if (dt2.Rows.Count > i)
                     {
-                        DataRow[] odrs = dt.Select("DayOfWeek='" + dt2.Rows[i]["DayOfWeek"].ToString() + "' AND MenuDate='" + Convert.ToDateTime(dt2.Rows[i]["MenuDate"]).ToString("yyyy-MM-dd") + "'");
+                        DataRow[] odrs = dt.Select("DayOfWeek='" + dt2.Rows[i]["DayOfWeek"].ToString() + "' AND MenuDate='" + DataConverter.ToDateNoNull(dt2.Rows[i]["MenuDate"]).ToString("yyyy-MM-dd") + "'");
                         DataRow[] ndrs = nDt.Select("DayOfWeek='" + dt1.Rows[i]["DayOfWeek"].ToString() + "' AND MenuDate='" + Convert.ToDateTime(dt1.Rows[i]["MenuDate"]).ToString("yyyy-MM-dd") + "'");
                         // Within a day, rows are paired in order and only up to the shorter of the
                         // two lists.

@@ -24,6 +24,8 @@ namespace EvnoLin.Platform
 
         private void bandedGridView1_DoubleClick(object sender, System.EventArgs e)
         {
+            // Before a query, or off a data row, there is no row to open.
+            if (this.gridControl1.bandedGridView1.FocusedRowHandle < 0) return;
             string fieldname = this.gridControl1.bandedGridView1.FocusedColumn.FieldName;
             // The date and 出库单号 columns are not amounts, so double-clicking them opens nothing.
             if (fieldname != "日期" & fieldname != "出库单号")
@@ -418,7 +420,7 @@ namespace EvnoLin.Platform
             // Only the load handler and this shortcut change its visibility.
             if (e.Control && e.KeyCode == Keys.S)
             {
-                this.btnModify.Visibility = BarItemVisibility.Never;
+                this.btnModify.Visibility = BarItemVisibility.Always;
             }
         }
     }

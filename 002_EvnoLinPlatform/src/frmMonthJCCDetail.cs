@@ -151,7 +151,7 @@ namespace EvnoLin.Platform
                 // bound to.
                 DataTable dt = ((DataTable)this.gridControl1.DataSource).Copy();
                 // A totals row is appended only when the view has group summary items. In that
-                // row, numeric columns take their footer summary value, or an empty string when
+                // row, numeric columns take their footer summary value, or stay empty when
                 // none was computed. Other columns stay null.
                 if (this.gridView1.GroupSummary.Count > 0)
                 {
@@ -166,7 +166,7 @@ namespace EvnoLin.Platform
                             }
                             else
                             {
-                                row[column.ColumnName] = "";
+                                row[column.ColumnName] = DBNull.Value;
                             }
                         }
                     }

@@ -317,7 +317,7 @@ namespace EvnoLin.Platform
         {
             if (e.Control && e.KeyCode == Keys.S)
             {
-                this.btnModify.Visibility = BarItemVisibility.Never;
+                this.btnModify.Visibility = BarItemVisibility.Always;
             }
         }
     }

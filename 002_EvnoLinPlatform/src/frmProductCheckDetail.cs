@@ -234,7 +234,7 @@ namespace EvnoLin.Platform
                             }
                             else
                             {
-                                summary[mc.ColumnName] = "";
+                                summary[mc.ColumnName] = DBNull.Value;
                             }
                         }
                     }

@@ -240,6 +240,8 @@ namespace EvnoLin.Platform
         }
         private void bandedGridView1_DoubleClick(object sender, EventArgs e)
         {
+            // Before a query, or off a data row, there is no row to open.
+            if (this.gridControl1.bandedGridView1.FocusedRowHandle < 0) return;
             string FieldName = this.gridControl1.bandedGridView1.FocusedColumn.FieldName;
             // The date and receipt-number columns hold no amount, so a double-click on them opens
             // nothing.
@@ -630,7 +632,7 @@ namespace EvnoLin.Platform
             // again.
             if (e.Control && e.KeyCode == Keys.S)
             {
-                this.btnModify.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
+                this.btnModify.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
        
             }
         }

@@ -48,9 +48,12 @@ namespace EvnoLin.Platform
                 if (DataConverter.ToInt(e.CellValue) < 0)
                     e.Appearance.ForeColor = Color.Red; 
             }
-            else if (e.Column.FieldName == "Color")
+            else
             {
-                if (DataConverter.ToString(e.CellValue) == "orange")
+                // The flag sits in the hidden Color column (gone after an export) and colours the
+                // row's other cells.
+                DataRow dr = gridView1.GetDataRow(e.RowHandle);
+                if (dr.Table.Columns.Contains("Color") && DataConverter.ToString(dr["Color"]) == "orange")
                     e.Appearance.ForeColor = Color.Orange; 
             }  
         }

@@ -103,7 +103,8 @@ namespace EvnoLin.Platform
             this.gridView1.CloseEditor();
             this.gridView1.UpdateCurrentRow();
             DataTable dt = (DataTable)this.gridControl1.DataSource;
-            DataRow[] rows = dt.Select("选择=1");
+            // Before any search there is no table, so nothing is ticked.
+            DataRow[] rows = dt == null ? new DataRow[0] : dt.Select("选择=1");
             if (rows.Length == 0)
             {
                 EvnoLin.Common.Message.ShowMessage("请勾选记录进行操作!");

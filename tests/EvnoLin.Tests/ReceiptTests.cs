@@ -288,6 +288,12 @@ namespace EvnoLin.Tests
             {
                 if (f is frmAddSupply add)
                 {
+                    // An unknown code unlocks the details; a supplier already linked then clears them, so OK refuses.
+                    Ui.Get<EvnoLin.Control.TextEdit>(add, "txtCertificateNo").Text = "91TEST9";
+                    foreach (string box in new[] { "txtSupplyName", "txtContact", "txtPhone" }) Ui.Get<EvnoLin.Control.TextEdit>(add, box).Text = "手填";
+                    Ui.Get<EvnoLin.Control.TextEdit>(add, "txtCertificateNo").Text = "91TEST0000000001";
+                    Ui.Get<Button>(add, "btnOK").PerformClick();
+                    Assert.Equal(new[] { "此供应商已在您的供应商信息里有不能重复添加！", "单位名称不能为空!" }, Ui.Messages);
                     Ui.Get<EvnoLin.Control.TextEdit>(add, "txtCertificateNo").Text = "91TEST0000000002";
                     Assert.Equal("新鲜水产", Ui.Get<EvnoLin.Control.TextEdit>(add, "txtSupplyName").Text);
                     Ui.Get<Button>(add, "btnOK").PerformClick();

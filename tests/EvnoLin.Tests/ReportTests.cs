@@ -38,6 +38,9 @@ namespace EvnoLin.Tests
         [Fact]
         public void TheLedgerRunsTheBalanceOnFromTheOpeningStockAndPrintsThePickedLayout() => DeliveryTests.WithEggNote<frmTaiZhang>("btnTaiZhang", (list, id) =>
         {
+            // 打印 before any search: nothing is ticked.
+            Ui.Press(list, "btnPrint");
+            Assert.Equal(new[] { "请勾选记录进行操作!" }, Ui.Messages);
             SinceNovember(list);
             DataRow eggs = Ui.Grid(list).Select("ProductName='鸡蛋'").Single();
             Assert.Equal(new object[] { 2m, 180m, 1m, 90m }, new[] { eggs["BQuantity"], eggs["BAmount"], eggs["EQuantity"], eggs["EAmount"] });

@@ -69,6 +69,8 @@ namespace EvnoLin.Tests
             receipts.Close();
 
             frmReceiptSum frm = StartTests.Open<frmReceiptSum>(menu, "btnReceiptSum");
+            // A double-click before any query opens nothing.
+            Ui.Call(frm, "bandedGridView1_DoubleClick", frm, EventArgs.Empty);
             QueryToday(frm);
             DataRow sum = Ui.Get<EvnoLin.Control.Grid.BandGridControl>(frm, "gridControl1").bandedGridView1.DataView.Table.Select("入库单号='" + id + "'").Single();
             Assert.Equal(new object[] { 12m, 12m, DBNull.Value }, new[] { sum["蔬菜类$金额"], sum["合计"], sum["肉类$金额"] });
@@ -78,6 +80,7 @@ namespace EvnoLin.Tests
 
             string[] row = Export(frm).Single(r => r[2] == id);
             Assert.Equal(new[] { DateTime.Today.ToString("MM"), DateTime.Today.ToString("dd"), id, "12" }, row.Take(4));
+            Ui.ShowsOnCtrlS(frm, "frmDeliverySum_KeyDown", "btnModify");
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -85,6 +88,7 @@ namespace EvnoLin.Tests
         [Fact]
         public void TheIssueSummaryAddsUpANoteByCategoryWithItsDetailAndExport() => DeliveryTests.WithEggNote<frmDeliverySum>("btnDeliverySum", (frm, id) =>
         {
+            Ui.Call(frm, "bandedGridView1_DoubleClick", frm, EventArgs.Empty);
             QueryToday(frm);
             DataRow sum = Ui.Get<EvnoLin.Control.Grid.BandGridControl>(frm, "gridControl1").bandedGridView1.DataView.Table.Select("出库单号='" + id + "'").Single();
             Assert.Equal(new object[] { 90m, 90m, DBNull.Value }, new[] { sum["禽蛋类$金额"], sum["合计"], sum["蔬菜类$金额"] });
@@ -94,6 +98,7 @@ namespace EvnoLin.Tests
             Assert.Equal("鸡蛋", line["ProductName"]);
 
             Assert.Equal("一号食堂 学生食堂原材料出库统计表", Export(frm)[0][0]);
+            Ui.ShowsOnCtrlS(frm, "frmDeliverySum_KeyDown", "btnModify");
         });
 
         [Fact]

@@ -138,10 +138,17 @@ namespace EvnoLin.Tests
             Run(() => Get<BarButtonItem>(form, item).PerformClick(), answer, dialog);
         }
 
+        /// <summary>Ctrl+S (the form's key handler) shows the hidden layout button.</summary>
+        public static void ShowsOnCtrlS(Form form, string keyHandler, string item)
+        {
+            Call(form, keyHandler, form, new KeyEventArgs(Keys.Control | Keys.S));
+            Xunit.Assert.Equal(BarItemVisibility.Always, Get<BarButtonItem>(form, item).Visibility);
+        }
+
         /// <summary>Ctrl+S (the form's key handler) and then its layout button: the designer opens a layout holding the named control.</summary>
         public static void OpensInDesigner(Form form, string keyHandler, string item, string control)
         {
-            Call(form, keyHandler, form, new KeyEventArgs(Keys.Control | Keys.S));
+            ShowsOnCtrlS(form, keyHandler, item);
             Press(form, item, dialog: f => Xunit.Assert.NotNull(((DevExpress.XtraReports.UserDesigner.XRDesignFormExBase)f).Report.FindControl(control, true)));
         }
 

@@ -19,9 +19,10 @@ namespace EvnoLin.Tests
 
         /// <summary>
         /// A new plan as a user makes it: week number and dates, then 土豆丝 picked into the first lunch cell by a double-click;
-        /// the grid's row count before the pick goes to <paramref name="rows"/>.
+        /// the grid's row count before the pick goes to <paramref name="rows"/>; <paramref name="appendDay"/> then appends a row
+        /// with Down, types a dish in it and moves the end a day on.
         /// </summary>
-        static Action<Form> NewPlan(string weekNo, DateTime from, DateTime to, Action<int> rows = null)
+        static Action<Form> NewPlan(string weekNo, DateTime from, DateTime to, Action<int> rows = null, bool appendDay = false)
         {
             return f =>
             {
@@ -35,6 +36,13 @@ namespace EvnoLin.Tests
                 Ui.Get<EvnoLin.Control.DateEdit>(f, "BDate").DateTime = from;
                 Ui.Get<EvnoLin.Control.DateEdit>(f, "EDate").DateTime = to;
                 GridView view = Ui.Get<GridView>(f, "gridView1");
+                if (appendDay)
+                {
+                    view.FocusedRowHandle = view.RowCount - 1;
+                    Ui.Call(f, "gridView1_KeyUp", view, new KeyEventArgs(Keys.Down));
+                    Ui.EditCell(view, view.RowCount - 1, "Lunch", "土豆丝");
+                    Ui.Get<EvnoLin.Control.DateEdit>(f, "EDate").DateTime = to.AddDays(1);
+                }
                 rows?.Invoke(view.RowCount);
                 // A double-click in the cell: its first click opens the cell's editor.
                 DataGridView grid = view.GridControl.DataGrid;
@@ -104,7 +112,7 @@ namespace EvnoLin.Tests
         public void APlanIsDeletedWithItsDaysAndALogRow()
         {
             frmCustomerWeekMenu frm = OpenPlans(out frmMain_Old menu);
-            Ui.Press(frm, "btnAddNew", dialog: NewPlan("4", new DateTime(2027, 1, 11), new DateTime(2027, 1, 11)));
+            Ui.Press(frm, "btnAddNew", dialog: NewPlan("4", new DateTime(2027, 1, 11), new DateTime(2027, 1, 11), appendDay: true));
             string id = (string)Ui.Grid(frm).Select("WeekNO=4").Single()["WeekMenuId"];
             Ui.Tick(frm, "WeekMenuId", id);
             Ui.Press(frm, "btnDelete", DialogResult.Yes);

@@ -6,7 +6,7 @@ INSERT INTO CustomerAddress (CustomerId, Address, MaxNum) VALUES ('T001', '一�
 INSERT INTO CustomerUser (CustomerId, AddressUserNo, Phone, UserName, Password, IsEnable)
   VALUES ('T001', 'T001-A', '13700000000', '食堂甲', '78f09692df12bc53e8bc2fd627b7ea7c', 1);
 INSERT INTO CustomerUserAddress (CustomerUserId, Address) VALUES (1, '一号食堂');
-INSERT INTO Supply (SupplyId, SupplyName, Contact, Phone) VALUES ('TS01', '测试供应商', '钱五', '13600000000');
+INSERT INTO Supply (SupplyId, SupplyName, Contact, Phone, CertificateNo) VALUES ('TS01', '测试供应商', '钱五', '13600000000', '91TEST0000000001');
 INSERT INTO SupplyCustomer (SupplyId, CustomerId) VALUES ('TS01', 'T001');
 
 -- A second account whose password the password test changes.
