@@ -95,6 +95,15 @@ namespace EvnoLin.Tests
             Ui.Press(frm, "btnCheck", DialogResult.Yes);
             Assert.Equal("操作成功!", Ui.Messages.Last());
             Assert.Equal(new[] { "羊肉" }, new APIService().RptStockQuery("T001", "一号食堂", "羊肉").Rows.Cast<DataRow>().Select(r => r["ProductName"]));
+            // Good for 3 days: the stock report draws the lot in orange.
+            frmStockQuery stock = StartTests.Open<frmStockQuery>(menu, "btnStock");
+            Ui.Get<EvnoLin.Control.TextEdit>(stock, "txtGoodsName").Text = "羊肉";
+            Ui.Press(stock, "btnSearch");
+            DataGridView lots = Ui.Get<GridView>(stock, "gridView1").GridControl.DataGrid;
+            var drawn = new DataGridViewCellFormattingEventArgs(lots.Columns["ProductName"].Index, 0, "羊肉", typeof(string), new DataGridViewCellStyle());
+            Ui.Call(lots, "OnCellFormatting", drawn);
+            Assert.Equal(System.Drawing.Color.Orange, drawn.CellStyle.ForeColor);
+            stock.Close();
 
             ((EvnoLin.Control.ComboBoxEdit)Ui.Get<EvnoLin.Control.ComboBoxEdit>(frm, "cmbStatus")).Text = "已确认";
             Ui.Press(frm, "btnSearch");
