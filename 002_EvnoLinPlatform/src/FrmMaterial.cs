@@ -74,6 +74,7 @@ namespace EvnoLin.Platform
                     EvnoLin.Common.Message.ShowMessage("更新成功!");
                     GetData();
                 }
+                frm.Dispose();
             }
         }
 

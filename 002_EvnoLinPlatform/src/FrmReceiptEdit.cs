@@ -376,6 +376,8 @@ namespace EvnoLin.Platform
                     drNew["ReceiptId"] = service.GetBillMaxId("Receipt", "ReceiptId", "P");
                 else
                     drNew["ReceiptId"] = this.txtReceiptId.Text;
+                // An existing receipt keeps its purchase number.
+                if (!string.IsNullOrEmpty(ReceiptId)) drNew["PurchaseId"] = dsOldData.Tables[0].Rows[0]["PurchaseId"];
                 drNew["ReceiptDate"] = this.txtReceiptDate.DateTime;
 
                 // SelCustomer.Tag is set on load or by the picker; saving with no customer
@@ -546,8 +548,8 @@ namespace EvnoLin.Platform
                     {
 
                         // Same chunking as above, but each chunk is updated when editing and added
-                        // when new. A log entry is written per chunk, with totals taken from the
-                        // whole DataSet.
+                        // when new. A log entry is written per chunk: a new chunk logs its own
+                        // totals, an edited one those of the whole DataSet.
                         for (int i = 0; i < ds.Tables["ReceiptDetail"].Rows.Count; i += number)
                         {
                             DataSet newDs = new DataSet();
@@ -583,7 +585,7 @@ namespace EvnoLin.Platform
                             else
                             {
                                 string str = service.Receipt_Add(newDs);
-                                AddLog(ds, str, "新增");
+                                AddLog(newDs, str, "新增");
 
                                 // Each new split receipt is printed separately under its own
                                 // returned id.

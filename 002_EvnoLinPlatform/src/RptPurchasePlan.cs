@@ -62,10 +62,10 @@ namespace EvnoLin.Platform
                 foreach (DataColumn dc in dsTmp.Tables[1].Columns)
                 {
                     // Null cells are skipped so they stay DBNull instead of becoming an empty
-                    // string.
-                    if (dr[dc.ColumnName] == DBNull.Value) continue;
-                    // Every non-null cell is rewritten as text, so this only works on columns that
-                    // accept the trimmed string back.
+                    // string, and text cells (the date range, the remark) are kept as they are.
+                    if (dr[dc.ColumnName] == DBNull.Value || dc.DataType == typeof(string)) continue;
+                    // Every other non-null cell is rewritten as trimmed text, which its column
+                    // takes back as a number.
                     dr[dc.ColumnName] = formatDecimal( DataConverter.ToString(dr[dc.ColumnName]));
                 }
                

@@ -101,6 +101,7 @@ namespace EvnoLin.Platform {
                     // change.
                     GetData();
                 }
+                frm.Dispose();
             }
         }
 

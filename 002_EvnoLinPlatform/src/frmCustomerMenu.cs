@@ -355,6 +355,7 @@ namespace EvnoLin.Platform
             {
                 GetData();
             }
+            frm.Dispose();
         }
 
         public override void btnModify_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -382,6 +383,7 @@ namespace EvnoLin.Platform
                 {
                     GetData();
                 }
+                frm.Dispose();
             }
             else
             {

@@ -545,6 +545,7 @@ namespace EvnoLin.Platform
                 catch (Exception ex)
                 {
                     Log.Instance.WebSaveLog("导出食谱公示表EXCEL", ex.Message);
+                    EvnoLin.Common.Message.ShowWarningMessage(ex.Message);
                 }
             }
         }
@@ -686,13 +687,12 @@ namespace EvnoLin.Platform
                 gridView2.BestFitColumns();
 
                 APIService api = new APIService();
-                // These options are read with cmbAddress.Text, the filter value, which can be "全部"
-                // rather than the address of the focused plan.
-                string txtBreakfastNum = api.GetOptionByName(LoginInfo.UserNo, cmbAddress.Text, "txtBreakfastNum");
-                string txtLunchNum = api.GetOptionByName(LoginInfo.UserNo, cmbAddress.Text, "txtLunchNum");
-                string txtDinnerNum = api.GetOptionByName(LoginInfo.UserNo, cmbAddress.Text, "txtDinnerNum");
-                string txtAMPastryNum = api.GetOptionByName(LoginInfo.UserNo, cmbAddress.Text, "txtAMPastryNum");
-                string txtPMPastryNum = api.GetOptionByName(LoginInfo.UserNo, cmbAddress.Text, "txtPMPastryNum");
+                // These options are read for the focused plan's address.
+                string txtBreakfastNum = api.GetOptionByName(LoginInfo.UserNo, dr["CustomerAddress"].ToString(), "txtBreakfastNum");
+                string txtLunchNum = api.GetOptionByName(LoginInfo.UserNo, dr["CustomerAddress"].ToString(), "txtLunchNum");
+                string txtDinnerNum = api.GetOptionByName(LoginInfo.UserNo, dr["CustomerAddress"].ToString(), "txtDinnerNum");
+                string txtAMPastryNum = api.GetOptionByName(LoginInfo.UserNo, dr["CustomerAddress"].ToString(), "txtAMPastryNum");
+                string txtPMPastryNum = api.GetOptionByName(LoginInfo.UserNo, dr["CustomerAddress"].ToString(), "txtPMPastryNum");
 
                 // A meal column is hidden when the option for it is empty or "0" for the current
                 // user and the selected address.

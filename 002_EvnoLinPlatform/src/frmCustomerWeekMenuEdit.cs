@@ -89,7 +89,7 @@ namespace EvnoLin.Platform
             // Dates from 1 September through 10 February count as autumn (秋), and dates between
             // them as spring (春). For example, 15 January gives 秋 and 1 March gives 春. The year
             // box always shows the current year, even in January.
-            if (sj >= Convert.ToDateTime(sj.ToString("yyyy") + "-9-01") || sj <= Convert.ToDateTime(sj.ToString("yyyy") + "-2-10"))
+            if (sj >= Convert.ToDateTime(sj.ToString("yyyy") + "-9-01") || sj.Date <= Convert.ToDateTime(sj.ToString("yyyy") + "-2-10"))
             {
                 cmbSeason.Text = "秋";
             }

@@ -333,6 +333,7 @@ namespace EvnoLin.Platform
             // executable.
             frm.FileName = filepath;
             frm.ShowDialog();
+            frm.Dispose();
         }
         public DataSet CreatePrintData()
         {

@@ -430,15 +430,13 @@ namespace EvnoLin.Platform
                                 if (DeliveryId != "")
                                 {
                                     service.Delivery_Update(PSet);
-                                    // The whole note, not the page, is passed for logging. Each
-                                    // page's log line therefore carries the totals of every detail
-                                    // row.
-                                    AddLog(ds, DeliveryId, "编辑");
+                                    // Each page's log line carries that page's totals.
+                                    AddLog(PSet, DeliveryId, "编辑");
                                 }
                                 else
                                 {
                                     string DeliverId1 = service.Delivery_Add(PSet);
-                                    AddLog(ds, DeliverId1, "新增");
+                                    AddLog(PSet, DeliverId1, "新增");
                                     if (dr == DialogResult.Yes)
                                     {
                                         new frmDelivery().SpiltPrint(DeliverId1);
@@ -468,12 +466,12 @@ namespace EvnoLin.Platform
                             if (DeliveryId != "")
                             {
                                 service.Delivery_Update(PSet);
-                                AddLog(ds, DeliveryId, "编辑");
+                                AddLog(PSet, DeliveryId, "编辑");
                             }
                             else
                             {
                                 string DeliverId1 = service.Delivery_Add(PSet);
-                                AddLog(ds, DeliverId1, "新增");
+                                AddLog(PSet, DeliverId1, "新增");
                                 if (dr == DialogResult.Yes)
                                 {
                                     new frmDelivery().SpiltPrint(DeliverId1);
@@ -509,12 +507,12 @@ namespace EvnoLin.Platform
                             if (DeliveryId != "")
                             {
                                 service.Delivery_Update(PSet);
-                                AddLog(ds, DeliveryId, "编辑");
+                                AddLog(PSet, DeliveryId, "编辑");
                             }
                             else
                             {
                                 string DeliverId1 = service.Delivery_Add(PSet);
-                                AddLog(ds, DeliverId1, "新增");
+                                AddLog(PSet, DeliverId1, "新增");
                                 if (dr == DialogResult.Yes)
                                 {
                                     new frmDelivery().SpiltPrint(DeliverId1);
@@ -573,12 +571,12 @@ namespace EvnoLin.Platform
                         if (DeliveryId != "")
                         {
                             service.Delivery_Update(PSet);
-                            AddLog(ds, DeliveryId, "编辑");
+                            AddLog(PSet, DeliveryId, "编辑");
                         }
                         else
                         {
                             string DeliverId1 = service.Delivery_Add(PSet);
-                            AddLog(ds, DeliverId1, "新增");
+                            AddLog(PSet, DeliverId1, "新增");
                             if (dr == DialogResult.Yes)
                             {
                                 new frmDelivery().SpiltPrint(DeliverId1);

@@ -297,12 +297,12 @@ namespace EvnoLin.Platform
                             if (LossesId != "")
                             {
                                 service.Losses_Update(dt4);
-                                AddLog(ds, LossesId, "编辑");
+                                AddLog(dt4, LossesId, "编辑");
                             }
                             else
                             {
                                 string NewLossesId = service.Losses_Add(dt4);
-                                AddLog(ds, NewLossesId, "新增");
+                                AddLog(dt4, NewLossesId, "新增");
                             }
                         }
                         // The paged path ends here, so the single save below is reached only when

@@ -174,7 +174,7 @@ namespace EvnoLin.Platform
 
                 ds.Tables["Detail"].Columns[11].ColumnName = "全校每餐用量$金额"; 
 
-                // A failure is only logged, and the loop moves on to the next selected record.
+                // A failure is logged and shown, and the loop moves on to the next selected record.
                 // Each record gets its own save dialog.
                 try
                 {
@@ -246,6 +246,7 @@ namespace EvnoLin.Platform
                 catch (Exception ex)
                 {
                     Log.Instance.WebSaveLog("根据模版导出EXCEL", ex.Message);
+                    EvnoLin.Common.Message.ShowWarningMessage(ex.Message);
                 }
             }
         }

@@ -170,6 +170,7 @@ namespace EvnoLin.Platform
             // for printing.
             designForm.FileName = rptPath;
             designForm.ShowDialog();
+            designForm.Dispose();
         }
 
         /// <summary>

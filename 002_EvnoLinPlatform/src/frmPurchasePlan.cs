@@ -272,8 +272,9 @@ namespace EvnoLin.Platform
             DataView dv = dt.DefaultView;
             dv.RowFilter = "选择=1";
             // Only checked rows are sent. ToTable copies them, so the service gets a separate
-            // table, but the row filter stays set on the grid's default view.
+            // table, and the row filter on the grid's default view is cleared again.
             DataTable datasource = dv.ToTable();
+            dv.RowFilter = "";
             APIService svc = new APIService();
             DataTable msg = svc.PurchasePlan_SubmitOrder(datasource, LoginInfo.AddressUserNo);
             // A non-empty result lists plan lines with no supplier mapping. In that case the cart
@@ -443,7 +444,9 @@ namespace EvnoLin.Platform
             frm.Fields = "DISTINCT WeekMenuId,CustomerAddress,[Year],Season,WeekNO";
             frm.FieldsName = new string[] { "食谱编号", "食堂地址", "年份", "季度", "周数" };
             frm.FilterFields = "WeekNO";//过滤字段
-            frm.Filter = " AND CustomerId='" + SqlText(LoginInfo.UserNo) + "' AND CustomerAddress='" + SqlText(cmbAddress.Text) + "' ";
+            frm.Filter = " AND CustomerId='" + SqlText(LoginInfo.UserNo) + "' ";
+            // "全部" lists the recipes of every address.
+            if (cmbAddress.Text != "全部") frm.Filter += " AND CustomerAddress='" + SqlText(cmbAddress.Text) + "' ";
             // A recipe is listed when its start date or its end date falls inside [bdate, edate).
             frm.Filter += " AND ((BDate>='" + SqlText(bdate) + "' AND BDate<'" + SqlText(edate) + "') OR (EDate>='" + SqlText(bdate) + "' AND EDate<'" + SqlText(edate) + "'))";
 

@@ -957,11 +957,12 @@ namespace EvnoLin.Platform
                     string strSelect = "AND ReceiptId='" + DR["ReceiptId"].ToString().Replace("'", "''") + "' AND BillType='仓库出库'";
                     DataTable tbSelect = api.SelectData_Query("Stock", "BillId", strSelect);
                     // A receipt whose stock was already shipped out ends the loop at once.
-                    // Receipts deleted before it stay deleted, and the grid is not reloaded.
+                    // Receipts deleted before it stay deleted; the final message and the reload
+                    // still follow.
                     if (tbSelect.Rows.Count > 0)
                     {
                         Message.ShowMessage("当前商品已经在出货编号:" + tbSelect.Rows[0]["BillId"].ToString() + " ,已经出货，不能删除!");
-                        return;
+                        break;
                     }
 
                     // The log row is written after the delete, so it records only receipts that
@@ -1062,11 +1063,13 @@ namespace EvnoLin.Platform
                 Message.ShowMessage(strErr);
             }
 
-            // Setting RowFilter on the table's DefaultView narrows that shared view as a side
-            // effect. ToTable(true, ...) drops duplicate ReceiptId/Amount pairs.
+            // RowFilter on the table's DefaultView narrows the view the grid shows, so it is
+            // cleared again once the ticked rows are copied. ToTable(true, ...) drops duplicate
+            // ReceiptId/Amount pairs.
             DataView dv = tbData.DefaultView;
             dv.RowFilter = "选择=1";
             DataTable dtTemp = dv.ToTable(true, new string[] { "ReceiptId","Amount" });
+            dv.RowFilter = "";
             
             string strMsg = "是否【申请对账】选中记录?";
             strMsg += "\n选择单据数："+ dtTemp.Rows.Count;

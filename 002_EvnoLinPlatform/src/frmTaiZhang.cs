@@ -128,10 +128,11 @@ namespace EvnoLin.Platform
                 Form.IsAutoPrint = true;
                 if (Form.ShowDialog() == DialogResult.OK)
                 {
-
+                    Form.Dispose();
                 }
                 else
                 {
+                    Form.Dispose();
                     break;
                 }
             }
