@@ -843,6 +843,7 @@ namespace EvnoLin.Platform
                 this.SelCustomer.Tag = frm.SelectDR["CustomerId"].ToString();
                 this.SelCustomer.Text = frm.SelectDR["CustomerName"].ToString();
             }
+            frm.Dispose();
         }
         #region 加载修改数据
         /// <summary>
@@ -1000,6 +1001,7 @@ namespace EvnoLin.Platform
 
                 InitControl();
             }
+            frm.Dispose();
         }
 
         /// <summary>

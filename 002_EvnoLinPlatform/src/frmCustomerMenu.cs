@@ -456,6 +456,7 @@ namespace EvnoLin.Platform
                     {
                         GetData();
                     }
+                    frm.Dispose();
                 }
                 else
                 {
@@ -507,6 +508,7 @@ namespace EvnoLin.Platform
                 {
                     GetData();
                 }
+                frm.Dispose();
             }
             else
             {

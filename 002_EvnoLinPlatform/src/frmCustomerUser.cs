@@ -293,6 +293,7 @@ namespace EvnoLin.Platform
             {
                 GetData();
             }
+            f.Dispose();
         }
 
         
@@ -334,6 +335,7 @@ namespace EvnoLin.Platform
                 {
                     GetData();
                 }
+                f.Dispose();
             }
             else
             {
@@ -433,6 +435,7 @@ namespace EvnoLin.Platform
                     {
                         GetData();
                     }
+                    f.Dispose();
                 }
                 else
                 {

@@ -414,7 +414,7 @@ namespace EvnoLin.Platform
                     sheet.Cells.Merge(rowIndex, 0, 1, cols * 2 + 1);
                     sheet.Cells[rowIndex, 0].PutValue("示例区  " + dr1["CustomerAddress"].ToString() + " 学校食堂 " + dr1["Year"].ToString() + " 年 " + dr1["Season"].ToString() + " 季学期第 " + dr1["WeekNo"].ToString() + " 周带量食堂公示表");
                     sheet.Cells.SetRowHeight(rowIndex, 24);
-                    for (int colj = 0; colj < cols; colj++)
+                    for (int colj = 0; colj < cols * 2 + 1; colj++)
                     {
                         sheet.Cells[rowIndex, colj].SetStyle(style);
                     }
@@ -694,13 +694,13 @@ namespace EvnoLin.Platform
                 string txtAMPastryNum = api.GetOptionByName(LoginInfo.UserNo, dr["CustomerAddress"].ToString(), "txtAMPastryNum");
                 string txtPMPastryNum = api.GetOptionByName(LoginInfo.UserNo, dr["CustomerAddress"].ToString(), "txtPMPastryNum");
 
-                // A meal column is hidden when the option for it is empty or "0" for the current
-                // user and the selected address.
-                if (txtBreakfastNum == "" || txtBreakfastNum == "0") this.gridView2.Columns["Breakfast"].Visible = false;
-                if (txtLunchNum == "" || txtLunchNum == "0") this.gridView2.Columns["Lunch"].Visible = false;
-                if (txtDinnerNum == "" || txtDinnerNum == "0") this.gridView2.Columns["Dinner"].Visible = false;
-                if (txtAMPastryNum == "" || txtAMPastryNum == "0") this.gridView2.Columns["AMPastry"].Visible = false;
-                if (txtPMPastryNum == "" || txtPMPastryNum == "0") this.gridView2.Columns["PMPastry"].Visible = false;
+                // A meal column is shown unless the option for it is empty or "0" for the current
+                // user and the plan's address.
+                this.gridView2.Columns["Breakfast"].Visible = !(txtBreakfastNum == "" || txtBreakfastNum == "0");
+                this.gridView2.Columns["Lunch"].Visible = !(txtLunchNum == "" || txtLunchNum == "0");
+                this.gridView2.Columns["Dinner"].Visible = !(txtDinnerNum == "" || txtDinnerNum == "0");
+                this.gridView2.Columns["AMPastry"].Visible = !(txtAMPastryNum == "" || txtAMPastryNum == "0");
+                this.gridView2.Columns["PMPastry"].Visible = !(txtPMPastryNum == "" || txtPMPastryNum == "0");
             }
             else
             {

@@ -103,6 +103,7 @@ namespace EvnoLin.Platform
                 designfrm.OpenReport(report);
                 designfrm.FileName = filename;
                 designfrm.ShowDialog();
+                designfrm.Dispose();
             }
         }
 
@@ -421,6 +422,7 @@ namespace EvnoLin.Platform
                 designfrm.OpenReport(report);
                 designfrm.FileName = filename;
                 designfrm.ShowDialog();
+                designfrm.Dispose();
             }
         }
 

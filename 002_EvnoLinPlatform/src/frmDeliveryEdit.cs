@@ -439,7 +439,7 @@ namespace EvnoLin.Platform
                                     AddLog(PSet, DeliverId1, "新增");
                                     if (dr == DialogResult.Yes)
                                     {
-                                        new frmDelivery().SpiltPrint(DeliverId1);
+                                        using (frmDelivery print = new frmDelivery()) print.SpiltPrint(DeliverId1);
                                     }
                                 }
                             }
@@ -474,7 +474,7 @@ namespace EvnoLin.Platform
                                 AddLog(PSet, DeliverId1, "新增");
                                 if (dr == DialogResult.Yes)
                                 {
-                                    new frmDelivery().SpiltPrint(DeliverId1);
+                                    using (frmDelivery print = new frmDelivery()) print.SpiltPrint(DeliverId1);
                                 }
                             }
                         }
@@ -515,7 +515,7 @@ namespace EvnoLin.Platform
                                 AddLog(PSet, DeliverId1, "新增");
                                 if (dr == DialogResult.Yes)
                                 {
-                                    new frmDelivery().SpiltPrint(DeliverId1);
+                                    using (frmDelivery print = new frmDelivery()) print.SpiltPrint(DeliverId1);
                                 }
                             }
                         }
@@ -533,7 +533,7 @@ namespace EvnoLin.Platform
                             AddLog(ds, DeliverId1, "新增");
                             if (dr == DialogResult.Yes)
                             {
-                                new frmDelivery().SpiltPrint(DeliverId1);
+                                using (frmDelivery print = new frmDelivery()) print.SpiltPrint(DeliverId1);
                             }
                         }
                     }
@@ -579,7 +579,7 @@ namespace EvnoLin.Platform
                             AddLog(PSet, DeliverId1, "新增");
                             if (dr == DialogResult.Yes)
                             {
-                                new frmDelivery().SpiltPrint(DeliverId1);
+                                using (frmDelivery print = new frmDelivery()) print.SpiltPrint(DeliverId1);
                             }
                         }
                     }
@@ -597,7 +597,7 @@ namespace EvnoLin.Platform
                         AddLog(ds, DeliverId1, "新增");
                         if (dr == DialogResult.Yes)
                         {
-                            new frmDelivery().SpiltPrint(DeliverId1);
+                            using (frmDelivery print = new frmDelivery()) print.SpiltPrint(DeliverId1);
                         }
                     }
                 }
@@ -677,6 +677,7 @@ namespace EvnoLin.Platform
                 if (f.ShowDialog() == DialogResult.OK)
                 {
                 }
+                f.Dispose();
             }
             else if (dt.Rows.Count == 1)
             {
@@ -733,6 +734,7 @@ namespace EvnoLin.Platform
                 SelCustomer.Tag = frm.SelectDR["CustomerId"].ToString();
                 SelCustomer.Text = frm.SelectDR["CustomerName"].ToString();
             }
+            frm.Dispose();
         }
 
         private void SetControlVale(DataSet ds)
@@ -953,6 +955,7 @@ namespace EvnoLin.Platform
                 }
                 this.gridView1.BestFitColumns();
             }
+            frm.Dispose();
         }
 
         private void btnSelMenu_Click(object sender, EventArgs e)
@@ -1040,6 +1043,7 @@ namespace EvnoLin.Platform
                 }
                 this.gridView1.BestFitColumns();
             }
+            frm.Dispose();
         }
 
         #endregion

@@ -101,6 +101,7 @@ namespace EvnoLin.Platform
             // is the same file the print button uses.
             designForm.FileName = path;
             designForm.ShowDialog();
+            designForm.Dispose();
         }
 
         #region CTRL+S 显示打印设置

@@ -385,6 +385,7 @@ namespace EvnoLin.Platform
                 rptForm.OpenReport(rpt);
                 rptForm.FileName = fileName;
                 rptForm.ShowDialog();
+                rptForm.Dispose();
             }
         }
 

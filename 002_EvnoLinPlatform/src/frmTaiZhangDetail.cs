@@ -262,6 +262,7 @@ namespace EvnoLin.Platform
             {
                 return;
             }
+            frm.Dispose();
             if (!File.Exists(FilePath))
             {
                 MessageBox.Show(string.Format("未找到打印模版文件【{0}】,请检查", FilePath));
@@ -275,6 +276,7 @@ namespace EvnoLin.Platform
             form.OpenReport(report);
             form.FileName = FilePath;
             form.ShowDialog();
+            form.Dispose();
         }
 
         /// <summary>
@@ -533,6 +535,7 @@ namespace EvnoLin.Platform
                 {
                     return;
                 }
+                frm.Dispose();
             }
             else
             {
