@@ -416,7 +416,7 @@ namespace EvnoLin.Platform
 
         private void frmDeliverySum_KeyDown(object sender, KeyEventArgs e)
         {
-            // Ctrl+S hides the print-settings button for the rest of the time this form is open.
+            // Ctrl+S shows the print-settings button for the rest of the time this form is open.
             // Only the load handler and this shortcut change its visibility.
             if (e.Control && e.KeyCode == Keys.S)
             {

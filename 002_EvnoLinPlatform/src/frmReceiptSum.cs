@@ -629,7 +629,7 @@ namespace EvnoLin.Platform
 
         private void frmDeliverySum_KeyDown(object sender, KeyEventArgs e)
         {
-            // Ctrl+S hides the print-settings button, which stays hidden until the form is opened
+            // Ctrl+S shows the print-settings button, which stays shown until the form is opened
             // again.
             if (e.Control && e.KeyCode == Keys.S)
             {
