@@ -624,7 +624,7 @@ namespace EvnoLin.Platform
             this.Controls.Add(this.barDockControlTop);
             this.Name = "frmReceiptEdit";
             this.Text = "frmWholesaleEdit";
-            this.Load += new System.EventHandler(this.frmWholesaleEdit_Load);
+            this.Load += new System.EventHandler(this.frmReceiptEdit_Load);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl1)).EndInit();
             this.groupControl1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.groupControl2)).EndInit();

@@ -29,7 +29,7 @@ namespace EvnoLin.Platform
         /// Creates the grid's repository editors before any binding, because BandingGrid assigns
         /// them as column editors.
         /// </summary>
-        private void frmWholesaleEdit_Load(object sender, EventArgs e)
+        private void frmReceiptEdit_Load(object sender, EventArgs e)
         {
             this.cmbCategory = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.cmbCategory.AutoComplete = false;

@@ -154,7 +154,7 @@ namespace EvnoLin.Platform
             this.Name = "RptPurchasePlan";
             this.Text = "RptPurchasePlan";
             this.Load += new System.EventHandler(this.RptPurchasePlan_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDeliverySum_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.RptPurchasePlan_KeyDown);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.dockPanel1_Container.PerformLayout();

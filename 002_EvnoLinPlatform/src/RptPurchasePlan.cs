@@ -200,7 +200,7 @@ namespace EvnoLin.Platform
         /// <summary>
         /// Ctrl+S reveals the hidden template-design button, which Load hides by default.
         /// </summary>
-        private void frmDeliverySum_KeyDown(object sender, KeyEventArgs e)
+        private void RptPurchasePlan_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.S)
             {

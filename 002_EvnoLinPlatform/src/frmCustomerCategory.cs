@@ -44,7 +44,7 @@ namespace EvnoLin.Platform {
             }
         }
 
-        private void frmMaterial_Load(object sender, EventArgs e) {
+        private void frmCustomerCategory_Load(object sender, EventArgs e) {
             this.btnAddNew.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.btnDelete.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.btnModify.Caption = "修改分类";
@@ -217,7 +217,7 @@ namespace EvnoLin.Platform {
             this.ClientSize = new System.Drawing.Size(885, 443);
             this.Name = "frmCustomerCategory";
             this.Text = "frmMaterial";
-            this.Load += new System.EventHandler(this.frmMaterial_Load);
+            this.Load += new System.EventHandler(this.frmCustomerCategory_Load);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.dockPanel1_Container.PerformLayout();

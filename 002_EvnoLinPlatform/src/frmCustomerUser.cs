@@ -176,7 +176,7 @@ namespace EvnoLin.Platform
             this.ClientSize = new System.Drawing.Size(802, 514);
             this.Name = "frmCustomerUser";
             this.Text = "子账号管理";
-            this.Load += new System.EventHandler(this.frmReceipt_Load);
+            this.Load += new System.EventHandler(this.frmCustomerUser_Load);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.dockPanel1_Container.PerformLayout();
@@ -207,7 +207,7 @@ namespace EvnoLin.Platform
             
         }
 
-        private void frmReceipt_Load(object sender, System.EventArgs e)
+        private void frmCustomerUser_Load(object sender, System.EventArgs e)
         {
             // Moves gridControl1 into the upper split panel so the sub-account list sits above the
             // address grid; BringToFront keeps it above sibling controls.

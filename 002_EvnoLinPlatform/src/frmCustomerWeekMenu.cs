@@ -244,7 +244,7 @@ namespace EvnoLin.Platform
             this.Name = "frmCustomerWeekMenu";
             this.Text = "周食谱总表";
             this.Load += new System.EventHandler(this.frmCustomerWeekMenu_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDelivery_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmCustomerWeekMenu_KeyDown);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.dockPanel1_Container.PerformLayout();
@@ -985,7 +985,7 @@ namespace EvnoLin.Platform
 
             }
         }
-        private void frmDelivery_KeyDown(object sender, KeyEventArgs e)
+        private void frmCustomerWeekMenu_KeyDown(object sender, KeyEventArgs e)
         {
             // Ctrl+S is caught at form level through KeyPreview and reveals the hidden print
             // settings button.

@@ -229,7 +229,7 @@ namespace EvnoLin.Platform
             this.Name = "frmDayDelivery";
             this.Text = "frmDayDelivery";
             this.Load += new System.EventHandler(this.frmDayDelivery_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDeliverySum_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDayDelivery_KeyDown);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.dockPanel1_Container.PerformLayout();
@@ -465,7 +465,7 @@ namespace EvnoLin.Platform
 
         }
 
-        private void frmDeliverySum_KeyDown(object sender, KeyEventArgs e)
+        private void frmDayDelivery_KeyDown(object sender, KeyEventArgs e)
         {
 
             if (e.Control && e.KeyCode == Keys.S)

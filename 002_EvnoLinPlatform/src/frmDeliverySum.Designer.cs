@@ -192,7 +192,7 @@ namespace EvnoLin.Platform
             this.KeyPreview = true;
             this.Name = "frmDeliverySum";
             this.Text = "frmTaiZhang";
-            this.Load += new System.EventHandler(this.frmTaiZhang_Load);
+            this.Load += new System.EventHandler(this.frmDeliverySum_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDeliverySum_KeyDown);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);

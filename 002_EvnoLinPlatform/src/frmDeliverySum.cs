@@ -69,7 +69,7 @@ namespace EvnoLin.Platform
             }
         }
 
-        private void frmTaiZhang_Load(object sender, System.EventArgs e)
+        private void frmDeliverySum_Load(object sender, System.EventArgs e)
         {
             this.btnAddNew.Visibility = BarItemVisibility.Never;
             this.btnDelete.Visibility = BarItemVisibility.Never;

@@ -271,7 +271,7 @@ namespace EvnoLin.Platform
             this.Name = "frmLosses";
             this.Text = "食堂报损";
             this.Load += new System.EventHandler(this.frmLosses_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDelivery_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmLosses_KeyDown);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.dockPanel1_Container.PerformLayout();

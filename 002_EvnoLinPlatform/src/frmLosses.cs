@@ -277,7 +277,7 @@ namespace EvnoLin.Platform
             }
         }
 
-        private void frmDelivery_KeyDown(object sender, KeyEventArgs e)
+        private void frmLosses_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.S)
             {

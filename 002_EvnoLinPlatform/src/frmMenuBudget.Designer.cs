@@ -222,7 +222,7 @@ namespace EvnoLin.Platform
             this.Name = "frmMenuBudget";
             this.Text = "食材用量预算表";
             this.Load += new System.EventHandler(this.frmMenuBudget_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDelivery_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMenuBudget_KeyDown);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.dockPanel1_Container.PerformLayout();

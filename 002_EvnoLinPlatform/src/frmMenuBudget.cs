@@ -20,7 +20,7 @@ namespace EvnoLin.Platform
         }
         private void frmMenuBudget_Load(object sender, EventArgs e)
         {
-            // btnPost stays hidden until Ctrl+S reveals it, as handled in frmDelivery_KeyDown.
+            // btnPost stays hidden until Ctrl+S reveals it, as handled in frmMenuBudget_KeyDown.
             btnPrint.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             btnPost.Caption = "打印设置";
             btnPost.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
@@ -110,7 +110,7 @@ namespace EvnoLin.Platform
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmDelivery_KeyDown(object sender, KeyEventArgs e)
+        private void frmMenuBudget_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.S)
             {

@@ -213,7 +213,7 @@ namespace EvnoLin.Platform
             this.KeyPreview = true;
             this.Name = "frmMonthJCC";
             this.Text = "frmTaiZhang";
-            this.Load += new System.EventHandler(this.frmTaiZhang_Load);
+            this.Load += new System.EventHandler(this.frmMonthJCC_Load);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmMonthJCC_KeyDown);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);

@@ -93,7 +93,7 @@ namespace EvnoLin.Platform
             }
         }
 
-        private void frmTaiZhang_Load(object sender, EventArgs e)
+        private void frmMonthJCC_Load(object sender, EventArgs e)
         {
             // btnModify is reused as the layout editor ("打印设置"), so its caption is changed even
             // though it stays hidden.

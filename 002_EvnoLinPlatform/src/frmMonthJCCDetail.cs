@@ -46,7 +46,7 @@ namespace EvnoLin.Platform
             base.Dispose(disposing);
         }
 
-        private void frmDeliverySumDetail_Load(object sender, EventArgs e)
+        private void frmMonthJCCDetail_Load(object sender, EventArgs e)
         {
             // Hides the inherited search panel and the add, select-all, delete, modify and search
             // buttons, so no action that changes data is offered.
@@ -136,7 +136,7 @@ namespace EvnoLin.Platform
             base.ClientSize = new Size(0x2b6, 0x1aa);
             base.Name = "frmDeliverySumDetail";
             this.Text = "frmDeliverySumDetail";
-            base.Load += new EventHandler(this.frmDeliverySumDetail_Load);
+            base.Load += new EventHandler(this.frmMonthJCCDetail_Load);
             base.dockPanel1.ResumeLayout(false);
             base.panelControl1.EndInit();
             base.ResumeLayout(false);

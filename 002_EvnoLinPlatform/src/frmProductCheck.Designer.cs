@@ -193,7 +193,7 @@ namespace EvnoLin.Platform
             this.Name = "frmProductCheck";
             this.Text = "frmProductCheck";
             this.Load += new System.EventHandler(this.frmProductCheck_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDeliverySum_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmProductCheck_KeyDown);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.dockPanel1_Container.PerformLayout();

@@ -313,7 +313,7 @@ namespace EvnoLin.Platform
 
         }
 
-        private void frmDeliverySum_KeyDown(object sender, KeyEventArgs e)
+        private void frmProductCheck_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.S)
             {

@@ -108,7 +108,7 @@ namespace EvnoLin.Platform
             this.ClientSize = new System.Drawing.Size(694, 426);
             this.Name = "frmDeliverySumDetail";
             this.Text = "frmDeliverySumDetail";
-            this.Load += new System.EventHandler(this.frmDeliverySumDetail_Load);
+            this.Load += new System.EventHandler(this.frmProductCheckDetail_Load);
             this.dockPanel1.ResumeLayout(false);
             this.panelControl1.EndInit();
             this.ResumeLayout(false);
@@ -179,7 +179,7 @@ namespace EvnoLin.Platform
             this.InitializeComponent();
         }  
 
-        private void frmDeliverySumDetail_Load(object sender, EventArgs e)
+        private void frmProductCheckDetail_Load(object sender, EventArgs e)
         {
             this.dockPanel1.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
             this.btnAddNew.Visibility = BarItemVisibility.Always;

@@ -240,7 +240,7 @@ namespace EvnoLin.Platform
             this.Name = "frmPurchasePlan";
             this.Text = "frmPurchasePlan";
             this.Load += new System.EventHandler(this.frmPurchasePlan_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDelivery_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmPurchasePlan_KeyDown);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.dockPanel1_Container.PerformLayout();

@@ -43,7 +43,7 @@ namespace EvnoLin.Platform
             btnPrint.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             btnPost.Caption = "打印设置";
             // The print-template designer stays hidden until Ctrl+S is pressed (see
-            // frmDelivery_KeyDown), so ordinary users only get plain printing.
+            // frmPurchasePlan_KeyDown), so ordinary users only get plain printing.
             btnPost.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             btnPost.ImageIndex = btnPrint.ImageIndex;
 
@@ -407,7 +407,7 @@ namespace EvnoLin.Platform
             }
         }
 
-        private void frmDelivery_KeyDown(object sender, KeyEventArgs e)
+        private void frmPurchasePlan_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.Control && e.KeyCode == Keys.S)
             {

@@ -216,8 +216,8 @@ namespace EvnoLin.Platform
             this.KeyPreview = true;
             this.Name = "frmDeliverySum";
             this.Text = "frmTaiZhang";
-            this.Load += new System.EventHandler(this.frmTaiZhang_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDeliverySum_KeyDown);
+            this.Load += new System.EventHandler(this.frmReceiptSum_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmReceiptSum_KeyDown);
             this.dockPanel1.ResumeLayout(false);
             this.dockPanel1_Container.ResumeLayout(false);
             this.dockPanel1_Container.PerformLayout();
@@ -278,7 +278,7 @@ namespace EvnoLin.Platform
             }
         }
 
-        private void frmTaiZhang_Load(object sender, EventArgs e)
+        private void frmReceiptSum_Load(object sender, EventArgs e)
         {
             this.btnAddNew.Visibility = BarItemVisibility.Never;
             this.btnDelete.Visibility = BarItemVisibility.Never;
@@ -627,7 +627,7 @@ namespace EvnoLin.Platform
         }
         #endregion 
 
-        private void frmDeliverySum_KeyDown(object sender, KeyEventArgs e)
+        private void frmReceiptSum_KeyDown(object sender, KeyEventArgs e)
         {
             // Ctrl+S shows the print-settings button, which stays shown until the form is opened
             // again.

@@ -75,7 +75,7 @@ namespace EvnoLin.Tests
             Assert.Contains("1 | 土豆烧蛋 | 禽蛋类 | 鸡蛋 |  | 90 | 0.01 | 箱 | 0.9 | 8 | 箱 | 720", page);
             Assert.Contains("每人每餐金额合计：1.22元    全校每餐金额合计：976元", page);
 
-            Ui.OpensInDesigner(frm, "frmDelivery_KeyDown", "btnPost", "tblDetail");
+            Ui.OpensInDesigner(frm, "frmMenuBudget_KeyDown", "btnPost", "tblDetail");
             Assert.Empty(Ui.Errors);
             frm.Close();
             Ui.CloseMainMenu(menu);

@@ -84,7 +84,7 @@ namespace EvnoLin.Tests
             Assert.Equal("对账期间：2026年11月02日至" + DateTime.Today.ToString("yyyy年MM月dd日"), cells[1, 0].StringValue);
             Assert.Contains(Enumerable.Range(4, cells.MaxDataRow - 3), r => cells[r, 0].StringValue == "仓库出库" && cells[r, 1].StringValue == "1");
             System.IO.File.Delete(path);
-            Ui.ShowsOnCtrlS(frm, "frmDeliverySum_KeyDown", "btnModify");
+            Ui.ShowsOnCtrlS(frm, "frmProductCheck_KeyDown", "btnModify");
         });
 
         [Fact]
@@ -129,7 +129,7 @@ namespace EvnoLin.Tests
             Assert.Equal("1156", cells[5, 6].StringValue);
             System.IO.File.Delete(path);
 
-            Ui.OpensInDesigner(plans, "frmDelivery_KeyDown", "btnPost", "tblDetail");
+            Ui.OpensInDesigner(plans, "frmPurchasePlan_KeyDown", "btnPost", "tblDetail");
             DeletePlan(plans);
             Assert.Empty(Ui.Grid(plans).Rows);
             Assert.Contains(new APIService().SysLog_Query("T001", "", "", "采购计划表", "删除").Rows.Cast<DataRow>(), r => ((string)r["Remark"]).EndsWith("周数:46"));

@@ -80,7 +80,7 @@ namespace EvnoLin.Tests
 
             string[] row = Export(frm).Single(r => r[2] == id);
             Assert.Equal(new[] { DateTime.Today.ToString("MM"), DateTime.Today.ToString("dd"), id, "12" }, row.Take(4));
-            Ui.ShowsOnCtrlS(frm, "frmDeliverySum_KeyDown", "btnModify");
+            Ui.ShowsOnCtrlS(frm, "frmReceiptSum_KeyDown", "btnModify");
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -116,7 +116,7 @@ namespace EvnoLin.Tests
             Assert.Equal("测试中学 单位每日出库报表", sheet[0][0]);
             Assert.Contains(sheet, r => r[1] == id && r[3] == "鸡蛋" && r[12] == "90");
 
-            Ui.OpensInDesigner(frm, "frmDeliverySum_KeyDown", "btnModify", "tblDetail");
+            Ui.OpensInDesigner(frm, "frmDayDelivery_KeyDown", "btnModify", "tblDetail");
             Assert.Empty(Ui.Errors);
         });
     }

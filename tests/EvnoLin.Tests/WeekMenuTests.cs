@@ -179,7 +179,7 @@ namespace EvnoLin.Tests
             Assert.Contains("四 / 五 | 土豆丝 |", notice);
             Assert.Equal(new[] { 3, 3 }, new[] { "主要食材", "土豆  0.1斤" }.Select(t => notice.Split(new[] { t }, StringSplitOptions.None).Length - 1));
 
-            Ui.Call(frm, "frmDelivery_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
+            Ui.Call(frm, "frmCustomerWeekMenu_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
             Assert.Equal(BarItemVisibility.Always, Ui.Get<BarButtonItem>(frm, "btnPost").Visibility);
             foreach (var (choice, cell) in new[] { ("btnFirst", "Breakfast"), ("btnSecond", "MenuData") })
                 Ui.Press(frm, "btnPost", dialog: f =>

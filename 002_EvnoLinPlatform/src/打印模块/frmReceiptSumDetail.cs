@@ -105,7 +105,7 @@ namespace EvnoLin.Platform.打印模块
             this.ClientSize = new System.Drawing.Size(694, 426);
             this.Name = "frmDeliverySumDetail";
             this.Text = "frmDeliverySumDetail";
-            this.Load += new System.EventHandler(this.frmDeliverySumDetail_Load);
+            this.Load += new System.EventHandler(this.frmReceiptSumDetail_Load);
             this.dockPanel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.panelControl1)).EndInit();
             this.ResumeLayout(false);
@@ -137,7 +137,7 @@ namespace EvnoLin.Platform.打印模块
         /// The filter panel and search button are hidden, so this one query on load is all the form
         /// shows; set the four properties before showing it.
         /// </summary>
-        private void frmDeliverySumDetail_Load(object sender, EventArgs e)
+        private void frmReceiptSumDetail_Load(object sender, EventArgs e)
         {
             this.dockPanel1.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Hidden;
             this.btnAddNew.Visibility = BarItemVisibility.Never;
