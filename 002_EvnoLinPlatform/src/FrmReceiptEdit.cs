@@ -338,11 +338,10 @@ namespace EvnoLin.Platform
                             return;
                         }
 
-                        decimal num = 0;
+                        decimal quantity = 0;
                         foreach (DataRow d in drMatch)
                         {
-                            DataRow d1 = d;
-                            num += DataConverter.ToDecimal(d1["Quantity"]);
+                            quantity += DataConverter.ToDecimal(d["Quantity"]);
                         }
                         // Sums the outbound quantity over all bill lines that share the same key,
                         // not only the current line.
@@ -350,7 +349,7 @@ namespace EvnoLin.Platform
 
                         // Rejected when the outbound sum plus the summed grid quantity for this
                         // key is below zero.
-                        if (DataConverter.ToDecimal(ob) + num < 0)
+                        if (DataConverter.ToDecimal(ob) + quantity < 0)
                         {
                             Message.ShowWarningMessage("修改后商品：" + dr["ProductName"] + " 数量小于出库数量,出库编号:" + dr["BIllId"] + ",请先修改出货单!");
                             return;

@@ -59,9 +59,8 @@ namespace EvnoLin.Platform
 
                     // Days are listed in date order.
                     DataRow[] gRows1 = gTable1.Select("", "MenuDate");
-                    foreach (DataRow dr in gRows1)
+                    foreach (DataRow dr1 in gRows1)
                     {
-                        DataRow dr1 = (DataRow)dr;
 
                         XRTableRow xrRow = new XRTableRow();
                         xrRow.Height = height;
@@ -94,9 +93,8 @@ namespace EvnoLin.Platform
 
                     int MaxLineCount = 0;
                     DataRow[] gRows1 = gTable1.Select("", "MenuDate");   // 用于轮询
-                    foreach (DataRow dr in gRows1)
+                    foreach (DataRow dr1 in gRows1)
                     {
-                        DataRow dr1 = (DataRow)dr;
                         // Single quotes are doubled so names containing a quote still parse as a
                         // filter string.
                         DataRow[] gRows2 = gTableLineDaily.Select("DayOfWeek='" + dr1["DayOfWeek"].ToString().Replace("'", "''") + "'");
@@ -114,20 +112,16 @@ namespace EvnoLin.Platform
                     // With no dish on any day there are no columns to size.
                     int cellWidth = MaxLineCount == 0 ? 0 : (xrDayOfWeek.Width - MaxLineCount * 2) / MaxLineCount;
 
-                    foreach (DataRow dr in gRows1)
+                    foreach (DataRow dr1 in gRows1)
                     {
-
-
-                        DataRow dr1 = (DataRow)dr;
                         DataRow[] gRows2 = gTableLineDaily.Select("DayOfWeek='" + dr1["DayOfWeek"].ToString().Replace("'", "''") + "'");
                         XRTableRow xrRow = new XRTableRow();
                         xrRow.Height = width;
                         xrRow.Width = cellWidth * MaxLineCount;
                         table.Controls.Add(xrRow);
 
-                        foreach (DataRow dr2 in gRows2)
+                        foreach (DataRow dr3 in gRows2)
                         {
-                            DataRow dr3 = (DataRow)dr2;
                             XRTableCell xrCell2 = new XRTableCell();
 
                             // Pastry entries print a fixed label instead of the dish name, but the
@@ -165,9 +159,8 @@ namespace EvnoLin.Platform
                         xrRow1.Width = cellWidth * MaxLineCount;
                         table.Controls.Add(xrRow1);
 
-                        foreach (DataRow dr2 in gRows2)
+                        foreach (DataRow dr3 in gRows2)
                         {
-                            DataRow dr3 = (DataRow)dr2;
 
                             XRTableCell xrCell2_1 = new XRTableCell();
                             xrCell2_1.Text = "主要食材";
@@ -188,7 +181,7 @@ namespace EvnoLin.Platform
                                 // 2.25 prints as 2.2 and 2.35 prints as 2.4.
                                 Material += dr11["Material"].ToString() + "  " + Math.Round(DataConverter.ToDecimal(dr11["Dosage"]), 1).ToString() + dr11["Unit"].ToString() + "\r\n";
                             }
-                            xrCell2_2.Text = Material.ToString();
+                            xrCell2_2.Text = Material;
                             xrCell2_2.TextAlignment = TextAlignment.MiddleCenter;
                             xrCell2_2.Width = (cellWidth - 20);
                             xrCell2_2.Multiline = true;

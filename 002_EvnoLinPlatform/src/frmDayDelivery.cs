@@ -409,13 +409,13 @@ namespace EvnoLin.Platform
                 }
                 else if (column.ColumnName == "合计金额")
                 {
-                    object obj1 = DetailDT.Compute("SUM(金额)", "");
+                    object total = DetailDT.Compute("SUM(金额)", "");
                     // A zero total is stored as DBNull, so the amount in words is built from an
                     // empty string.
-                    if (DataConverter.ToDecimal(obj1) == 0)
+                    if (DataConverter.ToDecimal(total) == 0)
                         dr[column.ColumnName] = DBNull.Value;
                     else
-                        dr[column.ColumnName] = DataConverter.ToDecimal(obj1);
+                        dr[column.ColumnName] = DataConverter.ToDecimal(total);
                 }
                 else if (column.ColumnName == "大写金额")
                 {

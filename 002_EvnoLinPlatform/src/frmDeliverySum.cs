@@ -33,39 +33,34 @@ namespace EvnoLin.Platform
                 DataRow dataRow = this.gridControl1.bandedGridView1.GetDataRow(this.gridControl1.bandedGridView1.FocusedRowHandle);
                 // Every row is expected to hold a convertible value in 日期; the detail form
                 // receives that date formatted as yyyy-MM-dd.
-                string text = System.Convert.ToDateTime(dataRow["日期"]).ToString("yyyy-MM-dd");
-                string key = LoginInfo.UserNo;
-                string text2 = this.cmbAddress.Text;
-                string text3 = "";
-                string text4 = fieldname;
-                char[] separator = new char[]
-                {
-                    '$'
-                };
+                string date = Convert.ToDateTime(dataRow["日期"]).ToString("yyyy-MM-dd");
+                string customerId = LoginInfo.UserNo;
+                string address = this.cmbAddress.Text;
+                string category = "";
                 // Amount column names are category paths joined by '$'. A two-part name takes its
                 // first part as the category, and a three-part name takes the middle part. Any
                 // other length leaves the category empty. For example, "低值易耗品$日常用品$金额" gives
                 // "日常用品".
-                string[] array = text4.Split(separator);
-                if (array.Length == 2)
+                string[] parts = fieldname.Split('$');
+                if (parts.Length == 2)
                 {
-                    text3 = array[0];
+                    category = parts[0];
                 }
                 else
                 {
-                    if (array.Length == 3)
+                    if (parts.Length == 3)
                     {
-                        text3 = array[1];
+                        category = parts[1];
                     }
                 }
-                EvnoLin.Platform.打印模块.frmDeliverySumDetail frmDeliverySumDetail = new EvnoLin.Platform.打印模块.frmDeliverySumDetail();
-                frmDeliverySumDetail.WindowState = FormWindowState.Maximized;
-                frmDeliverySumDetail.Date = text;
-                frmDeliverySumDetail.CustomerId = key;
-                frmDeliverySumDetail.CustomerAddress = text2;
-                frmDeliverySumDetail.Category = text3;
-                frmDeliverySumDetail.Text = "材料出库明细——" + dataRow[fieldname].ToString();
-                frmDeliverySumDetail.Show();
+                frmDeliverySumDetail frm = new frmDeliverySumDetail();
+                frm.WindowState = FormWindowState.Maximized;
+                frm.Date = date;
+                frm.CustomerId = customerId;
+                frm.CustomerAddress = address;
+                frm.Category = category;
+                frm.Text = "材料出库明细——" + dataRow[fieldname].ToString();
+                frm.Show();
             }
         }
 
@@ -80,9 +75,9 @@ namespace EvnoLin.Platform
             this.btnChoseAll.Visibility = BarItemVisibility.Never;
             this.btnExport.Visibility = BarItemVisibility.Always;
             this.btnPrint.Visibility = BarItemVisibility.Never;
-            APIService aPIService = new APIService();
+            APIService service = new APIService();
             // Single quotes in the user number are doubled before it goes into the filter text.
-            DataTable dataTable = aPIService.SelectData_Query("CustomerAddress", "Address", " AND CustomerId='" + (LoginInfo.UserNo ?? "").Replace("'", "''") + "'");
+            DataTable dataTable = service.SelectData_Query("CustomerAddress", "Address", " AND CustomerId='" + (LoginInfo.UserNo ?? "").Replace("'", "''") + "'");
             this.cmbAddress.Properties.Items.Clear();
             foreach (DataRow dataRow in dataTable.Rows)
             {
@@ -98,8 +93,8 @@ namespace EvnoLin.Platform
 
         private void GetData()
         {
-            APIService aPIService = new APIService();
-            DataTable dataTable = aPIService.QueryDeliverySum(LoginInfo.UserNo, this.cmbAddress.Text, this.BDate.Text, this.EDate.Text);
+            APIService service = new APIService();
+            DataTable dataTable = service.QueryDeliverySum(LoginInfo.UserNo, this.cmbAddress.Text, this.BDate.Text, this.EDate.Text);
             foreach (DataRow dataRow in dataTable.Rows)
             {
                 foreach (DataColumn dataColumn in dataTable.Columns)
@@ -109,7 +104,7 @@ namespace EvnoLin.Platform
                         // Zero amounts become DBNull so the grid shows blank cells instead of 0.
                         // DetailDT keeps these DBNull values, and the print and export paths
                         // depend on that.
-                        if (DataConverter.ToDecimal(dataRow[dataColumn.ColumnName]) == default(decimal))
+                        if (DataConverter.ToDecimal(dataRow[dataColumn.ColumnName]) == 0)
                         {
                             dataRow[dataColumn.ColumnName] = System.DBNull.Value;
                         }
@@ -145,21 +140,21 @@ namespace EvnoLin.Platform
                 MessageBox.Show("请先统计数据!");
                 return;
             }
-            string text = System.Windows.Forms.Application.StartupPath;
-            text += "\\Print\\DeliverySum.repx";
-            if (!System.IO.File.Exists(text))
+            string path = Application.StartupPath;
+            path += "\\Print\\DeliverySum.repx";
+            if (!System.IO.File.Exists(path))
             {
-                MessageBox.Show(string.Format("未找到打印模版文件【{0}】,请检查", text));
+                MessageBox.Show(string.Format("未找到打印模版文件【{0}】,请检查", path));
                 return;
             }
             // The same .repx path is given to the designer as its FileName, so a saved layout is
             // what Print loads later.
-            DevExpress.XtraReports.UI.XtraReport xtraReport = DevExpress.XtraReports.UI.XtraReport.FromFile(text, true);
-            xtraReport.DataSource = this.CreatePrintData();
-            DevExpress.XtraReports.UserDesigner.XRDesignFormExBase xRDesignFormExBase = new CustomDesignForm();
-            xRDesignFormExBase.OpenReport(xtraReport);
-            xRDesignFormExBase.FileName = text;
-            xRDesignFormExBase.ShowDialog();
+            DevExpress.XtraReports.UI.XtraReport report = DevExpress.XtraReports.UI.XtraReport.FromFile(path, true);
+            report.DataSource = this.CreatePrintData();
+            DevExpress.XtraReports.UserDesigner.XRDesignFormExBase designer = new CustomDesignForm();
+            designer.OpenReport(report);
+            designer.FileName = path;
+            designer.ShowDialog();
         }
 
         public System.Data.DataSet CreatePrintData()
@@ -190,16 +185,16 @@ namespace EvnoLin.Platform
         public override void btnPrint_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             System.Data.DataSet dataSet = this.CreatePrintData();
-            System.Data.DataRow dataRow = dataSet.Tables[0].NewRow();
-            foreach (System.Data.DataColumn dataColumn in dataSet.Tables[0].Columns)
+            System.Data.DataRow totalRow = dataSet.Tables[0].NewRow();
+            foreach (System.Data.DataColumn column in dataSet.Tables[0].Columns)
             {
-                if (dataColumn.ColumnName == "Id")
+                if (column.ColumnName == "Id")
                 {
-                    dataRow[dataColumn.ColumnName] = "PrintId";
+                    totalRow[column.ColumnName] = "PrintId";
                 }
                 else
                 {
-                    if (dataColumn.ColumnName == "BDateAndEDate")
+                    if (column.ColumnName == "BDateAndEDate")
                     {
                         string text = "";
                         // An empty start or end date is left out. With only a start date, the text
@@ -212,29 +207,29 @@ namespace EvnoLin.Platform
                         {
                             text += Convert.ToDateTime(this.EDate.Text).ToString("MM月dd日");
                         }
-                        dataRow[dataColumn.ColumnName] = text;
+                        totalRow[column.ColumnName] = text;
                     }
-                    else if (dataColumn.ColumnName == "CustomerAddress")
+                    else if (column.ColumnName == "CustomerAddress")
                     {
-                        dataRow[dataColumn.ColumnName] = this.cmbAddress.Text;
+                        totalRow[column.ColumnName] = this.cmbAddress.Text;
                     }
-                    else if (dataColumn.ColumnName == "日期" || dataColumn.ColumnName == "出库单号")
+                    else if (column.ColumnName == "日期" || column.ColumnName == "出库单号")
                     {
-                        dataRow[dataColumn.ColumnName] = System.DBNull.Value;
+                        totalRow[column.ColumnName] = System.DBNull.Value;
                     }
-                    else if (dataColumn.ColumnName == "PageNum")
+                    else if (column.ColumnName == "PageNum")
                     {
-                        dataRow[dataColumn.ColumnName] = System.DBNull.Value;
+                        totalRow[column.ColumnName] = System.DBNull.Value;
                     }
-                    else if (dataColumn.ColumnName == "Year")
+                    else if (column.ColumnName == "Year")
                     {
                         if (this.BDate.Text != "")
                         {
-                            dataRow[dataColumn.ColumnName] = Convert.ToDateTime(this.BDate.Text).ToString("yyyy年");
+                            totalRow[column.ColumnName] = Convert.ToDateTime(this.BDate.Text).ToString("yyyy年");
                         }
                         else
                         {
-                            dataRow[dataColumn.ColumnName] = System.DBNull.Value;
+                            totalRow[column.ColumnName] = System.DBNull.Value;
                         }
                     }
                     else
@@ -242,130 +237,124 @@ namespace EvnoLin.Platform
                         // Any column not handled above is treated as an amount and summed over
                         // every loaded row. A zero sum is written as DBNull, so blank cells stay
                         // blank on the printout, just as they do in the grid.
-                        object value = this.DetailDT.Compute(string.Concat(new string[]
+                        object value = this.DetailDT.Compute("SUM(" + column.ColumnName + ")", "");
+                        if (DataConverter.ToDecimal(value) == 0)
                         {
-                            "SUM(",
-                            dataColumn.ColumnName,
-                            ")",
-                            ""
-                        }), "");
-                        if (DataConverter.ToDecimal(value) == default(decimal))
-                        {
-                            dataRow[dataColumn.ColumnName] = System.DBNull.Value;
+                            totalRow[column.ColumnName] = System.DBNull.Value;
                         }
                         else
                         {
-                            dataRow[dataColumn.ColumnName] = DataConverter.ToDecimal(value);
+                            totalRow[column.ColumnName] = DataConverter.ToDecimal(value);
                         }
                     }
                 }
             }
-            dataSet.Tables[0].Rows.Add(dataRow);
-            int num = 16;
-            int num2 = 1;
-            int value2 = 1;
+            dataSet.Tables[0].Rows.Add(totalRow);
+            int pageSize = 16;
+            int pageNo = 1;
+            int pageCount = 1;
             // Page count is the ceiling of rows divided by 16. For example, 35 rows gives 35 / 16
             // = 2.1875, so 3 pages; 32 rows gives exactly 2 pages. With zero rows the count is 0,
             // and the single-page branch still prints once, labelled "第1页，共0页".
-            float num3 = float.Parse(this.DetailDT.Rows.Count.ToString()) / float.Parse(num.ToString());
-            if (!(System.Math.Floor((double)num3) == (double)num3))
+            float pages = (float)this.DetailDT.Rows.Count / pageSize;
+            if (!(System.Math.Floor(pages) == pages))
             {
-                value2 = System.Convert.ToInt32(System.Math.Floor((double)num3)) + 1;
+                pageCount = Convert.ToInt32(System.Math.Floor(pages)) + 1;
             }
             else
             {
-                value2 = System.Convert.ToInt32(num3);
+                pageCount = Convert.ToInt32(pages);
             }
-            if (this.DetailDT.Rows.Count > num)
+            if (this.DetailDT.Rows.Count > pageSize)
             {
                 // Each pass refills Tables[1] with the next 16 rows at most and prints the whole
                 // data set, so every page is a separate print job. The totals row in Tables[0]
                 // stays the same on every page; only PageNum changes.
-                for (int i = 0; i < this.DetailDT.Rows.Count; i += num)
+                for (int i = 0; i < this.DetailDT.Rows.Count; i += pageSize)
                 {
                     // Clearing here keeps a page from carrying the previous page's rows, since the
                     // same child table is reused on every pass.
                     dataSet.Tables[1].Clear();
-                    for (int j = 0; j < num && i + j < this.DetailDT.Rows.Count; j++)
+                    for (int j = 0; j < pageSize && i + j < this.DetailDT.Rows.Count; j++)
                     {
-                        System.Data.DataRow dataRow2 = this.DetailDT.Rows[i + j];
-                        System.Data.DataRow dataRow3 = dataSet.Tables[1].NewRow();
-                        foreach (System.Data.DataColumn dataColumn2 in this.DetailDT.Columns)
+                        System.Data.DataRow detailRow = this.DetailDT.Rows[i + j];
+                        System.Data.DataRow printRow = dataSet.Tables[1].NewRow();
+                        foreach (System.Data.DataColumn column in this.DetailDT.Columns)
                         {
-                            if (dataColumn2.ColumnName != "日期" && dataColumn2.ColumnName != "出库单号")
+                            if (column.ColumnName != "日期" && column.ColumnName != "出库单号")
                             {
-                                if (DataConverter.ToDecimal(dataRow2[dataColumn2.ColumnName]) == default(decimal))
+                                if (DataConverter.ToDecimal(detailRow[column.ColumnName]) == 0)
                                 {
-                                    dataRow3[dataColumn2.ColumnName] = System.DBNull.Value;
+                                    printRow[column.ColumnName] = System.DBNull.Value;
                                 }
                                 else
                                 {
-                                    dataRow3[dataColumn2.ColumnName] = dataRow2[dataColumn2.ColumnName];
+                                    printRow[column.ColumnName] = detailRow[column.ColumnName];
                                 }
                             }
                             else
                             {
-                                dataRow3[dataColumn2.ColumnName] = dataRow2[dataColumn2.ColumnName];
+                                printRow[column.ColumnName] = detailRow[column.ColumnName];
                             }
                         }
                         // Every detail row gets the key "PrintId", which matches the single totals
                         // row. Through the relation built in CreatePrintData, this makes all
                         // detail rows children of that one row.
-                        dataRow3["Id"] = "PrintId";
-                        dataSet.Tables[1].Rows.Add(dataRow3);
+                        printRow["Id"] = "PrintId";
+                        dataSet.Tables[1].Rows.Add(printRow);
                     }
-                    dataSet.Tables[0].Rows[0]["PageNum"] = "第" + num2 + "页，共" + value2 + "页";
-                    num2++;
+                    dataSet.Tables[0].Rows[0]["PageNum"] = "第" + pageNo + "页，共" + pageCount + "页";
+                    pageNo++;
                     this.Print(dataSet);
                 }
             }
             else
             {
-                foreach (System.Data.DataRow dataRow4 in this.DetailDT.Rows)
+                foreach (System.Data.DataRow detailRow in this.DetailDT.Rows)
                 {
-                    System.Data.DataRow dataRow5 = dataSet.Tables[1].NewRow();
-                    foreach (System.Data.DataColumn dataColumn3 in this.DetailDT.Columns)
+                    System.Data.DataRow printRow = dataSet.Tables[1].NewRow();
+                    foreach (System.Data.DataColumn column in this.DetailDT.Columns)
                     {
-                        if (dataColumn3.ColumnName != "日期" && dataColumn3.ColumnName != "出库单号")
+                        if (column.ColumnName != "日期" && column.ColumnName != "出库单号")
                         {
-                            if (DataConverter.ToDecimal(dataRow4[dataColumn3.ColumnName]) == default(decimal))
+                            if (DataConverter.ToDecimal(detailRow[column.ColumnName]) == 0)
                             {
-                                dataRow5[dataColumn3.ColumnName] = System.DBNull.Value;
+                                printRow[column.ColumnName] = System.DBNull.Value;
                             }
                             else
                             {
-                                dataRow5[dataColumn3.ColumnName] = dataRow4[dataColumn3.ColumnName];
+                                printRow[column.ColumnName] = detailRow[column.ColumnName];
                             }
                         }
                         else
                         {
-                            dataRow5[dataColumn3.ColumnName] = dataRow4[dataColumn3.ColumnName];
+                            printRow[column.ColumnName] = detailRow[column.ColumnName];
                         }
                     }
-                    dataRow5["Id"] = "PrintId";
-                    dataSet.Tables[1].Rows.Add(dataRow5);
+                    printRow["Id"] = "PrintId";
+                    dataSet.Tables[1].Rows.Add(printRow);
                 }
-                dataSet.Tables[0].Rows[0]["PageNum"] = "第" + num2 + "页，共" + value2 + "页";
+                dataSet.Tables[0].Rows[0]["PageNum"] = "第" + pageNo + "页，共" + pageCount + "页";
                 this.Print(dataSet);
             }
         }
 
         public void Print(System.Data.DataSet ds)
         {
-            string text = System.Windows.Forms.Application.StartupPath;
-            text += "\\Print\\DeliverySum.repx";
-            if (!System.IO.File.Exists(text))
+            string path = Application.StartupPath;
+            path += "\\Print\\DeliverySum.repx";
+            if (!System.IO.File.Exists(path))
             {
-                MessageBox.Show(string.Format("未找到打印模版文件【{0}】,请检查", text));
+                MessageBox.Show(string.Format("未找到打印模版文件【{0}】,请检查", path));
                 return;
             }
-            DevExpress.XtraReports.UI.XtraReport xtraReport = DevExpress.XtraReports.UI.XtraReport.FromFile(text, true);
-            xtraReport.DataSource = ds;
+            DevExpress.XtraReports.UI.XtraReport report = DevExpress.XtraReports.UI.XtraReport.FromFile(path, true);
+            report.DataSource = ds;
             // The report always prints landscape, with the margin warning turned off, and goes
             // straight to the printer without a preview.
-            xtraReport.PrintingSystem.ShowMarginsWarning = false;
-            xtraReport.Landscape = true;
-            xtraReport.Print();
+            report.PrintingSystem.ShowMarginsWarning = false;
+            report.Landscape = true;
+            report.Print();
         }
 
         public override void btnExport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

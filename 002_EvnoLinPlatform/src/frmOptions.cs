@@ -37,10 +37,10 @@ namespace EvnoLin.Platform
 
         private void btnModify_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmChangePwd frmChangePwd = new frmChangePwd();
-            frmChangePwd.Text = "修改密码";
-            frmChangePwd.StartPosition = FormStartPosition.CenterScreen;
-            frmChangePwd.Show();
+            frmChangePwd frm = new frmChangePwd();
+            frm.Text = "修改密码";
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            frm.Show();
         }
         private void btnClose_ItemClick(object sender, ItemClickEventArgs e)
         {
