@@ -300,17 +300,17 @@ namespace EvnoLin.Platform
                     string[] sp = DataConverter.ToString(dr["Amount"]).Split('.');
                     string bitStr = sp[1];
 
-                    int num = bitStr.Length;
+                    int len = bitStr.Length;
                     for (int j = bitStr.Length - 1; j >= 0;j--)
                     {
                         if (bitStr[j]=='0')
                         {
-                            num--; continue;
+                            len--; continue;
                         }
                         else break;
                     }
 
-                    if (num>2)
+                    if (len>2)
                     {
                         Message.ShowWarningMessage(dr["ProductName"].ToString() + " 金额不允许小数后三位，请修改数量!");
                         return;

@@ -166,7 +166,7 @@ namespace EvnoLin.Platform
             this.txtWeekNO.Name = "txtWeekNO";
             this.txtWeekNO.Size = new System.Drawing.Size(120, 21);
             this.txtWeekNO.TabIndex = 0;
-            this.txtWeekNO.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDeliveryId_KeyDown);
+            this.txtWeekNO.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtWeekNO_KeyDown);
             // 
             // splitContainerControl1
             // 
@@ -996,7 +996,7 @@ namespace EvnoLin.Platform
 
         }
 
-        private void txtDeliveryId_KeyDown(object sender, KeyEventArgs e)
+        private void txtWeekNO_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter in the week box runs the query again with the current week and address.
             if (e.KeyData == Keys.Enter)

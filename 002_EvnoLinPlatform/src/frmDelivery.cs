@@ -801,7 +801,7 @@ namespace EvnoLin.Platform
             // template design buttons for the rest of the session.
             if (e.Control && e.KeyCode == Keys.S)
             {
-                this.btnPost.Visibility = DevExpress.XtraBars.BarItemVisibility.Always; ;
+                this.btnPost.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                 this.btnPrintDesign2.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
             }
         }

@@ -99,7 +99,7 @@ namespace EvnoLin.Platform
             {
                 foreach (DataColumn dataColumn in dataTable.Columns)
                 {
-                    if (!(dataColumn.ColumnName == "日期") && !(dataColumn.ColumnName == "出库单号"))
+                    if (dataColumn.ColumnName != "日期" && dataColumn.ColumnName != "出库单号")
                     {
                         // Zero amounts become DBNull so the grid shows blank cells instead of 0.
                         // DetailDT keeps these DBNull values, and the print and export paths
@@ -257,7 +257,7 @@ namespace EvnoLin.Platform
             // = 2.1875, so 3 pages; 32 rows gives exactly 2 pages. With zero rows the count is 0,
             // and the single-page branch still prints once, labelled "第1页，共0页".
             float pages = (float)this.DetailDT.Rows.Count / pageSize;
-            if (!(System.Math.Floor(pages) == pages))
+            if (System.Math.Floor(pages) != pages)
             {
                 pageCount = Convert.ToInt32(System.Math.Floor(pages)) + 1;
             }

@@ -202,7 +202,7 @@ namespace EvnoLin.Platform
             this.txtLossesId.Name = "txtLossesId";
             this.txtLossesId.Size = new System.Drawing.Size(120, 21);
             this.txtLossesId.TabIndex = 0;
-            this.txtLossesId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDeliveryId_KeyDown);
+            this.txtLossesId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtLossesId_KeyDown);
             // 
             // splitContainerControl1
             // 

@@ -285,7 +285,7 @@ namespace EvnoLin.Platform
             }
         }
 
-        private void txtDeliveryId_KeyDown(object sender, KeyEventArgs e)
+        private void txtLossesId_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Return)
                 GetData();

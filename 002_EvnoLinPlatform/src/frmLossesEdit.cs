@@ -166,22 +166,22 @@ namespace EvnoLin.Platform
                     if (sAmount1.Split('.').Length > 1)
                     {
                         string sAmount2 = sAmount1.Split('.')[1];
-                        int num = sAmount2.Length;
+                        int len = sAmount2.Length;
                         // Walks back from the last digit and stops at the first non-zero one. For
-                        // "1.2300", num goes from 4 to 2.
+                        // "1.2300", len goes from 4 to 2.
                         for (int j = sAmount2.Length - 1; j >= 0; j--)
                         {
                             char c = sAmount2[j];
                             if (c == '0')
                             {
-                                num--;
+                                len--;
                             }
                             else
                             {
                                 break;
                             }
                         }
-                        if (num>2)
+                        if (len>2)
                         {
                             Message.ShowWarningMessage(drr["ProductName"].ToString() + " 报损金额不允许小数后三位，请修改数量!");
                             return;
@@ -260,14 +260,14 @@ namespace EvnoLin.Platform
                 if (sCategorySplit == "") sCategorySplit = "是";
                 {
                     int n = 0;
-                    int num = 8;
+                    int Pageline = 8;
                     // Slips with more than 8 detail rows are saved as several bills of at most 8
                     // rows each, one per printed page. For 19 rows this gives pages of 8, 8 and 3
                     // rows with ids suffixed _1, _2 and _3. Slips of 8 rows or fewer skip this
                     // block and are saved once below.
-                    if (ds.Tables["LossesDetail"].Rows.Count > num)
+                    if (ds.Tables["LossesDetail"].Rows.Count > Pageline)
                     {
-                        for (int i = 0; i < ds.Tables["LossesDetail"].Rows.Count; i += num)
+                        for (int i = 0; i < ds.Tables["LossesDetail"].Rows.Count; i += Pageline)
                         {
                             DataSet dt4 = new DataSet();
                             // Each page starts as a full copy of the slip so the header row is
@@ -281,7 +281,7 @@ namespace EvnoLin.Platform
                             dt4.Tables["Losses"].Rows[0]["LossesId"] = DataConverter.ToString(dt4.Tables["Losses"].Rows[0]["LossesId"]) + "_" + n;
                             dt4.Tables["LossesDetail"].Clear();
                             // The bound i + j < Count handles a last page with fewer than 8 rows.
-                            for (int j = 0; j < num && (i + j) < ds.Tables["LossesDetail"].Rows.Count; j++)
+                            for (int j = 0; j < Pageline && (i + j) < ds.Tables["LossesDetail"].Rows.Count; j++)
                             {
                                 DataRow drS = ds.Tables["LossesDetail"].Rows[i + j];
                                 DataRow dr = dt4.Tables["LossesDetail"].NewRow();
@@ -551,11 +551,11 @@ namespace EvnoLin.Platform
             {
                 // An edited slip cannot grow past one 8-row print page. New slips have no limit
                 // here because btnOK_Click splits them into pages.
-                int num = 8;
-                if (gridView1.RowCount >= num)
+                int Pageline = 8;
+                if (gridView1.RowCount >= Pageline)
                 {
                     {
-                        Message.ShowWarningMessage("修改数据不能超过打印纸一页" + num + "行");
+                        Message.ShowWarningMessage("修改数据不能超过打印纸一页" + Pageline + "行");
                         return;
                     }
                 }

@@ -21,7 +21,7 @@ namespace EvnoLin.Platform
             this.btnStock = new DevExpress.XtraEditors.SimpleButton();
             this.btnTaiZhang = new DevExpress.XtraEditors.SimpleButton();
             this.btnDeliverySum = new DevExpress.XtraEditors.SimpleButton();
-            this.tbnMonthJCC = new DevExpress.XtraEditors.SimpleButton();
+            this.btnMonthJCC = new DevExpress.XtraEditors.SimpleButton();
             this.btnCustomerUser = new DevExpress.XtraEditors.SimpleButton();
             this.btnSysLog = new DevExpress.XtraEditors.SimpleButton();
             this.btnUnitConver = new DevExpress.XtraEditors.SimpleButton();
@@ -40,7 +40,7 @@ namespace EvnoLin.Platform
             this.btnProductIO = new DevExpress.XtraEditors.SimpleButton();
             this.btnStockBalance = new DevExpress.XtraEditors.SimpleButton();
             this.btnReceiptSum = new DevExpress.XtraEditors.SimpleButton();
-            this.simpleButton2 = new DevExpress.XtraEditors.SimpleButton();
+            this.btnDayDelivery = new DevExpress.XtraEditors.SimpleButton();
             this.btnMaterial = new DevExpress.XtraEditors.SimpleButton();
             this.btnRptPurchasePlan = new DevExpress.XtraEditors.SimpleButton();
             this.components = new System.ComponentModel.Container();
@@ -75,7 +75,7 @@ namespace EvnoLin.Platform
             this.btnOptions.Size = new System.Drawing.Size(150, 82);
             this.btnOptions.TabIndex = 2;
             this.btnOptions.Text = "系统选项";
-            this.btnOptions.Click += new System.EventHandler(this.btnExit_Click);
+            this.btnOptions.Click += new System.EventHandler(this.btnOptions_Click);
             // 
             // btnDelivery
             // 
@@ -129,18 +129,18 @@ namespace EvnoLin.Platform
             this.btnDeliverySum.Text = "材料出库统计";
             this.btnDeliverySum.Click += new System.EventHandler(this.btnDeliverySum_Click);
             // 
-            // tbnMonthJCC
+            // btnMonthJCC
             // 
-            this.tbnMonthJCC.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
-            this.tbnMonthJCC.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.tbnMonthJCC.Appearance.Options.UseFont = true;
-            this.tbnMonthJCC.Appearance.Options.UseForeColor = true;
-            this.tbnMonthJCC.Location = new System.Drawing.Point(137, 160);
-            this.tbnMonthJCC.Name = "tbnMonthJCC";
-            this.tbnMonthJCC.Size = new System.Drawing.Size(150, 82);
-            this.tbnMonthJCC.TabIndex = 8;
-            this.tbnMonthJCC.Text = "每月进出存";
-            this.tbnMonthJCC.Click += new System.EventHandler(this.tbnMonthJCC_Click);
+            this.btnMonthJCC.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnMonthJCC.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnMonthJCC.Appearance.Options.UseFont = true;
+            this.btnMonthJCC.Appearance.Options.UseForeColor = true;
+            this.btnMonthJCC.Location = new System.Drawing.Point(137, 160);
+            this.btnMonthJCC.Name = "btnMonthJCC";
+            this.btnMonthJCC.Size = new System.Drawing.Size(150, 82);
+            this.btnMonthJCC.TabIndex = 8;
+            this.btnMonthJCC.Text = "每月进出存";
+            this.btnMonthJCC.Click += new System.EventHandler(this.btnMonthJCC_Click);
             // 
             // btnCustomerUser
             // 
@@ -231,7 +231,7 @@ namespace EvnoLin.Platform
             this.btnPurchasePlan.Size = new System.Drawing.Size(161, 82);
             this.btnPurchasePlan.TabIndex = 15;
             this.btnPurchasePlan.Text = "采购计划总表";
-            this.btnPurchasePlan.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.btnPurchasePlan.Click += new System.EventHandler(this.btnPurchasePlan_Click);
             // 
             // btnExit
             // 
@@ -244,7 +244,7 @@ namespace EvnoLin.Platform
             this.btnExit.Size = new System.Drawing.Size(161, 82);
             this.btnExit.TabIndex = 16;
             this.btnExit.Text = "退出系统";
-            this.btnExit.Click += new System.EventHandler(this.btnExit_Click_1);
+            this.btnExit.Click += new System.EventHandler(this.btnExit_Click);
             // 
             // btnProductCheck
             // 
@@ -376,18 +376,18 @@ namespace EvnoLin.Platform
             this.btnReceiptSum.Text = "原材料入库统计";
             this.btnReceiptSum.Click += new System.EventHandler(this.btnReceiptSum_Click);
             // 
-            // simpleButton2
+            // btnDayDelivery
             // 
-            this.simpleButton2.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
-            this.simpleButton2.Appearance.ForeColor = System.Drawing.Color.Black;
-            this.simpleButton2.Appearance.Options.UseFont = true;
-            this.simpleButton2.Appearance.Options.UseForeColor = true;
-            this.simpleButton2.Location = new System.Drawing.Point(311, 680);
-            this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Size = new System.Drawing.Size(150, 82);
-            this.simpleButton2.TabIndex = 26;
-            this.simpleButton2.Text = "每日出库报表";
-            this.simpleButton2.Click += new System.EventHandler(this.simpleButton2_Click);
+            this.btnDayDelivery.Appearance.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.btnDayDelivery.Appearance.ForeColor = System.Drawing.Color.Black;
+            this.btnDayDelivery.Appearance.Options.UseFont = true;
+            this.btnDayDelivery.Appearance.Options.UseForeColor = true;
+            this.btnDayDelivery.Location = new System.Drawing.Point(311, 680);
+            this.btnDayDelivery.Name = "btnDayDelivery";
+            this.btnDayDelivery.Size = new System.Drawing.Size(150, 82);
+            this.btnDayDelivery.TabIndex = 26;
+            this.btnDayDelivery.Text = "每日出库报表";
+            this.btnDayDelivery.Click += new System.EventHandler(this.btnDayDelivery_Click);
             // 
             // btnMaterial
             // 
@@ -458,7 +458,7 @@ namespace EvnoLin.Platform
             this.ClientSize = new System.Drawing.Size(1000, 785);
             this.Controls.Add(this.btnRptPurchasePlan);
             this.Controls.Add(this.btnMaterial);
-            this.Controls.Add(this.simpleButton2);
+            this.Controls.Add(this.btnDayDelivery);
             this.Controls.Add(this.btnReceiptSum);
             this.Controls.Add(this.btnStockBalance);
             this.Controls.Add(this.btnProductIO);
@@ -477,7 +477,7 @@ namespace EvnoLin.Platform
             this.Controls.Add(this.btnReceiptLog);
             this.Controls.Add(this.btnSysLog);
             this.Controls.Add(this.btnCustomerUser);
-            this.Controls.Add(this.tbnMonthJCC);
+            this.Controls.Add(this.btnMonthJCC);
             this.Controls.Add(this.btnDeliverySum);
             this.Controls.Add(this.btnTaiZhang);
             this.Controls.Add(this.btnStock);
@@ -502,7 +502,7 @@ namespace EvnoLin.Platform
         private DevExpress.XtraEditors.SimpleButton btnStock;
         private DevExpress.XtraEditors.SimpleButton btnTaiZhang;
         private DevExpress.XtraEditors.SimpleButton btnDeliverySum;
-        private DevExpress.XtraEditors.SimpleButton tbnMonthJCC;
+        private DevExpress.XtraEditors.SimpleButton btnMonthJCC;
         private DevExpress.XtraEditors.SimpleButton btnCustomerUser;
         private DevExpress.XtraEditors.SimpleButton btnSysLog;
         private DevExpress.XtraEditors.SimpleButton btnUnitConver;
@@ -521,7 +521,7 @@ namespace EvnoLin.Platform
         private DevExpress.XtraEditors.SimpleButton btnProductIO;
         private DevExpress.XtraEditors.SimpleButton btnStockBalance;
         private DevExpress.XtraEditors.SimpleButton btnReceiptSum;
-        private DevExpress.XtraEditors.SimpleButton simpleButton2;
+        private DevExpress.XtraEditors.SimpleButton btnDayDelivery;
         private DevExpress.XtraEditors.SimpleButton btnMaterial;
         private DevExpress.XtraEditors.SimpleButton btnRptPurchasePlan;
         private DevExpress.XtraBars.BarManager barManager1;

@@ -51,9 +51,8 @@ namespace EvnoLin.Platform
         }
 
         //系统选项
-        private void btnExit_Click(object sender, EventArgs e)
+        private void btnOptions_Click(object sender, EventArgs e)
         {
-            // The designer wires this handler to btnOptions; the exit button uses btnExit_Click_1.
             frmOptions frm = new frmOptions();
             frm.Text = "系统选项";
             frm.WindowState = FormWindowState.Maximized;
@@ -126,7 +125,7 @@ namespace EvnoLin.Platform
         }
 
         //每月进出存报表
-        private void tbnMonthJCC_Click(object sender, EventArgs e)
+        private void btnMonthJCC_Click(object sender, EventArgs e)
         {
             frmMonthJCC frm = new frmMonthJCC();
             frm.Text = "食品及原辅材料进出库结存及采购计划月报表";
@@ -208,7 +207,7 @@ namespace EvnoLin.Platform
         }
 
         //每日出库表
-        private void simpleButton2_Click(object sender, EventArgs e)
+        private void btnDayDelivery_Click(object sender, EventArgs e)
         {
             frmDayDelivery frm = new frmDayDelivery();
             frm.Text = "每日出库报表";
@@ -217,7 +216,7 @@ namespace EvnoLin.Platform
         }
 
         //采购计划报表
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnPurchasePlan_Click(object sender, EventArgs e)
         {
             // The designer wires this handler to btnPurchasePlan.
             frmPurchasePlan frm = new frmPurchasePlan();
@@ -227,7 +226,7 @@ namespace EvnoLin.Platform
         }
 
         //退出系统
-        private void btnExit_Click_1(object sender, EventArgs e)
+        private void btnExit_Click(object sender, EventArgs e)
         {
             Application.Exit();
 

@@ -502,7 +502,7 @@ namespace EvnoLin.Platform
             GetData();
         }
 
-        private void txtReceiptId_KeyDown(object sender, KeyEventArgs e)
+        private void txtBalanceId_KeyDown(object sender, KeyEventArgs e)
         {
             // Pressing Enter in the document number box runs the query, because that text box has
             // no change handler of its own.
@@ -712,7 +712,7 @@ namespace EvnoLin.Platform
             this.txtBalanceId.Name = "txtBalanceId";
             this.txtBalanceId.Size = new System.Drawing.Size(120, 21);
             this.txtBalanceId.TabIndex = 0;
-            this.txtBalanceId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtReceiptId_KeyDown);
+            this.txtBalanceId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtBalanceId_KeyDown);
             // 
             // splitContainerControl1
             // 

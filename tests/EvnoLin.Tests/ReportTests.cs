@@ -85,7 +85,7 @@ namespace EvnoLin.Tests
         });
 
         [Fact]
-        public void TheMonthlyReportAddsUpTheMovesOpensTheMovesOfAFigureAndPrintsAndExports() => DeliveryTests.WithEggNote<frmMonthJCC>("tbnMonthJCC", (frm, id) =>
+        public void TheMonthlyReportAddsUpTheMovesOpensTheMovesOfAFigureAndPrintsAndExports() => DeliveryTests.WithEggNote<frmMonthJCC>("btnMonthJCC", (frm, id) =>
         {
             SinceNovember(frm);
             var view = Ui.Get<EvnoLin.Control.Grid.BandGridControl>(frm, "gridControl1").bandedGridView1;

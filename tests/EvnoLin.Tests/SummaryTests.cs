@@ -102,7 +102,7 @@ namespace EvnoLin.Tests
         });
 
         [Fact]
-        public void TheDailyIssueReportListsTheDaysLinesPrintsThemUnderTheAddressAndExports() => DeliveryTests.WithEggNote<frmDayDelivery>("simpleButton2", (frm, id) =>
+        public void TheDailyIssueReportListsTheDaysLinesPrintsThemUnderTheAddressAndExports() => DeliveryTests.WithEggNote<frmDayDelivery>("btnDayDelivery", (frm, id) =>
         {
             Ui.Press(frm, "btnSearch");
             DataRow line = Ui.Grid(frm).Select("出库单号='" + id + "'").Single();
