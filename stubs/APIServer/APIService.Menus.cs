@@ -25,7 +25,7 @@ public partial class APIService
     /// purchase unit and price, and the price per use unit where a unit conversion is set (price / rate).
     /// </summary>
     const string LatestPrices = @"SELECT r.CustomerId, r.CustomerAddress, d.ProductName, d.Category, d.ProductDesc, d.Grade, r.SupplyId, d.Unit AS PurchaseUnit, d.UnitPrice AS NewPrice,
-            IFNULL(u.Unit, d.Unit) AS Unit, IFNULL(u.Rate, 1) AS Rate, ROUND(d.UnitPrice / IFNULL(u.Rate, 1), 2) AS UnitPrice
+            IFNULL(u.Unit, d.Unit) AS Unit, IFNULL(u.Rate, 1) AS Rate, ROUND(d.UnitPrice * 1.0 / IFNULL(u.Rate, 1), 2) AS UnitPrice
         FROM ReceiptDetail d JOIN Receipt r ON r.ReceiptId = d.ReceiptId
         LEFT JOIN UnitConver u ON u.CustomerId = r.CustomerId AND u.CustomerAddress = r.CustomerAddress AND u.ProductName = d.ProductName AND IFNULL(u.Grade, '') = IFNULL(d.Grade, '')
         WHERE d.Id = (SELECT d2.Id FROM ReceiptDetail d2 JOIN Receipt r2 ON r2.ReceiptId = d2.ReceiptId WHERE r2.CustomerId = r.CustomerId

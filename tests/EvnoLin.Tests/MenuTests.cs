@@ -95,9 +95,15 @@ namespace EvnoLin.Tests
             Ui.Press(receipts, "btnAddNew", DialogResult.No, ReceiptTests.NewReceipt("2", ("土豆", "10")));
             string receipt = Ui.Grid(receipts).Rows.Cast<DataRow>().Select(r => (string)r["ReceiptId"]).Single(r => !before.Contains(r));
 
+            // 土豆 used by the 两, 4 to the 斤 it is bought by: 2 a 斤 is 0.5 a 两.
+            var api = new APIService();
+            DataTable conversion = api.GetEmptyTable("UnitConver");
+            conversion.Rows.Add(null, "T001", "一号食堂", "土豆", "一级", "斤", "两", 4m);
+            api.UnitConver_Add(conversion);
             frmMaterial frm = StartTests.Open<frmMaterial>(menu, "btnMaterial");
             DataRow potato = Ui.Grid(frm).Select("Material='土豆'").Single();
-            Assert.Equal(new object[] { 2m, 2m }, new[] { potato["NewPrice"], potato["UnitPrice"] });
+            Assert.Equal(new object[] { 2m, "两", 0.5m }, new[] { potato["NewPrice"], potato["Unit"], potato["UnitPrice"] });
+            api.UnitConver_Delete(conversion, "T001", "一号食堂");
 
             // 更换材料 of the focused ingredient, and back.
             foreach (var (from, to) in new[] { ("土豆", "冬瓜"), ("冬瓜", "土豆") })
