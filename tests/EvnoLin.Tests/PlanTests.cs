@@ -84,7 +84,7 @@ namespace EvnoLin.Tests
             Assert.Equal("对账期间：2026年11月02日至" + DateTime.Today.ToString("yyyy年MM月dd日"), cells[1, 0].StringValue);
             Assert.Contains(Enumerable.Range(4, cells.MaxDataRow - 3), r => cells[r, 0].StringValue == "仓库出库" && cells[r, 1].StringValue == "1");
             System.IO.File.Delete(path);
-            Ui.ShowsOnCtrlS(frm, "frmProductCheck_KeyDown", "btnModify");
+            Ui.OpensInDesigner(frm, "frmProductCheck_KeyDown", "btnModify", "tblDetail");
         });
 
         [Fact]

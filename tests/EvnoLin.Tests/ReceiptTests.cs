@@ -230,6 +230,8 @@ namespace EvnoLin.Tests
             Assert.Contains("定点采购入库单", printed);
             Assert.Contains("采购单号：0000001", printed);
             Assert.Contains("1 | 蔬菜类 | 冬瓜 | 本地 | 一级", printed);
+            // The line's 金额 is its amount, not the digit-box string the total is printed from.
+            Assert.Contains("| 斤 | 1.2 | 2 | 2.4 |", printed);
             Assert.Contains("合计金额：2.4    大写：贰元肆角", printed);
             DataRow saved = api.Receipt_QueryByPurchaseId(id).Tables[0].Rows[0];
             Assert.Equal("0000001", saved["PurchaseId"]);

@@ -80,7 +80,7 @@ namespace EvnoLin.Tests
 
             string[] row = Export(frm).Single(r => r[2] == id);
             Assert.Equal(new[] { DateTime.Today.ToString("MM"), DateTime.Today.ToString("dd"), id, "12" }, row.Take(4));
-            Ui.ShowsOnCtrlS(frm, "frmReceiptSum_KeyDown", "btnModify");
+            Ui.OpensInDesigner(frm, "frmReceiptSum_KeyDown", "btnModify", "tblDetail");
             frm.Close();
             Ui.CloseMainMenu(menu);
         }
@@ -98,7 +98,7 @@ namespace EvnoLin.Tests
             Assert.Equal("鸡蛋", line["ProductName"]);
 
             Assert.Equal("一号食堂 学生食堂原材料出库统计表", Export(frm)[0][0]);
-            Ui.ShowsOnCtrlS(frm, "frmDeliverySum_KeyDown", "btnModify");
+            Ui.OpensInDesigner(frm, "frmDeliverySum_KeyDown", "btnModify", "tblDetail");
         });
 
         [Fact]

@@ -150,6 +150,9 @@ namespace EvnoLin.Tests
         {
             ShowsOnCtrlS(form, keyHandler, item);
             Press(form, item, dialog: f => Xunit.Assert.NotNull(((DevExpress.XtraReports.UserDesigner.XRDesignFormExBase)f).Report.FindControl(control, true)));
+            // A missing layout shows a message instead of the designer.
+            Xunit.Assert.Empty(Messages);
+            Xunit.Assert.Empty(Errors);
         }
 
         /// <summary>The pages the stand-in printer printed while the action ran, in order.</summary>
