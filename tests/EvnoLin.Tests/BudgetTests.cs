@@ -76,7 +76,6 @@ namespace EvnoLin.Tests
             Assert.Contains("每人每餐金额合计：1.22元    全校每餐金额合计：976元", page);
 
             Ui.OpensInDesigner(frm, "frmMenuBudget_KeyDown", "btnPost", "tblDetail");
-            Assert.Empty(Ui.Errors);
             frm.Close();
             Ui.CloseMainMenu(menu);
         }

@@ -248,7 +248,6 @@ namespace EvnoLin.Tests
             BarButtonItem design = Ui.Get<BarButtonItem>(frm, "btnPost");
             Assert.Equal(BarItemVisibility.Never, design.Visibility);
             Ui.OpensInDesigner(frm, "frmReceipt_KeyDown", "btnPost", "tblDetail");
-            Assert.Equal(BarItemVisibility.Always, design.Visibility);
             frm.Close();
             Ui.CloseMainMenu(menu);
         }

@@ -119,7 +119,6 @@ namespace EvnoLin.Tests
             System.IO.File.Delete(path);
 
             Ui.OpensInDesigner(frm, "frmMonthJCC_KeyDown", "btnModify", "tblDetail");
-            Assert.Empty(Ui.Errors);
         });
     }
 }

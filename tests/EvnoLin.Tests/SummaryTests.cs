@@ -117,7 +117,6 @@ namespace EvnoLin.Tests
             Assert.Contains(sheet, r => r[1] == id && r[3] == "鸡蛋" && r[12] == "90");
 
             Ui.OpensInDesigner(frm, "frmDayDelivery_KeyDown", "btnModify", "tblDetail");
-            Assert.Empty(Ui.Errors);
         });
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using EvnoLin.Platform;
@@ -179,8 +178,7 @@ namespace EvnoLin.Tests
             Assert.Contains("四 / 五 | 土豆丝 |", notice);
             Assert.Equal(new[] { 3, 3 }, new[] { "主要食材", "土豆  0.1斤" }.Select(t => notice.Split(new[] { t }, StringSplitOptions.None).Length - 1));
 
-            Ui.Call(frm, "frmCustomerWeekMenu_KeyDown", frm, new KeyEventArgs(Keys.Control | Keys.S));
-            Assert.Equal(BarItemVisibility.Always, Ui.Get<BarButtonItem>(frm, "btnPost").Visibility);
+            Ui.ShowsOnCtrlS(frm, "frmCustomerWeekMenu_KeyDown", "btnPost");
             foreach (var (choice, cell) in new[] { ("btnFirst", "Breakfast"), ("btnSecond", "MenuData") })
                 Ui.Press(frm, "btnPost", dialog: f =>
                 {
